@@ -1,0 +1,74 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Web;
+using System.Windows.Forms;
+using FeedParser;
+
+namespace App.About
+{
+    internal class ProcessLauncher
+    {
+        public const int SeeMaskInvokeIdList = 12;
+
+        public const int SeeMaskNoCloseProcess = 64;
+
+        public const int SeeMaskFlagNoUi = 1024;
+
+        [DllImport("shell32.dll", EntryPoint = "ShellExecuteEx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall, SetLastError = false)]
+        public static extern int ShellExecuteEx(ProcessLauncher.ShellExecuteInfo info);
+
+        public ProcessLauncher(string fileName, IntPtr ownerWindow)
+        {
+            ProcessLauncher.ShellExecuteInfo info = new ProcessLauncher.ShellExecuteInfo();
+            // The shell checks this size against the record it expects, so it must come from the
+            // marshalled layout.
+            info.Size = Marshal.SizeOf(info);
+            // 1100 is SeeMaskInvokeIdList (12) plus SeeMaskNoCloseProcess (64) plus
+            // SeeMaskFlagNoUi (1024), so the shell shows no error dialogs.
+            info.Mask = 1100;
+            info.OwnerWindow = ownerWindow;
+            info.Verb = StringTable.ReadString(22646);
+            info.File = fileName;
+            info.Parameters = StringTable.ReadString(22667);
+            info.Directory = StringTable.ReadString(22667);
+            info.ShowCommand = 0;
+            info.InstanceHandle = 0;
+            info.IdList = 0;
+            int flag = ProcessLauncher.ShellExecuteEx(info);
+        }
+
+        /// <summary>
+        /// Fields are passed in declared order to shell32, so reordering or retyping them breaks
+        /// the call.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public class ShellExecuteInfo
+        {
+            public int Size;
+            public int Mask;
+            public IntPtr OwnerWindow;
+            
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string Verb;
+            
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string File;
+
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string Parameters;
+
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string Directory;
+            
+            public int ShowCommand;
+            public int InstanceHandle;
+            public int IdList;
+            public string ClassName;
+            public int ClassKey;
+            public int HotKey;
+            public int Icon;
+            public int ProcessHandle;
+        }
+    }
+}
