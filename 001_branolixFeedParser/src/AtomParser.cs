@@ -50,10 +50,9 @@ namespace branolix.FeedParser
 			FeedInfos.StyleSheet.Type = StyleSheetInfo.Type;
 
 			// Get type and version of xml feed
-			FirstXMLNode = XMLDoc.SelectSingleNode("feed").FirstChild;
-			// This cast only succeeds when the first child of a root-level "feed" node is an XML
-			// declaration; otherwise SelectSingleNode or the cast throws before any content is
-			// read.
+			FirstXMLNode = XMLDoc.FirstChild;
+			// This cast only succeeds when the document starts with an XML declaration; otherwise
+			// it throws before any content is read.
 			XMLVersion = (XmlDeclaration)FirstXMLNode;
 			FeedInfos.XMLType.Version = XMLVersion.Version;
 			FeedInfos.XMLType.Encoding = XMLVersion.Encoding;
@@ -78,12 +77,18 @@ namespace branolix.FeedParser
 					case "id":
 						FeedInfos.ID = XMLNode.InnerText;
 						break;
+					case "link":
+						// As for entries, only a link without rel is the feed's link.
+						tmpchildnode = XMLNode.Attributes.GetNamedItem("href");
+						if ( tmpchildnode != null && XMLNode.Attributes.GetNamedItem("rel") == null )
+							FeedInfos.Link = tmpchildnode.Value;
+						break;
 					case "author":
-						// The author name is read from a "name" attribute, not a child element;
-						// without that attribute managingEditor stays unchanged.
-						tmpchildnode = XMLNode.Attributes.GetNamedItem("name");
+						// The author name is read from the "name" child element, as it is written;
+						// without that element managingEditor stays unchanged.
+						tmpchildnode = XMLNode["name"];
 						if ( tmpchildnode != null )
-							FeedInfos.managingEditor = tmpchildnode.Value;
+							FeedInfos.managingEditor = tmpchildnode.InnerText;
 						break;
 					case "entry":
 						NewItem = new FeedItem();
@@ -207,16 +212,16 @@ namespace branolix.FeedParser
 
 			// Switch to en-US culture for date formatting
 			string CurentCulture = Thread.CurrentThread.CurrentCulture.ToString();
-			// Date strings are formatted under en-US. The outer culture is never restored here, so
-			// the thread keeps en-US after this method returns.
+			// Date strings are formatted under en-US; the outer culture is restored after the feed
+			// date and after each entry date.
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
 
 			// Write last change
 			if ( FeedInfos.pubDate.DateTime != DateTime.MinValue )
 			{
-				// Format "s" gives e.g. 2005-03-01T14:30:00 with no zone suffix, so UTC is only
-				// marked by the TimeAsAbsoluteUT setting, not in the text.
+				// Format "s" gives e.g. 2005-03-01T14:30:00+02:00, or 2005-03-01T12:30:00Z with
+				// TimeAsAbsoluteUT.
 				if ( FeedInfos.TimeAsAbsoluteUT )
 				{
 					CurentNode = AddNode("modified", FeedInfos.pubDate.ToUniversalTime().ToString("s"), feedNode);
@@ -226,6 +231,7 @@ namespace branolix.FeedParser
 					CurentNode = AddNode("modified", FeedInfos.pubDate.ToString("s"), feedNode);
 				}
 			}
+			Thread.CurrentThread.CurrentCulture = new CultureInfo(CurentCulture);
 
 			//Create items
 			foreach ( FeedItem Item in this.FeedItems )
@@ -247,8 +253,6 @@ namespace branolix.FeedParser
 				//Attach publish time if present
 				if ( Item.pubDate.DateTime != DateTime.MinValue )
 				{
-					// This saves en-US (set above) and restores en-US, so it does not bring back
-					// the caller's culture.
 					CurentCulture = Thread.CurrentThread.CurrentCulture.ToString();
 					Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 

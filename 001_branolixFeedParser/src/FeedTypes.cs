@@ -3,7 +3,7 @@ namespace branolix.FeedParser
 	/// <summary>
 	/// Zero-based weekday numbers starting at Monday, unlike System.DayOfWeek where Sunday is 0.
 	/// </summary>
-	public struct Days
+	public struct EDays
 	{
 		public const int Monday = 0;
 		public const int Tuesday = 1;

@@ -419,12 +419,12 @@ namespace branolix.FeedParser
                 foreach (string p in parts)
                 {
                     string[] vals = p.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
-                    // Pairs without exactly one "=" are skipped; the value keeps its quotes, so
-                    // href="a.xsl" stores "\"a.xsl\"".
+                    // Pairs without exactly one "=" are skipped; the value loses its quotes, so
+                    // href="a.xsl" stores "a.xsl".
                     if (vals.Length == 2)
                     {
                         string item = vals[0];
-                        string value = vals[1];
+                        string value = vals[1].Trim('"', '\'');
 
                         if (item == "href")
                             st.URL = value;

@@ -12,6 +12,21 @@ public class PodcastParser:Parser
 public PodcastParser(System.IO.Stream XMLStream):base(XMLStream){}
 public PodcastParser():base(){}
 
+/// <summary>
+/// Channel element names and the case of the switch in LoadFeedContent that reads each. Static, so
+/// it is set before the base constructor calls LoadFeedContent.
+/// </summary>
+private static readonly System.Collections.Generic.Dictionary<string, int> nodesLoadFeed = new System.Collections.Generic.Dictionary<string, int>()
+{
+	{ "title", 0 }, { "itunes:title", 1 }, { "description", 2 }, { "language", 3 }, { "itunes:language", 4 },
+	{ "link", 5 }, { "itunes:link", 6 }, { "image", 7 }, { "managingEditor", 8 }, { "webMaster", 9 },
+	{ "generator", 10 }, { "copyright", 11 }, { "pubDate", 12 }, { "lastBuildDate", 13 }, { "category", 14 },
+	{ "itunes:author", 15 }, { "itunes:category", 16 }, { "itunes:image", 17 }, { "itunes:keywords", 18 },
+	{ "itunes:duration", 19 }, { "itunes:subtitle", 20 }, { "itunes:summary", 21 }, { "itunes:block", 22 },
+	{ "itunes:explicit", 23 }, { "skipHours", 24 }, { "skipDays", 25 }, { "cloud", 26 }, { "ttl", 27 },
+	{ "rating", 28 }, { "textInput", 29 }
+};
+
 
 /// <summary>
 /// Fills FeedInfos and FeedItems from XMLDoc. Channel-level elements are read first, then every
@@ -19,7 +34,7 @@ public PodcastParser():base(){}
 /// </summary>
 protected override void LoadFeedContent()
 {
-			System.Xml.XmlNode node = XMLDoc.SelectSingleNode("/processing-instructions(\"xml-stylesheet\")");
+			System.Xml.XmlNode node = XMLDoc.SelectSingleNode("/processing-instruction(\"xml-stylesheet\")");
 
 			// The cast throws if the query returns a node that is not a processing instruction.
 			System.Xml.XmlProcessingInstruction stylesheet = (XmlProcessingInstruction)node;
@@ -301,10 +316,8 @@ protected override void LoadFeedContent()
 			{
 				var feeditem = new FeedItem();
 
-				// Element names are matched literally, prefix included. Only author and category
-				// are expected with the itunes prefix here. The remaining podcast fields match
-				// unprefixed names, so an itunes:image child of an item does not reach the image
-				// case.
+				// Element names are matched literally, prefix included, so the podcast fields are
+				// read only from elements written with the itunes prefix.
 				foreach (XmlNode node2 in item.ChildNodes)
 				{
 					switch (node2.Name)
@@ -386,26 +399,26 @@ protected override void LoadFeedContent()
 
 							}
 							break;
-						case "image":
+						case "itunes:image":
 							AttrNode = node2.Attributes.GetNamedItem("href");
 							if (AttrNode != null)
 							{
 								feeditem.Podcast.Image = AttrNode.Value;
 							}
 							break;
-						case "keywords":
+						case "itunes:keywords":
 							feeditem.Podcast.Keywords = node2.InnerText;
 							break;
-						case "duration":
+						case "itunes:duration":
 							feeditem.Podcast.Duration = node2.InnerText;
 							break;
-						case "subtitle":
+						case "itunes:subtitle":
 							feeditem.Podcast.Subtitle = node2.InnerText;
 							break;
-						case "summary":
+						case "itunes:summary":
 							feeditem.Podcast.Summary = node2.InnerText;
 							break;
-						case "block":
+						case "itunes:block":
 							if (node2.InnerText == "yes")
 							{
 								feeditem.Podcast.Block = true;
@@ -415,7 +428,7 @@ protected override void LoadFeedContent()
 								feeditem.Podcast.Block = false;
 							}
 							break;
-						case "explicit":
+						case "itunes:explicit":
 							if (node2.InnerText == "yes")
 							{
 								feeditem.Podcast.Explicit = true;
@@ -441,7 +454,8 @@ XMLDoc=new XmlDocument();
 string iTunesPrefix;
 XmlNamespaceManager manager;
 string oldCulture;
-iTunesPrefix="itunes";
+// The namespace of the itunes: elements; the names passed with it carry the prefix.
+iTunesPrefix="http://www.itunes.com/dtds/podcast-1.0.dtd";
 manager = new XmlNamespaceManager(XMLDoc.NameTable);
 manager.AddNamespace("itunes",iTunesPrefix); 
 string styleSheet;
@@ -618,7 +632,7 @@ string styleSheet;
 			}
 			
 			XmlNode xmlAuthor;
-			xmlAuthor = AddNode("author",FeedInfos.Podcast.Author,channel,iTunesPrefix);
+			xmlAuthor = AddNode("itunes:author",FeedInfos.Podcast.Author,channel,iTunesPrefix);
 			
 			XmlNode xmlCategoryElement;
 			if (FeedInfos.Podcast.Category != string.Empty) {
@@ -626,7 +640,7 @@ string styleSheet;
 				{
 					// This AddNode overload creates the prefixed element without attaching it. The
 					// node is attached explicitly below, after its attribute has been set.
-					xmlCategoryElement=AddNode("category",iTunesPrefix,true);
+					xmlCategoryElement=AddNode("itunes:category",iTunesPrefix,true);
 					XmlAttribute xmlCategoryElementAttribute = AddAttribute("text",FeedInfos.Podcast.Category,xmlCategoryElement);
 				
 					if (xmlCategoryElement != null) {
@@ -640,7 +654,7 @@ string styleSheet;
 			{
 				if (FeedInfos.Podcast.Image != ""&&FeedInfos.Podcast.Image!=null)
 				{
-					xmlCoverElement=AddNode("image",iTunesPrefix,true);
+					xmlCoverElement=AddNode("itunes:image",iTunesPrefix,true);
 					XmlAttribute xmlCoverUrl=AddAttribute("href",Feed.Trim(FeedInfos.Podcast.Image),xmlCoverElement);
 					if (xmlCoverElement!=null) {
 						XmlNode coverNode=channel.AppendChild(xmlCoverElement);
@@ -657,20 +671,20 @@ string styleSheet;
 			XmlNode xmlBlockElement;
 			XmlNode xmlExplicitElement;
 			
-			xmlKeywordElement=AddNode("keywords",FeedInfos.Podcast.Keywords,channel,iTunesPrefix);
-			xmlDurationElement=AddNode("duration",FeedInfos.Podcast.Duration,channel,iTunesPrefix);
-			xmlSubtitleElement=AddNode("subtitle",FeedInfos.Podcast.Subtitle,channel,iTunesPrefix);
-			xmlSummaryElement=AddNode("summary",FeedInfos.Podcast.Summary,channel,iTunesPrefix);
+			xmlKeywordElement=AddNode("itunes:keywords",FeedInfos.Podcast.Keywords,channel,iTunesPrefix);
+			xmlDurationElement=AddNode("itunes:duration",FeedInfos.Podcast.Duration,channel,iTunesPrefix);
+			xmlSubtitleElement=AddNode("itunes:subtitle",FeedInfos.Podcast.Subtitle,channel,iTunesPrefix);
+			xmlSummaryElement=AddNode("itunes:summary",FeedInfos.Podcast.Summary,channel,iTunesPrefix);
 
 			// Block and explicit are written only when true, matching the load rule that anything
 			// other than "yes" means false.
 			if (FeedInfos.Podcast.Block) {
 
-				xmlBlockElement=AddNode("block","yes",channel,iTunesPrefix);
+				xmlBlockElement=AddNode("itunes:block","yes",channel,iTunesPrefix);
 			}
 			
 			if (FeedInfos.Podcast.Explicit) {
-				xmlExplicitElement=AddNode("explicit","yes",channel,iTunesPrefix);
+				xmlExplicitElement=AddNode("itunes:explicit","yes",channel,iTunesPrefix);
 			}
 
 			//Items
@@ -746,12 +760,12 @@ string styleSheet;
 				XmlNode xmlCoverElementItem;
 				
 				XmlNode gpodderAuthorItem;
-				gpodderAuthorItem=AddNode("author",feeditem.Podcast.Author,item,iTunesPrefix);
+				gpodderAuthorItem=AddNode("itunes:author",feeditem.Podcast.Author,item,iTunesPrefix);
 
 				if (feeditem.Podcast.Category != string.Empty) {
 					if (feeditem.Podcast.Category != ""&&feeditem.Podcast.Category!=null)
 					{
-						xmlCategoryElementItem=AddNode("category",iTunesPrefix,true);
+						xmlCategoryElementItem=AddNode("itunes:category",iTunesPrefix,true);
 						AddAttribute("text",feeditem.Podcast.Category,xmlCategoryElementItem);
 					
 						if (xmlCategoryElementItem != null) {
@@ -761,7 +775,7 @@ string styleSheet;
 				}
 				if (feeditem.Podcast.Image != string.Empty && feeditem.Podcast.Image != "" && feeditem.Podcast.Image != null)
 				{
-					xmlCoverElementItem=AddNode("image",iTunesPrefix,true);
+					xmlCoverElementItem=AddNode("itunes:image",iTunesPrefix,true);
 					XmlAttribute xmlCoverUrl=AddAttribute("href",Feed.Trim(feeditem.Podcast.Image),xmlCoverElementItem);
 					if (xmlCoverElementItem != null) {
 						item.AppendChild(xmlCoverElementItem);
@@ -778,18 +792,18 @@ string styleSheet;
 				XmlNode xmlExplicitElementItem;
 			
 			
-				xmlKeywordElementItem=AddNode("keywords",feeditem.Podcast.Keywords,item,iTunesPrefix);
-				xmlDurationElementItem=AddNode("duration",feeditem.Podcast.Duration,item,iTunesPrefix);
-				xmlSubtitleElementItem=AddNode("subtitle",feeditem.Podcast.Subtitle,item,iTunesPrefix);
-				xmlSummaryElementItem=AddNode("summary",feeditem.Podcast.Summary,item,iTunesPrefix);
+				xmlKeywordElementItem=AddNode("itunes:keywords",feeditem.Podcast.Keywords,item,iTunesPrefix);
+				xmlDurationElementItem=AddNode("itunes:duration",feeditem.Podcast.Duration,item,iTunesPrefix);
+				xmlSubtitleElementItem=AddNode("itunes:subtitle",feeditem.Podcast.Subtitle,item,iTunesPrefix);
+				xmlSummaryElementItem=AddNode("itunes:summary",feeditem.Podcast.Summary,item,iTunesPrefix);
 
 				if (feeditem.Podcast.Block) {
 
-					xmlBlockElementItem=AddNode("block","yes",item,iTunesPrefix);
+					xmlBlockElementItem=AddNode("itunes:block","yes",item,iTunesPrefix);
 				}
 			
 				if (feeditem.Podcast.Explicit) {
-					xmlExplicitElementItem=AddNode("explicit","yes",item,iTunesPrefix);
+					xmlExplicitElementItem=AddNode("itunes:explicit","yes",item,iTunesPrefix);
 				}
 			
 

@@ -33,7 +33,7 @@ namespace branolix.FeedParser
             FeedInfos.StyleSheet.Type = StyleSheet.Type;
 
             //XML type
-            XmlDeclaration XMLType = (XmlDeclaration)XMLDoc.SelectSingleNode("/*/node()").FirstChild;
+            XmlDeclaration XMLType = (XmlDeclaration)XMLDoc.FirstChild;
             FeedInfos.XMLType.Version = XMLType.Version;
             FeedInfos.XMLType.Encoding = XMLType.Encoding;
 
@@ -483,9 +483,9 @@ namespace branolix.FeedParser
             {
                 
                 XmlNode ItemNode = XMLDoc.CreateElement("item");
-                XmlNode ar_xmln_Title		= AddNode("title", Item.Title, ItemNode);
-                XmlNode ar_xmln_Link		= AddNode("link", Feed.Trim(Item.Link), ItemNode);
-                XmlNode ar_xmln_Description	= AddNode("description", Item.Description, ItemNode);
+                XmlNode ar_xmln_ItemTitle	= AddNode("title", Item.Title, ItemNode);
+                XmlNode ar_xmln_ItemLink	= AddNode("link", Feed.Trim(Item.Link), ItemNode);
+                XmlNode ar_xmln_ItemDescription = AddNode("description", Item.Description, ItemNode);
 
                 // A source is written only when it has a URL. The enclosure below follows the same
                 // rule with its own URL.

@@ -45,13 +45,13 @@ namespace branolix.FeedParser
             FeedInfos.StyleSheet.Type = refStylesheet.Type;
 
 			//Xml version & encoding
-            XmlNode node = XMLDoc.SelectSingleNode("/rss").FirstChild;
+            XmlNode node = XMLDoc.FirstChild;
             XmlDeclaration ver = (XmlDeclaration)node;
             FeedInfos.XMLType.Version = ver.Version;
             FeedInfos.XMLType.Encoding = ver.Encoding;
             
             //Channel element
-            XmlNodeList nodes = XMLDoc.SelectNodes("/rss/channel");
+            XmlNodeList nodes = XMLDoc.SelectNodes("/rss/channel/*");
 
 			//Channel elements
 			foreach (XmlNode e in nodes)
@@ -241,9 +241,9 @@ namespace branolix.FeedParser
             if (!string.IsNullOrEmpty(FeedInfos.StyleSheet.URL))
             {
                 // The stylesheet is written as processing-instruction pseudo-attributes, for
-                // example href="style.xsl" type ="text/xsl". It is only emitted when a URL is
+                // example href="style.xsl" type="text/xsl". It is only emitted when a URL is
                 // present.
-                string textpi = string.Format("href=\"{0}\" type =\"{1}\"", FeedInfos.StyleSheet.URL, FeedInfos.StyleSheet.Type);
+                string textpi = string.Format("href=\"{0}\" type=\"{1}\"", FeedInfos.StyleSheet.URL, FeedInfos.StyleSheet.Type);
                 XmlNode pi = XMLDoc.CreateProcessingInstruction("xml-stylesheet", textpi);
                 // The instruction is appended before the rss root, so it comes before the root
                 // element in the saved document.

@@ -13,6 +13,11 @@ namespace branolix.FeedParser {
     /// Source: http://blogs.law.harvard.edu/tech/rss [#15 April 2005]
     /// </summary>
     public class RSS20Parser : Parser {
+        /// <summary>
+        /// Name of the root element, and the path to the items below its channel.
+        /// </summary>
+        private const string feedTypeIdentifier = "rss";
+        private const string feedItemIdentifier = "/" + feedTypeIdentifier + "/channel/item";
 
         public RSS20Parser(Stream XMLStream) : base(XMLStream) {
         }
@@ -29,23 +34,22 @@ namespace branolix.FeedParser {
             XmlProcessingInstruction pi;
             Feed.fStylesheet styleSheet;
 
-            pi = (XmlProcessingInstruction)XMLDoc.SelectSingleNode("/" + feedTypeIdentifier + "/processing-instruction()");
+            pi = (XmlProcessingInstruction)XMLDoc.SelectSingleNode("/processing-instruction('xml-stylesheet')");
             styleSheet = base.GetStylesheet(pi);
             FeedInfos.StyleSheet.URL = styleSheet.URL;
             FeedInfos.StyleSheet.Type = styleSheet.Type;
 
-            // Reads the XML version and encoding from the first child of the node that was also
-            // passed to GetStylesheet. If that lookup finds nothing, the access throws. A first
-            // child that is not a declaration makes the cast throw.
-            item = XMLDoc.SelectSingleNode("/" + feedTypeIdentifier + "/processing-instruction()").FirstChild;
+            // Reads the XML version and encoding from the document's first child, the XML
+            // declaration. A document that starts with anything else makes the cast throw.
+            item = XMLDoc.FirstChild;
             XmlDeclaration xd = (XmlDeclaration)item;
             FeedInfos.XMLType.Version = xd.Version;
             FeedInfos.XMLType.Encoding = xd.Encoding;
 
-            // Only the direct children of the node named by feedTypeIdentifier are examined. An
+            // Only the direct children of the channel are examined. An
             // element with a name not in the switch is ignored, and a repeated element overwrites
             // the earlier value, so the last occurrence wins.
-            XmlNodeList nodes = XMLDoc.SelectNodes("/" + feedTypeIdentifier + "/*");
+            XmlNodeList nodes = XMLDoc.SelectNodes("/" + feedTypeIdentifier + "/channel/*");
             foreach (XmlNode node in nodes) {
                 switch (node.Name) {
                     case "title":
