@@ -1079,6 +1079,30 @@ namespace App {
             }
         }
         
+        internal static string strFeedTextOf {
+            get {
+                return ResourceManager.GetString("strFeedTextOf", resourceCulture);
+            }
+        }
+        
+        internal static string RSSFeedDummyData {
+            get {
+                return ResourceManager.GetString("RSSFeedDummyData", resourceCulture);
+            }
+        }
+        
+        internal static string htmlAnchorText {
+            get {
+                return ResourceManager.GetString("htmlAnchorText", resourceCulture);
+            }
+        }
+        
+        internal static string realRssFeedSubscribeLink {
+            get {
+                return ResourceManager.GetString("realRssFeedSubscribeLink", resourceCulture);
+            }
+        }
+        
         internal static string strFeedNameAlreadyExists {
             get {
                 return ResourceManager.GetString("strFeedNameAlreadyExists", resourceCulture);

@@ -331,8 +331,8 @@ namespace App
 				
 				// The prefix is joined directly to the name, so it must already end with any
 				// needed separator.
-				enclosureUrlBox.Text = FilterState.EnclosurePrefix + item.Name;
-				filename = FilterState.ConvertedFolder + @"\" + item.Name;
+				enclosureUrlBox.Text = FilterState.Copyright + item.Name;
+				filename = FilterState.ProjectFile + @"\" + item.Name;
 
 				info = null;
 
@@ -374,8 +374,8 @@ namespace App
 					// one.
 					if( item.Name == filename )
 					{
-						enclosureUrlBox.Text = FilterState.EnclosurePrefix + item.Name;
-						podcastfilename = FilterState.ConvertedFolder + @"\" + item.Name;
+						enclosureUrlBox.Text = FilterState.Copyright + item.Name;
+						podcastfilename = FilterState.ProjectFile + @"\" + item.Name;
 
 						info = null;
 

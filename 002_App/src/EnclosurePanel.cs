@@ -63,7 +63,7 @@ namespace App
                     // This method only hides controls and never shows them again, except for the
                     // enclosure tab under RSS 2.0. A second call with a richer feed type leaves
                     // earlier hidden fields hidden.
-                    case FeedType.RSS_1_0:
+                    case FeedType.xtRDF:
                         //--
                         this.isPermaLinkCheck.Visible = false;
                         this.commentsLabel.Visible = false;
@@ -77,33 +77,13 @@ namespace App
                         break;
                     // Only the enclosure tab is touched here. Every other field keeps whatever
                     // visibility it already had.
-                    case FeedType.RSS_2_0:
+                    case FeedType.xtRSS20:
                         this.enclosureTab.Visible = true;
                         break;
-                    // RSS 0.90 hides the most. It is the only case that hides the whole source
-                    // tab, and it also drops author, GUID and date.
-                    case FeedType.RSS_0_90:
-                        this.sourceTab.Visible = false;
-                        this.categoriesLabel.Visible = false;
-                        this.categoryEditor.Visible = false;
-                        this.commentsLabel.Visible = false;
-                        this.commentsBox.Visible = false;
-                        this.sourceNameBox.Visible = false;
-                        this.sourceUrlBox.Visible = false;
-                        this.sourceNameLabel.Visible = false;
-                        this.sourceUrlLabel.Visible = false;
-                        this.authorLabel.Visible = false;
-                        this.authorBox.Visible = false;
-                        this.guidLabel.Visible = false;
-                        this.guidBox.Visible = false;
-                        this.isPermaLinkCheck.Visible = false;
-                        this.pubDateLabel.Visible = false;
-                        this.pubDateInput.Visible = false;
-
-                        break;
-                    // Same as RSS 0.90 except that the source tab and the category editor stay
-                    // visible.
-                    case FeedType.RSS_0_91:
+                    // Hides author, GUID, date, comments and source; the source tab and the
+                    // category editor stay visible. (RSS 0.90 has no FeedType of its own: such
+                    // feeds are RDF, the first case.)
+                    case FeedType.xtRSS091:
                         this.commentsLabel.Visible = false;
                         this.commentsBox.Visible = false;
                         this.sourceNameBox.Visible = false;
@@ -120,11 +100,11 @@ namespace App
                         break;
                     // These formats change nothing, so the controls keep their designer or
                     // previous visibility.
-                    case FeedType.RSS_0_92:
+                    case FeedType.xtRSS092:
                         break;
-                    case FeedType.Atom:
+                    case FeedType.xtAtom:
                         break;
-                    case FeedType.RSS_2_0_ITunes:
+                    case FeedType.xtPodcast:
                         break;
                 }
             }

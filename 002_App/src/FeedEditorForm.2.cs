@@ -232,7 +232,7 @@ namespace App {
                 if (this.IsActive)
                 {
                     this.SetModified(true);
-					feedSourceView.SetParser(this.currentFeed);
+					feedSourceView.UpdateFeedInfoForm(this.currentFeed);
                 }
             } catch (Exception ex) {
                 ErrorReporter.LogDisposeError(ex, this, sender);
@@ -336,7 +336,7 @@ namespace App {
 						currentFeed = newParser;
 					}
 				} else {
-					this.feedSourceView.SetParser(this.currentFeed);
+					this.feedSourceView.UpdateFeedInfoForm(this.currentFeed);
 					this.feedItemsView.SetParser(this.currentFeed);
 				}
 

@@ -479,7 +479,7 @@ namespace App
         {
             try
             {
-                feedSourceView.ReloadFeedEditor();
+                feedSourceView.ApplyTreeChecks();
             }
             catch (Exception ex)
             {
@@ -498,17 +498,17 @@ namespace App
 			{
 				// Each menu entry is checked when it matches the current type and disabled at the
 				// same time, so the current type cannot be chosen again.
-				browseButton.Checked    =(currentFeed.FeedInfos.Type==FeedType.RSS200);
-				selectAllButton.Checked =(currentFeed.FeedInfos.Type==FeedType.RSS092);
-				filterButton.Checked    =(currentFeed.FeedInfos.Type==FeedType.RSS091);
-				sortButton.Checked      =(currentFeed.FeedInfos.Type==FeedType.PodCast);
-				groupButton.Checked     =(currentFeed.FeedInfos.Type==FeedType.Atom);
+				browseButton.Checked    =(currentFeed.FeedInfos.Type==FeedType.xtRSS20);
+				selectAllButton.Checked =(currentFeed.FeedInfos.Type==FeedType.xtRSS092);
+				filterButton.Checked    =(currentFeed.FeedInfos.Type==FeedType.xtRSS091);
+				sortButton.Checked      =(currentFeed.FeedInfos.Type==FeedType.xtPodcast);
+				groupButton.Checked     =(currentFeed.FeedInfos.Type==FeedType.xtAtom);
 
-				browseButton.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.RSS200);
-				selectAllButton.Enabled=(currentFeed.FeedInfos.Type!=FeedType.RSS092);
-				filterButton.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.RSS091);
-				sortButton.Enabled     =(currentFeed.FeedInfos.Type!=FeedType.PodCast);
-				groupButton.Enabled    =(currentFeed.FeedInfos.Type!=FeedType.Atom);
+				browseButton.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.xtRSS20);
+				selectAllButton.Enabled=(currentFeed.FeedInfos.Type!=FeedType.xtRSS092);
+				filterButton.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.xtRSS091);
+				sortButton.Enabled     =(currentFeed.FeedInfos.Type!=FeedType.xtPodcast);
+				groupButton.Enabled    =(currentFeed.FeedInfos.Type!=FeedType.xtAtom);
 				return;
 			}
 			catch(Exception ex)
@@ -539,19 +539,19 @@ namespace App
 				switch(strName)
 				{
 					case "btnRSS": 
-						ChangeFeedType(FeedType.Atom);
+						ChangeFeedType(FeedType.xtAtom);
 						return;
 					case "btnRSS091":
-						ChangeFeedType(FeedType.RSS091);
+						ChangeFeedType(FeedType.xtRSS091);
 						return;
 					case "btnRSS092":
-						ChangeFeedType(FeedType.RSS092);
+						ChangeFeedType(FeedType.xtRSS092);
 						return;
 					case "btnPodCast":
-						ChangeFeedType(FeedType.PodCast);
+						ChangeFeedType(FeedType.xtPodcast);
 						return;
 					case "btnRSS20":
-						ChangeFeedType(FeedType.RSS200);
+						ChangeFeedType(FeedType.xtRSS20);
 						return;
 				}
 			}
@@ -605,23 +605,23 @@ namespace App
 				parser=null;
 				switch(targetType)
 				{
-					case FeedType.Atom:
+					case FeedType.xtAtom:
 					{
 						parser = new AtomParser();
 					}break;
-					case FeedType.PodCast:
+					case FeedType.xtPodcast:
 					{
 						parser = new PodcastParser();
 					}break;
-					case FeedType.RSS091:
+					case FeedType.xtRSS091:
 					{
 						parser = new RSS091Parser();
 					}break;
-					case FeedType.RSS092:
+					case FeedType.xtRSS092:
 					{
 						parser = new RSS092Parser();
 					}break;
-					case FeedType.RSS200:
+					case FeedType.xtRSS20:
 					{
 						parser = new RSS20Parser();
 					}break;

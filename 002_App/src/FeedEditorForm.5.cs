@@ -22,10 +22,10 @@ namespace App
 
 				if (dataSource.CurrentProject != null)
 				{
-					file = dataSource.CurrentProject.DirectoryName + file;
+					file = dataSource.CurrentProject.Homepage + file;
 				}
 
-				FeedExporter.OpenFeedFileFromPath(CurrentFeed.FeedInfos.Title, file, dataSource);
+				FeedExporter.Load_RssFeed(CurrentFeed.FeedInfos.Title, file, dataSource);
 			}
 			catch (Exception ex)
 			{

@@ -51,7 +51,7 @@ namespace App
           // red for every listed type.
           switch (feedType)
           {
-            case FeedType.Atom:
+            case FeedType.xtAtom:
               {
                 this.idLabel.ForeColor = Color.Red;
                 this.managingEditorLabel.ForeColor = Color.Red;
@@ -59,12 +59,12 @@ namespace App
                 this.linkLabel.ForeColor = Color.Red;
                 break;
               }
-            case FeedType.RSS091:
+            case FeedType.xtRSS091:
             // RSS 0.91 and RSS 1 share the image, title, description and link requirements; only
             // 0.91 also marks the language.
-            case FeedType.RSS1:
+            case FeedType.xtRDF:
               {
-                if (feedType == FeedType.RSS091)
+                if (feedType == FeedType.xtRSS091)
                 {
                   this.languageLabel.ForeColor = Color.Red;
                 }
@@ -76,8 +76,8 @@ namespace App
                 this.linkLabel.ForeColor = Color.Red;
                 break;
               }
-            case FeedType.RSS092:
-            case FeedType.RSS2:
+            case FeedType.xtRSS092:
+            case FeedType.xtRSS20:
               {
                 this.descriptionLabel.ForeColor = Color.Red;
                 this.titleLabel.ForeColor = Color.Red;
@@ -133,7 +133,7 @@ namespace App
           skipHoursTree.Nodes[idxSkipHours].Enabled = !cReadonly;
         }
 
-        categoryEditor.ReadOnly = cReadonly;
+        categoryEditor.ButtonsDisabled = cReadonly;
 
         managingEditorTextBox.ReadOnly = cReadonly;
         webMasterTextBox.ReadOnly = cReadonly;
@@ -384,9 +384,9 @@ namespace App
 
         // Clear the items.
         styleSheetUrlComboBox.Items.Clear();
-        // The list is cleared and refilled from context.StyleSheets on every drop-down, so it
+        // The list is cleared and refilled from context.Stylesheets on every drop-down, so it
         // shows the current set and never collects duplicates.
-        foreach (TitledItem element in context.StyleSheets)
+        foreach (TitledItem element in context.Stylesheets)
         {
           int idxXSLTUrlsAvailable = styleSheetUrlComboBox.Items.Add(element.Name);
         }

@@ -233,7 +233,7 @@ namespace App
             this.idTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.idTextBox, "cc54d761a674982bd012048ab1d3baa17");
             this.idTextBox.Name = "cc54d761a674982bd012048ab1d3baa17";
-            this.idTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.idTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // languagePanel
             this.languagePanel.Controls.Add(this.languageLabel);
             this.languagePanel.Controls.Add(this.languageComboBox);
@@ -249,8 +249,8 @@ namespace App
             this.languageComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.languageComboBox, "cf93025d65103256ab836f4458557ef73");
             this.languageComboBox.Name = "cf93025d65103256ab836f4458557ef73";
-            this.languageComboBox.SelectedIndexChanged += new System.EventHandler(this.OnComboBoxChanged);
-            this.languageComboBox.TextChanged += new System.EventHandler(this.OnComboBoxChanged);
+            this.languageComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChanged);
+            this.languageComboBox.TextChanged += new System.EventHandler(this.OnSelectedIndexChanged);
             // pubDatePanel
             this.pubDatePanel.Controls.Add(this.pubDateLabel);
             this.pubDatePanel.Controls.Add(this.pubDateInput);
@@ -292,9 +292,9 @@ namespace App
             this.pubDateInput.ShowCheckBox = true;
             this.pubDateInput.ShowUpDown = true;
             this.pubDateInput.Value = new System.DateTime(2009, 7, 22, 12, 8, 2, 0);
-            this.pubDateInput.ValueChanged += new System.EventHandler(this.OnPubDateValueChanged);
-            this.pubDateInput.LockUpdateChanged += new System.EventHandler(this.OnPubDateLockUpdateChanged);
-            this.pubDateInput.ButtonCustomClick += new System.EventHandler(this.OnPubDateCustomButtonClick);
+            this.pubDateInput.ValueChanged += new System.EventHandler(this.OnValueChanged);
+            this.pubDateInput.LockUpdateChanged += new System.EventHandler(this.OnUpdateNeeded);
+            this.pubDateInput.ButtonCustomClick += new System.EventHandler(this.OnPubDateNow_Click);
             // copyrightPanel
             this.copyrightPanel.Controls.Add(this.copyrightLabel);
             this.copyrightPanel.Controls.Add(this.copyrightTextBox);
@@ -309,7 +309,7 @@ namespace App
             this.copyrightTextBox.Border.CornerDiameter = 0;
             resources.ApplyResources(this.copyrightTextBox, "c6c919ad04e98d4bea4c8b9eeed7cecca");
             this.copyrightTextBox.Name = "c6c919ad04e98d4bea4c8b9eeed7cecca";
-            this.copyrightTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.copyrightTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // titlePanel
             this.titlePanel.Controls.Add(this.linkTextBox);
             this.titlePanel.Controls.Add(this.titleLabel);
@@ -322,7 +322,7 @@ namespace App
             this.linkTextBox.Border.CornerDiameter = 0;
             resources.ApplyResources(this.linkTextBox, "c19cb1af74fcbf31c4481caeb60d80c82");
             this.linkTextBox.Name = "c19cb1af74fcbf31c4481caeb60d80c82";
-            this.linkTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.linkTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // titleLabel
             resources.ApplyResources(this.titleLabel, "ce3b714e58341c3c3c651bc83f3f11e0f");
             this.titleLabel.Name = "ce3b714e58341c3c3c651bc83f3f11e0f";
@@ -341,7 +341,7 @@ namespace App
             this.descriptionTextBox.Border.CornerDiameter = 0;
             resources.ApplyResources(this.descriptionTextBox, "cc8c981b296a51244ffdb3d7c00d689e8");
             this.descriptionTextBox.Name = "cc8c981b296a51244ffdb3d7c00d689e8";
-            this.descriptionTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.descriptionTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // linkPanel
             this.linkPanel.Controls.Add(this.linkLabel);
             this.linkPanel.Controls.Add(this.titleTextBox);
@@ -356,7 +356,7 @@ namespace App
             this.titleTextBox.Border.CornerDiameter = 0;
             resources.ApplyResources(this.titleTextBox, "c394ea38311b6f4a45dfaa0021e7c33fb");
             this.titleTextBox.Name = "c394ea38311b6f4a45dfaa0021e7c33fb";
-            this.titleTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.titleTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // imageScroll
             this.imageScroll.BackColor = System.Drawing.Color.Black;
             this.imageScroll.BorderColor = System.Drawing.Color.Black;
@@ -390,9 +390,9 @@ namespace App
             this.imageLinkTextBox.ButtonCustom2.Visible = true;
             resources.ApplyResources(this.imageLinkTextBox, "cace11e6278eb3c8f2790704b94f07c32");
             this.imageLinkTextBox.Name = "cace11e6278eb3c8f2790704b94f07c32";
-            this.imageLinkTextBox.ButtonCustom2Click += new System.EventHandler(this.OnUrlViewClick);
-            this.imageLinkTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
-            this.imageLinkTextBox.ButtonCustomClick += new System.EventHandler(this.OnUrlCheckClick);
+            this.imageLinkTextBox.ButtonCustom2Click += new System.EventHandler(this.OnTextBoxName_LinkClicked);
+            this.imageLinkTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
+            this.imageLinkTextBox.ButtonCustomClick += new System.EventHandler(this.OnTextBoxName_ValidateClicked);
             // imageLinkPanel
             this.imageLinkPanel.Controls.Add(this.imageDescriptionLabel);
             this.imageLinkPanel.Controls.Add(this.imageDescriptionTextBox);
@@ -406,7 +406,7 @@ namespace App
             this.imageDescriptionTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.imageDescriptionTextBox, "c6fb2a30eb3a93cb6237628c43af41523");
             this.imageDescriptionTextBox.Name = "c6fb2a30eb3a93cb6237628c43af41523";
-            this.imageDescriptionTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.imageDescriptionTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // imageUrlPanel
             this.imageUrlPanel.Controls.Add(this.imageUrlLabel);
             this.imageUrlPanel.Controls.Add(this.imageUrlTextBox);
@@ -426,10 +426,10 @@ namespace App
             this.imageUrlTextBox.ButtonCustom2.Visible = true;
             resources.ApplyResources(this.imageUrlTextBox, "ccc7ca4e583d56047b0f09d3e20004375");
             this.imageUrlTextBox.Name = "ccc7ca4e583d56047b0f09d3e20004375";
-            this.imageUrlTextBox.ButtonCustom2Click += new System.EventHandler(this.OnUrlViewClick);
-            this.imageUrlTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
-            this.imageUrlTextBox.Leave += new System.EventHandler(this.OnImageUrlLeave);
-            this.imageUrlTextBox.ButtonCustomClick += new System.EventHandler(this.OnUrlCheckClick);
+            this.imageUrlTextBox.ButtonCustom2Click += new System.EventHandler(this.OnTextBoxName_LinkClicked);
+            this.imageUrlTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
+            this.imageUrlTextBox.Leave += new System.EventHandler(this.OnValidateFeedImageButton_Click);
+            this.imageUrlTextBox.ButtonCustomClick += new System.EventHandler(this.OnTextBoxName_ValidateClicked);
             // imageTitlePanel
             this.imageTitlePanel.Controls.Add(this.imageTitleLabel);
             this.imageTitlePanel.Controls.Add(this.imageTitleTextBox);
@@ -443,7 +443,7 @@ namespace App
             this.imageTitleTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.imageTitleTextBox, "c99e34f925f558f09f44484a9c3fda445");
             this.imageTitleTextBox.Name = "c99e34f925f558f09f44484a9c3fda445";
-            this.imageTitleTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.imageTitleTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // previewPanel
             this.previewPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.previewPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
@@ -487,7 +487,7 @@ namespace App
             this.webMasterTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.webMasterTextBox, "c3f4841e1408c5a3a24f5a6b3179e9d36");
             this.webMasterTextBox.Name = "c3f4841e1408c5a3a24f5a6b3179e9d36";
-            this.webMasterTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.webMasterTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // managingEditorPanel
             this.managingEditorPanel.Controls.Add(this.managingEditorLabel);
             this.managingEditorPanel.Controls.Add(this.managingEditorTextBox);
@@ -501,7 +501,7 @@ namespace App
             this.managingEditorTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.managingEditorTextBox, "cbda20c305a173a3b4295c235b8e95eae");
             this.managingEditorTextBox.Name = "cbda20c305a173a3b4295c235b8e95eae";
-            this.managingEditorTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.managingEditorTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // categoryScroll
             this.categoryScroll.BackColor = System.Drawing.Color.Black;
             this.categoryScroll.BorderColor = System.Drawing.Color.Black;
@@ -527,11 +527,11 @@ namespace App
             // blockCheckBox
             resources.ApplyResources(this.blockCheckBox, "c04a0713ca8924999e306c0efcca9a179");
             this.blockCheckBox.Name = "c04a0713ca8924999e306c0efcca9a179";
-            this.blockCheckBox.CheckedChanged += new System.EventHandler(this.OnPodcastFlagChanged);
+            this.blockCheckBox.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
             // explicitCheckBox
             resources.ApplyResources(this.explicitCheckBox, "ca0d5b96f47cda4b5bd66760ebe8b9371");
             this.explicitCheckBox.Name = "ca0d5b96f47cda4b5bd66760ebe8b9371";
-            this.explicitCheckBox.CheckedChanged += new System.EventHandler(this.OnPodcastFlagChanged);
+            this.explicitCheckBox.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
             // podcastCategoryPanel
             this.podcastCategoryPanel.Controls.Add(this.podcastCategoryLabel);
             this.podcastCategoryPanel.Controls.Add(this.podcastCategoryTextBox);
@@ -545,7 +545,7 @@ namespace App
             this.podcastCategoryTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastCategoryTextBox, "c30eca4d3f1debc8931fb46ca1465b441");
             this.podcastCategoryTextBox.Name = "c30eca4d3f1debc8931fb46ca1465b441";
-            this.podcastCategoryTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastCategoryTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastImagePanel
             this.podcastImagePanel.Controls.Add(this.podcastImageLabel);
             this.podcastImagePanel.Controls.Add(this.podcastImageTextBox);
@@ -559,7 +559,7 @@ namespace App
             this.podcastImageTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastImageTextBox, "c478a3e5022414bff6b06d9a65ae15e1d");
             this.podcastImageTextBox.Name = "c478a3e5022414bff6b06d9a65ae15e1d";
-            this.podcastImageTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastImageTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastKeywordsPanel
             this.podcastKeywordsPanel.Controls.Add(this.podcastKeywordsLabel);
             this.podcastKeywordsPanel.Controls.Add(this.podcastKeywordsTextBox);
@@ -573,7 +573,7 @@ namespace App
             this.podcastKeywordsTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastKeywordsTextBox, "c09c62e074a13cdf58f10c66d5f46b297");
             this.podcastKeywordsTextBox.Name = "c09c62e074a13cdf58f10c66d5f46b297";
-            this.podcastKeywordsTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastKeywordsTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastDurationPanel
             this.podcastDurationPanel.Controls.Add(this.podcastDurationLabel);
             this.podcastDurationPanel.Controls.Add(this.podcastDurationTextBox);
@@ -587,7 +587,7 @@ namespace App
             this.podcastDurationTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastDurationTextBox, "ce6b038609c4d285384bce66714f8518a");
             this.podcastDurationTextBox.Name = "ce6b038609c4d285384bce66714f8518a";
-            this.podcastDurationTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastDurationTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastAuthorPanel
             this.podcastAuthorPanel.Controls.Add(this.podcastAuthorLabel);
             this.podcastAuthorPanel.Controls.Add(this.podcastAuthorTextBox);
@@ -601,7 +601,7 @@ namespace App
             this.podcastAuthorTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastAuthorTextBox, "cd06a9d2690e7573b6b3f76bcaf973093");
             this.podcastAuthorTextBox.Name = "cd06a9d2690e7573b6b3f76bcaf973093";
-            this.podcastAuthorTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastAuthorTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastSummaryPanel
             this.podcastSummaryPanel.Controls.Add(this.podcastSummaryLabel);
             this.podcastSummaryPanel.Controls.Add(this.podcastSummaryTextBox);
@@ -615,7 +615,7 @@ namespace App
             this.podcastSummaryTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastSummaryTextBox, "c95d14c0c41a347689574bfbb531b1206");
             this.podcastSummaryTextBox.Name = "c95d14c0c41a347689574bfbb531b1206";
-            this.podcastSummaryTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastSummaryTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastSubtitlePanel
             this.podcastSubtitlePanel.Controls.Add(this.podcastSubtitleLabel);
             this.podcastSubtitlePanel.Controls.Add(this.podcastSubtitleTextBox);
@@ -629,7 +629,7 @@ namespace App
             this.podcastSubtitleTextBox.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.podcastSubtitleTextBox, "caf56d5a4ca1fcd443aa8bbd2b3b5c062");
             this.podcastSubtitleTextBox.Name = "caf56d5a4ca1fcd443aa8bbd2b3b5c062";
-            this.podcastSubtitleTextBox.ModifiedChanged += new System.EventHandler(this.OnTextModified);
+            this.podcastSubtitleTextBox.ModifiedChanged += new System.EventHandler(this.OnTextBoxName_ContentChanged);
             // podcastScroll
             this.podcastScroll.BackColor = System.Drawing.Color.Black;
             this.podcastScroll.BorderColor = System.Drawing.Color.Black;
@@ -652,7 +652,7 @@ namespace App
             resources.ApplyResources(this.categoryEditor, "c7ca4bbb703ae8044ab2eeb5185bb9293");
             this.categoryEditor.Categories = (System.Collections.Generic.List<branolix.FeedParser.FeedCategory>)(resources.GetObject("c7ca4bbb703ae8044ab2eeb5185bb9293.c0ec577883d1942526a0396fffff3ca99"));
             this.categoryEditor.Name = "c7ca4bbb703ae8044ab2eeb5185bb9293";
-            this.categoryEditor.CategoriesChanged += new App.FeedCategoryEditor.CategoriesChangedHandler(this.OnCategoriesChanged);
+            this.categoryEditor.CategoriesChanged += new App.FeedCategoryEditor.CategoriesChangedHandler(this.OnTimeBox_ValueChanged);
             // categoryLabel
             resources.ApplyResources(this.categoryLabel, "c370be41110c87cab6e622df78bdda53a");
             this.categoryLabel.Name = "c370be41110c87cab6e622df78bdda53a";
@@ -683,7 +683,7 @@ namespace App
             this.saturdayNode});
             this.skipDaysTree.SelectionBoxStyle = DevComponents.AdvTree.eSelectionStyle.FullRowSelect;
             this.skipDaysTree.SelectionClosesPopup = false;
-            this.skipDaysTree.ButtonClearClick += new System.ComponentModel.CancelEventHandler(this.OnSkipTreeClearClick);
+            this.skipDaysTree.ButtonClearClick += new System.ComponentModel.CancelEventHandler(this.OnComboBoxItemsCategories_BeforeCollapse);
             // sundayNode
             this.sundayNode.CheckBoxVisible = true;
             this.sundayNode.Editable = false;
@@ -770,7 +770,7 @@ namespace App
             this.hour23Node});
             this.skipHoursTree.SelectionBoxStyle = DevComponents.AdvTree.eSelectionStyle.FullRowSelect;
             this.skipHoursTree.SelectionClosesPopup = false;
-            this.skipHoursTree.ButtonClearClick += new System.ComponentModel.CancelEventHandler(this.OnSkipTreeClearClick);
+            this.skipHoursTree.ButtonClearClick += new System.ComponentModel.CancelEventHandler(this.OnComboBoxItemsCategories_BeforeCollapse);
             // hour0Node
             this.hour0Node.CheckBoxVisible = true;
             this.hour0Node.Editable = false;
@@ -938,8 +938,8 @@ namespace App
             this.styleSheetUrlComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.styleSheetUrlComboBox, "ca6f7491fc4a2d8b7d98f0ad2695bfddf");
             this.styleSheetUrlComboBox.Name = "ca6f7491fc4a2d8b7d98f0ad2695bfddf";
-            this.styleSheetUrlComboBox.SelectedIndexChanged += new System.EventHandler(this.OnComboBoxChanged);
-            this.styleSheetUrlComboBox.TextChanged += new System.EventHandler(this.OnComboBoxChanged);
+            this.styleSheetUrlComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChanged);
+            this.styleSheetUrlComboBox.TextChanged += new System.EventHandler(this.OnSelectedIndexChanged);
             // styleSheetTypeComboBox
             this.styleSheetTypeComboBox.DisplayMember = "Text";
             this.styleSheetTypeComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -949,8 +949,8 @@ namespace App
             this.xslStyleItem});
             resources.ApplyResources(this.styleSheetTypeComboBox, "c2df6f6b371fc9aed3e76fa963bc55cb6");
             this.styleSheetTypeComboBox.Name = "c2df6f6b371fc9aed3e76fa963bc55cb6";
-            this.styleSheetTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnComboBoxChanged);
-            this.styleSheetTypeComboBox.TextChanged += new System.EventHandler(this.OnComboBoxChanged);
+            this.styleSheetTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSelectedIndexChanged);
+            this.styleSheetTypeComboBox.TextChanged += new System.EventHandler(this.OnSelectedIndexChanged);
             // cssStyleItem
             resources.ApplyResources(this.cssStyleItem, "c8331cc2295221de2ea387f7c88db5419");
             // xslStyleItem
@@ -989,7 +989,7 @@ namespace App
             this.saveButton.Name = "cb78573bf8c5d2d1aaaf4cd9b6448336e";
             this.saveButton.OptionGroup = "cce6c4c67f2a18b122d4384c963417644";
             resources.ApplyResources(this.saveButton, "cb78573bf8c5d2d1aaaf4cd9b6448336e");
-            this.saveButton.Click += new System.EventHandler(this.OnSaveButtonClick);
+            this.saveButton.Click += new System.EventHandler(this.OnButtonBrowse_Click);
             // previewButton
             this.previewButton.AutoCheckOnClick = true;
             this.previewButton.FontBold = true;
@@ -997,7 +997,7 @@ namespace App
             this.previewButton.Name = "c4dff29c1718f498ac6fe00eb30f1478e";
             this.previewButton.OptionGroup = "cce6c4c67f2a18b122d4384c963417644";
             resources.ApplyResources(this.previewButton, "c4dff29c1718f498ac6fe00eb30f1478e");
-            this.previewButton.Click += new System.EventHandler(this.OnPreviewButtonClick);
+            this.previewButton.Click += new System.EventHandler(this.OnButtonLink_Click);
             // addButton
             this.addButton.AutoCheckOnClick = true;
             this.addButton.FontBold = true;
@@ -1005,7 +1005,7 @@ namespace App
             this.addButton.Name = "cfdf453053cf4157f210fa59e82fd4beb";
             this.addButton.OptionGroup = "cce6c4c67f2a18b122d4384c963417644";
             resources.ApplyResources(this.addButton, "cfdf453053cf4157f210fa59e82fd4beb");
-            this.addButton.Click += new System.EventHandler(this.OnAddButtonClick);
+            this.addButton.Click += new System.EventHandler(this.OnButtonChannelImageBrowse_Click);
             // removeButton
             this.removeButton.AutoCheckOnClick = true;
             this.removeButton.FontBold = true;
@@ -1013,7 +1013,7 @@ namespace App
             this.removeButton.Name = "c1e734bb6913429ea6c4043eb8e29fa5c";
             this.removeButton.OptionGroup = "cce6c4c67f2a18b122d4384c963417644";
             resources.ApplyResources(this.removeButton, "c1e734bb6913429ea6c4043eb8e29fa5c");
-            this.removeButton.Click += new System.EventHandler(this.OnRemoveButtonClick);
+            this.removeButton.Click += new System.EventHandler(this.OnButtonEntities_Click);
             // podcastButton
             this.podcastButton.AutoCheckOnClick = true;
             this.podcastButton.FontBold = true;
@@ -1022,7 +1022,7 @@ namespace App
             this.podcastButton.OptionGroup = "cce6c4c67f2a18b122d4384c963417644";
             resources.ApplyResources(this.podcastButton, "c1b1d28244834f3f918bc5532bf20c149");
             this.podcastButton.Visible = false;
-            this.podcastButton.Click += new System.EventHandler(this.OnPodcastButtonClick);
+            this.podcastButton.Click += new System.EventHandler(this.OnButtonImageLink_Click);
             // headerPanel
             resources.ApplyResources(this.headerPanel, "c8c157d76b49f42143e59ef9975956ce4");
             this.headerPanel.Name = "c8c157d76b49f42143e59ef9975956ce4";

@@ -165,8 +165,8 @@ namespace App
             context = project;
             // Both trees share one AfterCheck handler, so day and hour check changes go through
             // the same path.
-            skipDaysTree.AdvTree.AfterCheck += new AdvTreeCellEventHandler(OnTreeAfterCheck);
-            skipHoursTree.AdvTree.AfterCheck += new AdvTreeCellEventHandler(OnTreeAfterCheck);
+            skipDaysTree.AdvTree.AfterCheck += new AdvTreeCellEventHandler(OnTimeBox_Checkeds);
+            skipHoursTree.AdvTree.AfterCheck += new AdvTreeCellEventHandler(OnTimeBox_Checkeds);
             // All five scroll boxes take their border colour from the toolbar's background style,
             // so the tabs match it.
             generalScroll.BorderColor = podcastScroll.BorderColor = skipScroll.BorderColor = imageScroll.BorderColor = categoryScroll.BorderColor = toolbar.BackgroundStyle.BorderColor;
@@ -298,7 +298,7 @@ namespace App
         {
             switch (type)
             {
-                case FeedType.Atom:
+                case FeedType.xtAtom:
                     webMasterPanel.Visible = false;
                     copyrightPanel.Visible = false;
                     languagePanel.Visible = false;
@@ -309,22 +309,21 @@ namespace App
                     categoryTreePanel.Visible = false;
                     podcastPanel.Visible = false;
                     break;
-                case FeedType.RSS20:
+                case FeedType.xtRSS20:
                     // For RSS20 the category panel is hidden, while podcast tags stay visible.
                     categoryPanel.Visible = false;
                     podcastButton.Visible = true;
                     break;
-                case FeedType.RDF:
-                case FeedType.RSS090:
-                case FeedType.RSS091:
+                case FeedType.xtRDF:
+                case FeedType.xtRSS091:
                     // For RDF, 0.90 and 0.91 the category panel and the podcast tags are hidden.
                     categoryPanel.Visible = false;
                     podcastPanel.Visible = false;
                     break;
-                case FeedType.RSS092:
+                case FeedType.xtRSS092:
                     categoryPanel.Visible = false;
                     break;
-                case FeedType.Unknown:
+                case FeedType.xtUnknown:
                     break;
             }
         }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using branolix.FeedParser;
+using branolix.FeedWriter.Klassen;
 using System.Xml;
 
 namespace App

@@ -94,7 +94,7 @@ namespace App {
             lstFiles.Items.Clear();
             foreach (ItemRecord fi in Catalog.Pages) {
                 ListViewItem item = new ListViewItem();
-                Parser feedP = Project.FindOrAddFeed(Catalog.ProjectFolder + @"\Feeds\" + fi.Name);
+                Parser feedP = Project.FindOrAddFeed(Catalog.ProjectFolder + @"\" + fi.Name);
                               
                 item.Text = fi.Name;
                 ListViewItem.ListViewSubItem subItem = item.SubItems.Add(feedP.FeedInfos.Title);
@@ -136,7 +136,7 @@ namespace App {
                         }
                         FeedParser feedP = new FeedParser();
                         try {
-                            FileStream stream = new FileStream(Catalog.ProjectFolder + @"\Feeds\" + lstFiles.SelectedItems[0].Text, FileMode.Open);
+                            FileStream stream = new FileStream(Catalog.ProjectFolder + @"\" + lstFiles.SelectedItems[0].Text, FileMode.Open);
                             Parser parser = feedP.AddFeed(stream);
                             stream.Close();
                             // Setting the title fires txtTitle_TextChanged, which rewrites the

@@ -229,8 +229,8 @@ namespace App
         {
             try
             {
-                this.mvSettings.Lists.Pages = this.cbFTPProfiles.Text;
-                this.mvSettings.Lists.Enclosures = this.cbFTPProfilesTo.Text;
+                this.mvSettings.Lists.Key = this.cbFTPProfiles.Text;
+                this.mvSettings.Lists.Value = this.cbFTPProfilesTo.Text;
                 this.mvSettings.Copyright = this.tbCopyright.Text;
                 this.mvSettings.Homepage = this.tbDefaultDWHHotFolder.Text;
 
@@ -254,7 +254,7 @@ namespace App
         {
             // Declared outside the loop so the error log can name the profile that was being added
             // when it failed.
-            FtpProfile lItem = null;
+            FtpProfile lItem = default(FtpProfile);
 
             try
             {
@@ -273,8 +273,8 @@ namespace App
                 // Items must be filled before Text is set, since Text selects a matching list
                 // entry. The picks always come from the project, so after managing profiles any
                 // unsaved choice in the boxes is replaced by the stored one.
-                this.cbFTPProfiles.Text = mvSettings.Lists.Pages;
-                this.cbFTPProfilesTo.Text = mvSettings.Lists.Enclosures;
+                this.cbFTPProfiles.Text = mvSettings.Lists.Key;
+                this.cbFTPProfilesTo.Text = mvSettings.Lists.Value;
             }
             catch (Exception err)
             {

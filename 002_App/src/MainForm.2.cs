@@ -194,9 +194,9 @@ namespace App {
             // is missing, pages and stylesheets already sent stay sent.
             if (CurrentProject.Pages.Count > 0 ||
                 CurrentProject.Stylesheets.Count > 0) {
-                if (CurrentProject.Lists.Pages != string.Empty) {
+                if (CurrentProject.Lists.Key != string.Empty) {
                     foreach (FtpProfile candidate in FtpSession.Profiles) {
-                        if (candidate.ProfileName == CurrentProject.Lists.Pages) {
+                        if (candidate.ProfileName == CurrentProject.Lists.Key) {
                             profile = candidate;
                             profileFound = true;
                             break;
@@ -243,9 +243,9 @@ namespace App {
                 uploaded = UploadFileList(stylesheetFiles, profile);
             }
             if (CurrentProject.Enclosures.Count > 0) {
-                if (CurrentProject.Lists.Enclosures != string.Empty) {
+                if (CurrentProject.Lists.Value != string.Empty) {
                     foreach (FtpProfile candidate in FtpSession.Profiles) {
-                        if (candidate.ProfileName == CurrentProject.Lists.Enclosures) {
+                        if (candidate.ProfileName == CurrentProject.Lists.Value) {
                             enclosureProfile = candidate;
                             enclosureProfileFound = true;
                             break;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using DevComponents.DotNetBar;
+using branolix.Common;
 using branolix.Common.Gui;
 using branolix.LicenseManager.BuildDateAttribute;
 using Properties = branolix.FeedWriter.Properties;

@@ -411,7 +411,7 @@ namespace App
 				
 				if (NodeData != null && NodeData.Data != null)
 				{
-					NodeData.Data.Highlight();
+					NodeData.Data.OnDisplayTooltip();
 				}
 				
 				draggedNode = Node;
@@ -481,7 +481,7 @@ namespace App
 					
 					if (NodeData != null && NodeData.Data != null)
 					{
-						NodeData.Data.Unhighlight();
+						NodeData.Data.OnHideTooltip();
 					}
 					
 					draggedNode = null;

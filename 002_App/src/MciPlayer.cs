@@ -18,10 +18,54 @@ namespace App
         /// converted before the call.
         /// </summary>
         [DllImport("winmm.dll", EntryPoint = "mciSendString")]
-        private static extern int MciSendString(string command, StringBuilder returnString, int returnLength, IntPtr callbackHandle);
+        private static extern int NativeMciSendString(string command, StringBuilder returnString, int returnLength, IntPtr callbackHandle);
 
         [DllImport("winmm.dll", EntryPoint = "mciGetErrorString")]
-        private static extern int MciGetErrorString(int errorCode, StringBuilder errorText, int errorTextLength);
+        private static extern int NativeMciGetErrorString(int errorCode, StringBuilder errorText, int errorTextLength);
+
+        /// <summary>
+        /// MCIERR_DEVICE_NOT_INSTALLED, given for every command where winmm.dll is missing.
+        /// </summary>
+        const int WinmmMissing = 306;
+        const string WinmmMissingText = "The Windows multimedia API (winmm.dll) is not available on this system.";
+
+        /// <summary>
+        /// Stand-in where the Windows multimedia API is missing (Mono on Linux): the command then
+        /// fails with WinmmMissing, which CheckError turns into an MciException like any MCI error.
+        /// </summary>
+        private static int MciSendString(string command, StringBuilder returnString, int returnLength, IntPtr callbackHandle)
+        {
+            try
+            {
+                return NativeMciSendString(command, returnString, returnLength, callbackHandle);
+            }
+            catch (DllNotFoundException)
+            {
+                return WinmmMissing;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return WinmmMissing;
+            }
+        }
+
+        private static int MciGetErrorString(int errorCode, StringBuilder errorText, int errorTextLength)
+        {
+            try
+            {
+                return NativeMciGetErrorString(errorCode, errorText, errorTextLength);
+            }
+            catch (DllNotFoundException)
+            {
+                errorText.Append(WinmmMissingText);
+                return 1;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                errorText.Append(WinmmMissingText);
+                return 1;
+            }
+        }
         #endregion Native Win32 Calls
 
         #region Private Members

@@ -11,7 +11,7 @@ namespace App
         /// drop and common dialogs.
         /// </summary>
         [STAThread]
-        private static void Run(string[] args)
+        private static void Main(string[] args)
         {
             try
             {

@@ -159,9 +159,9 @@ namespace App
 				xml_doc.Load (stream);
 
 				// lesen der einfach strukturierten Daten
-				XmlNodeList xml_nodes = xml_doc.SelectNodes ("/branolix_feedwriter_project/*");
-				// Only direct children of the root with these exact names are used. Unknown
-				// elements are ignored.
+				XmlNodeList xml_nodes = xml_doc.SelectNodes ("/branolix_feedwriter_project/general_data/*");
+				// Only children of general_data (where SaveXml writes them) with these exact names
+				// are used. Unknown elements are ignored.
 				foreach (XmlNode current_feed_node in xml_nodes)
 				{
 					switch (current_feed_node.Name)
@@ -493,7 +493,7 @@ namespace App
 				new_node = doc.CreateNode (XmlNodeType.Element, "aggregator_files", "");
 				foreach (NamedItem current_agg_file in this.Aggregators)
 				{
-					dev_node = doc.CreateNode (XmlNodeType.Element, AppResources.strAggregator, "");
+					dev_node = doc.CreateNode (XmlNodeType.Element, "aggregator_file", "");
 					dev_node.InnerText = current_agg_file.Name;
 					XmlNode new_aggr_node1 = new_node.AppendChild (dev_node);
 				}

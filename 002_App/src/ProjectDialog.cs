@@ -7,7 +7,6 @@ using branolix.Common.Gui;
 using branolix.FeedWriter;
 using branolix.FeedWriter.Properties;
 using System.IO;
-using branolix.Common.Gui.TabbedPanel;
 
 namespace App
 {
@@ -234,9 +233,10 @@ namespace App
                 lvItem.Text = Path.GetFileNameWithoutExtension(filePath);
                 lvItem.Tag = filePath;
                 // Saved templates go into the second designer group and use image 2,
-                // "default.bmp".
-                lvItem.Group = listviewTemplates.Groups[1];
+                // "default.bmp". The image is set first: under Mono an item in a group but not
+                // yet in the list can't be redrawn.
                 lvItem.ImageIndex = 2;
+                lvItem.Group = listviewTemplates.Groups[1];
                 ListViewItem item = listviewTemplates.Items.Add(lvItem);
             }
         }

@@ -5,9 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using DevComponents.DotNetBar;
 using branolix.Common.Gui;
-using branolix.Common.Debugging;
-using branolix.Common.Gui.TabbedPanel;
-using FeedParser;
+using branolix.FeedParser;
 using WeOnlyDo.Client.FTP;
 
 

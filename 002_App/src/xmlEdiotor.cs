@@ -12,7 +12,7 @@ namespace App
         /// </summary>
         public event FeedXmlEditor.ContentChangedHandler ContentChanged;
 
-        public ActiproSoftware.SyntaxEditor.SyntaxEditor Editor
+        public ActiproSoftware.SyntaxEditor.SyntaxEditor SourceEditor
         {
             get
             {

@@ -24,7 +24,7 @@ namespace branolix.Common.Ftp
 
             m_browserClient = ftpClient;
 
-            m_ftp = ftpClient.Connection;
+            m_ftp = ftpClient.WodFtpDLX;
 
             m_ftp.Blocking = true;
 
@@ -113,7 +113,7 @@ namespace branolix.Common.Ftp
         /// </summary>
         private void m_ftp_Done(object sender, FtpDoneArgs args)
         {
-            if (m_browserClient.IsConnected)
+            if (m_browserClient.State == States.Connected)
             {
                 // The Done event can arrive off the UI thread. The call is re-posted to the form's
                 // thread with the same arguments and handled there.
@@ -255,7 +255,7 @@ namespace branolix.Common.Ftp
         {
             m_changingPath = true;
 
-            m_browserClient.Connection.ListDir(lblPath.Text);
+            m_browserClient.WodFtpDLX.ListDir(lblPath.Text);
         }
 
         private void btnDetails_Click(object sender, EventArgs e)
@@ -474,7 +474,7 @@ namespace branolix.Common.Ftp
                         // parsed in base 8, so "755" becomes 493.
                         long permissions;
 
-                        if (m_browserClient.Connection.Protocol == Protocols.FTP)
+                        if (m_browserClient.WodFtpDLX.Protocol == Protocols.FTP)
                         {
                             permissions = Convert.ToInt64(propertiesForm.NewPermissionOctal);
                         }
@@ -568,7 +568,8 @@ namespace branolix.Common.Ftp
             {
                 // The ".." row is skipped. Each item is deleted through its DirItem tag.
                 // Directories use RemoveDir and every other type is deleted as a file. A failure
-                // is reported and the loop moves on to the next item.
+                // is reported and the loop moves on to the next item. The list is refreshed once,
+                // after the loop, because a refresh clears the selection the loop walks.
                 for (int i = 0; (i < lvwItemList.SelectedItems.Count); i++)
                 {
                     if (lvwItemList.SelectedItems[i].Text != "..")
@@ -585,8 +586,6 @@ namespace branolix.Common.Ftp
                             {
                                 m_ftp.DeleteFile(string.Concat(lblPath.Text, deleteItem.Name));
                             }
-
-                            RefreshList();
                         }
                         catch (Exception ex)
                         {
@@ -790,7 +789,7 @@ namespace branolix.Common.Ftp
         {
             m_changingPath = true;
 
-            m_browserClient.Connection.ListDir(lblPath.Text);
+            m_browserClient.WodFtpDLX.ListDir(lblPath.Text);
         }
 
         protected override void Dispose(bool disposing)
@@ -1093,9 +1092,10 @@ namespace branolix.Common.Ftp
             this.ctmMenu.SetContextMenuEx(this.lvwItemList, this.mnuContext);
             resources.ApplyResources(this.lvwItemList, "lvwItemList");
             this.lvwItemList.FullRowSelect = true;
+            // The .resx holds only strings, so the two groups are made from their header texts.
             this.lvwItemList.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("lvwItemList.Groups"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("lvwItemList.Groups1")))});
+            new System.Windows.Forms.ListViewGroup(resources.GetString("lvwItemList.Groups")),
+            new System.Windows.Forms.ListViewGroup(resources.GetString("lvwItemList.Groups1"))});
             this.lvwItemList.LargeImageList = this.ImageList1;
             this.lvwItemList.Name = "lvwItemList";
             this.lvwItemList.SmallImageList = this.lvwItemArrow;
@@ -1128,7 +1128,8 @@ namespace branolix.Common.Ftp
             // 
             // ImageList1
             // 
-            this.ImageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList1.ImageStream")));
+            // The .resx holds no images: a blank strip gives four blank placeholder images.
+            this.ImageList1.Images.AddStrip(new System.Drawing.Bitmap(64, 16));
             this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageList1.Images.SetKeyName(0, "Document_16x.png");
             this.ImageList1.Images.SetKeyName(1, "Folder_32x.png");
@@ -1137,7 +1138,8 @@ namespace branolix.Common.Ftp
             // 
             // lvwItemArrow
             // 
-            this.lvwItemArrow.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("lvwItemArrow.ImageStream")));
+            // The .resx holds no images: a blank strip gives four blank placeholder images.
+            this.lvwItemArrow.Images.AddStrip(new System.Drawing.Bitmap(64, 16));
             this.lvwItemArrow.TransparentColor = System.Drawing.Color.Transparent;
             this.lvwItemArrow.Images.SetKeyName(0, "Document_16x.png");
             this.lvwItemArrow.Images.SetKeyName(1, "Folder_32x.png");

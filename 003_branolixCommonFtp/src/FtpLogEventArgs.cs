@@ -24,6 +24,15 @@ namespace branolix.Common.Ftp
 		}
 
 		/// <summary>
+		/// Creates the event data for a log entry.
+		/// </summary>
+		/// <param name="logEntry">Log entry.</param>
+		public static FtpLogEventArgs SetLog(string logEntry)
+		{
+			return new FtpLogEventArgs(logEntry);
+		}
+
+		/// <summary>
 		/// Log message.
 		/// </summary>
 		public string LogEntry

@@ -9,6 +9,7 @@ using branolix.Common.Gui;
 using WeOnlyDo.Client;
 namespace branolix.Common.Ftp
 {
+	using Language = branolix.Common.Gui.Language;
 	/// <summary>
 	/// Dialog for editing the FtpProfile list of an FtpClient. The field values shown always belong
 	/// to the profile at cbProfile.SelectedIndex. Edits are written back to the list only by
@@ -104,14 +105,14 @@ namespace branolix.Common.Ftp
 			cbProfile.Enabled = enabled;
 			// Protocols the client cannot switch to are removed from the list. LoadProxyChange
 			// then shows such profiles as plain FTP.
-			if (!ftpClient.CanChangeProtocol)
+			if (!ftpClient.SecureFtp)
 			{
 				cbProtocol.Items.Remove(cicSftp);
 				cbProtocol.Items.Remove(cicFtps);
 				cbProtocol.Items.Remove(cicFtpsWithData);
 				cbProtocol.Items.Remove(cicFtpsImplicit);
 			}
-			if (!ftpClient.CanChangeDefaultDirectory)
+			if (!ftpClient.PkiAuthentication)
 			{
 				ckbUseKeyAuthentication.Visible = false;
 				btnKeyFile.Visible = false;
@@ -338,7 +339,7 @@ namespace branolix.Common.Ftp
 				MessageBoxIcon mIcon;
 				if (!ftpClient.TestConnection(ftpClient.Profiles[cbProfile.SelectedIndex]))
 				{
-					mText = Language.TestConnectionError + "\r\n" + ftpClient.LastError;
+					mText = Language.TestConnectionError + "\r\n" + ftpClient.ErrorMessage;
 					mIcon = MessageBoxIcon.Hand;
 				}
 				else
@@ -490,7 +491,7 @@ namespace branolix.Common.Ftp
 		}
 		private void ProfileForm_Load(object sender, EventArgs e)
 		{
-			btnProviderInfo.Visible = ftpClient.ProviderInfo != string.Empty && ftpClient.ProviderUrl != string.Empty;
+			btnProviderInfo.Visible = ftpClient.HostingAdText != string.Empty && ftpClient.HostingAdLink != string.Empty;
 			ActiveControl = txtHost;
 		}
 		private void txtStartFolder_ButtonCustomClick(object sender, EventArgs e)
@@ -532,18 +533,18 @@ namespace branolix.Common.Ftp
 			ftpProfile.ProxyType = proxyData.ProxyType;
 			if (ftpClient.Connect(ftpProfile))
 			{
-				if (ftpClient.BrowseFolder(ftpProfile))
+				string ftpPath = ftpClient.SelectFolderDialog();
+				if (ftpPath != string.Empty)
 				{
-					string ftpPath = ftpClient.SelectedPath;
 					txtStartFolder.Text = ftpPath;
 					dataChanged = true;
 					// The connection is closed only after a folder was picked. On any other
 					// outcome, the error and the last client error are shown.
-					ftpClient.Close();
+					ftpClient.Disconnect();
 					return;
 				}
 			}
-			MessageBox.Show(this, Strings.DefaultDirError + "\r\n" + ftpClient.LastError, Language.WordError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(this, Strings.DefaultDirError + "\r\n" + ftpClient.ErrorMessage, Language.WordError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		private void txtStartFolder_Validating(object sender, CancelEventArgs e)
 		{
@@ -607,13 +608,13 @@ namespace branolix.Common.Ftp
 		{
 			// ProviderInfo must hold exactly five "|"-separated parts, which fill the message box.
 			// Any other count shows nothing. A result of 0 opens ProviderUrl.
-			string[] parts = ftpClient.ProviderInfo.Split("|".ToCharArray());
+			string[] parts = ftpClient.HostingAdText.Split("|".ToCharArray());
 			if (parts.Length == 5)
 			{
 				int result = mbBox.Show(this, parts[0], parts[1], parts[2], string.Empty, parts[3], string.Empty, parts[4], true, eSysIcons.None, eSysIcons.None);
 				if (result == 0)
 				{
-					Tools.OpenUrl(ftpClient.ProviderUrl);
+					Tools.OpenUrl(ftpClient.HostingAdLink);
 				}
 			}
 		}

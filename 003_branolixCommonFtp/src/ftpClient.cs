@@ -687,14 +687,14 @@ namespace branolix.Common.Ftp
                 }
                 BrowserForm frmBrw = new BrowserForm(this);
                 frmBrw.Text = Properties.Resources.branolix_Common_Ftp_Client_SelectFolder_Title;
-                frmBrw.HandleDoneEvents = true;
-                frmBrw.FileMode = false;
-                frmBrw.MustExist = mustExist;
+                frmBrw.ShowOnlyDirectories = true;
+                frmBrw.MultiSelect = false;
+                frmBrw.FileMustExist = mustExist;
 
                 if (frmBrw.ShowDialog() == DialogResult.OK)
                 {
                     // Folder mode returns only the first selected path.
-                    return (frmBrw.FilePaths)[0];
+                    return (frmBrw.SelectedItems)[0];
                 }
                 else
                 {
@@ -749,16 +749,16 @@ namespace branolix.Common.Ftp
                 }
                 BrowserForm frmBrw = new BrowserForm(this);
                 frmBrw.Text = Properties.Resources.branolix_Common_Ftp_Client_SelectFile_Title;
-                frmBrw.FileMode = false;
-                frmBrw.MustExist = mustExist;
+                frmBrw.MultiSelect = false;
+                frmBrw.FileMustExist = mustExist;
                 frmBrw.OverwritePrompt = overwritePrompt;
                 frmBrw.DefaultFileName = defaultFileName;
                 if (frmBrw.ShowDialog() == DialogResult.OK)
                 {
                     // Exactly one selection is required; any other count returns an empty string.
-                    if ((frmBrw.FilePaths).Count == 1)
+                    if ((frmBrw.SelectedItems).Count == 1)
                     {
-                        return (frmBrw.FilePaths)[0];
+                        return (frmBrw.SelectedItems)[0];
                     }
                     else
                     {
@@ -804,11 +804,11 @@ namespace branolix.Common.Ftp
                 BrowserForm frmBrw = new BrowserForm(this);
                 frmBrw.Text = Properties.Resources.branolix_Common_Ftp_Client_SelectFiles_Title;
                 // File mode allows more than one file to be selected.
-                frmBrw.FileMode = true;
+                frmBrw.MultiSelect = true;
 
                 if (frmBrw.ShowDialog() == DialogResult.OK)
                 {
-                    return frmBrw.FilePaths;
+                    return frmBrw.SelectedItems;
                 }
                 else
                 {

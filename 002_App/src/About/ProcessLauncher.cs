@@ -3,11 +3,10 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Web;
 using System.Windows.Forms;
-using FeedParser;
 
-namespace App.About
+namespace App
 {
-    internal class ProcessLauncher
+    internal class ShellLauncher
     {
         public const int SeeMaskInvokeIdList = 12;
 
@@ -16,11 +15,11 @@ namespace App.About
         public const int SeeMaskFlagNoUi = 1024;
 
         [DllImport("shell32.dll", EntryPoint = "ShellExecuteEx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall, SetLastError = false)]
-        public static extern int ShellExecuteEx(ProcessLauncher.ShellExecuteInfo info);
+        public static extern int ShellExecuteEx(ShellLauncher.ShellExecuteInfo info);
 
-        public ProcessLauncher(string fileName, IntPtr ownerWindow)
+        public ShellLauncher(string fileName, IntPtr ownerWindow)
         {
-            ProcessLauncher.ShellExecuteInfo info = new ProcessLauncher.ShellExecuteInfo();
+            ShellLauncher.ShellExecuteInfo info = new ShellLauncher.ShellExecuteInfo();
             // The shell checks this size against the record it expects, so it must come from the
             // marshalled layout.
             info.Size = Marshal.SizeOf(info);
@@ -28,14 +27,14 @@ namespace App.About
             // SeeMaskFlagNoUi (1024), so the shell shows no error dialogs.
             info.Mask = 1100;
             info.OwnerWindow = ownerWindow;
-            info.Verb = StringTable.ReadString(22646);
+            info.Verb = App.About.StringTable.ReadString(22646);
             info.File = fileName;
-            info.Parameters = StringTable.ReadString(22667);
-            info.Directory = StringTable.ReadString(22667);
+            info.Parameters = App.About.StringTable.ReadString(22667);
+            info.Directory = App.About.StringTable.ReadString(22667);
             info.ShowCommand = 0;
             info.InstanceHandle = 0;
             info.IdList = 0;
-            int flag = ProcessLauncher.ShellExecuteEx(info);
+            int flag = ShellLauncher.ShellExecuteEx(info);
         }
 
         /// <summary>

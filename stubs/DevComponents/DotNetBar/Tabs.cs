@@ -136,7 +136,9 @@ namespace DevComponents.DotNetBar
                     Form form = (Form)value.AttachedControl;
                     if (form.IsMdiChild && form.MdiParent.ActiveMdiChild != form) form.Activate();
                 }
-                else if (AutoSelectAttachedControl)
+                // Dropping the selection (its tab was closed) hides nothing: the MDI windows left
+                // must stay visible to become active.
+                else if (AutoSelectAttachedControl && value != null)
                     foreach (TabItem tab in tabs) if (tab.AttachedControl != null) tab.AttachedControl.Visible = tab == value;
                 if (SelectedTabChanged != null) SelectedTabChanged(this, new TabStripTabChangedEventArgs(old, value));
             }

@@ -1,0 +1,4 @@
+namespace App
+{
+    public delegate void ErrorEventHandler(object sender, ErrorEventArgs e);
+}

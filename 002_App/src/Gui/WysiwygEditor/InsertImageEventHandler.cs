@@ -1,0 +1,4 @@
+namespace branolix.Common.Gui.WysiwygEditor
+{
+    public delegate void InsertImageEventHandler(object sender, InsertImageEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace branolix.LicenseManager
+{
+    public enum RestartMode
+    {
+        RestartApplication,
+        CloseApplication
+    }
+}

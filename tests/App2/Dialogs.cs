@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests.App2
+{
+    /// <summary>
+    /// Answers the modal dialogs the code under test opens on this thread, in order: a timer,
+    /// ticking inside each dialog's own message loop, records the dialog's texts and hands it to
+    /// the next queued action. Re-entrant, so an action may open a further dialog.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        readonly Queue<Action<Form>> actions = new Queue<Action<Form>>();
+        readonly HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        readonly Timer timer = new Timer { Interval = 50 };
+        public readonly List<string> Seen = new List<string>();
+        /// <summary>Windows that close by themselves (a wait window) and get no action.</summary>
+        public Func<Form, bool> Ignore = f => false;
+
+        public Dialogs()
+        {
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        public Dialogs Then(Action<Form> action)
+        {
+            actions.Enqueue(action);
+            return this;
+        }
+
+        public Dialogs ThenClose(DialogResult result = DialogResult.OK)
+        {
+            return Then(f => f.DialogResult = result);
+        }
+
+        public int Pending { get { return actions.Count; } }
+
+        void Tick(object sender, EventArgs e)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !known.Contains(f));
+            if (dialog == null || actions.Count == 0)
+            {
+                return;
+            }
+            known.Add(dialog);
+            if (Ignore(dialog))
+            {
+                return;
+            }
+            FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            Seen.Add(dialog.Text + ": " + (message != null ? (string)message.GetValue(dialog) : string.Empty));
+            actions.Dequeue()(dialog);
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Runs one of the object's own event handlers or methods.</summary>
+        public static object Call(object owner, string method, params object[] args)
+        {
+            if (args.Length == 0)
+            {
+                args = new object[] { null, EventArgs.Empty };
+            }
+            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}

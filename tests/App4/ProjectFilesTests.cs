@@ -1,0 +1,124 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App;
+using branolix.Common.Ftp;
+using Tests.Ftp;
+using Xunit;
+
+namespace Tests.App4
+{
+    /// <summary>Files in the project tree, its FTP properties and the FTP commands.</summary>
+    [Collection("Ftp")]
+    public class ProjectFilesTests
+    {
+        readonly FtpServerFixture server;
+
+        public ProjectFilesTests(FtpServerFixture server)
+        {
+            this.server = server;
+        }
+
+        static TreeView Tree(MainWindow w) => MainWindow.Field<TreeView>(w.Form, "ProjectTree");
+
+        [Fact]
+        public void ImageIsAddedAsEnclosure()
+        {
+            string png = Path.Combine(MainWindow.TempFolder(), "src.png");
+            using (Bitmap bitmap = new Bitmap(4, 4)) bitmap.Save(png, ImageFormat.Png);
+            using (MainWindow w = new MainWindow())
+            {
+                Project p = w.NewProject(MainWindow.TempFolder());
+                w.Then(f =>
+                {
+                    MainWindow.Field<Control>(f, "_textBoxLocalImage").Text = png;
+                    MainWindow.Field<Control>(f, "_textBoxFileName").Text = "pic.png";
+                    MainWindow.Field<Button>(f, "_buttonConvert").PerformClick();
+                }).Click("ftpOpenItem");
+                Assert.Equal("pic.png", p.Enclosures.Single().Name);
+                Assert.True(File.Exists(p.ProjectFile + "315pic.png"));
+                Assert.Contains(Tree(w).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "pic.png");
+            }
+        }
+
+        [Fact]
+        public void PagesOpenFromTheTreeInEachModeAndTheTreeIsRefreshed()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                Project p = w.NewProject(MainWindow.TempFolder());
+                string page = p.ProjectFolder + "315feed.xml";
+                foreach (string item in new[] { "feedMenuItem", "ftpDeleteItem", "cutItem" })
+                {
+                    w.Click("duplicateItem");
+                    Assert.Empty(w.Editors);
+                    Tree(w).SelectedNode = Tree(w).Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "feed.xml");
+                    w.Click(item);
+                    Assert.Equal(page, w.Editors.Single().FilePath);
+                }
+                w.Click("duplicateItem");
+                w.Call("TreeNodeMouseClick", Tree(w), new TreeNodeMouseClickEventArgs(Tree(w).SelectedNode, MouseButtons.Left, 2, 0, 0));
+                Assert.Equal(page, w.Editors.Single().FilePath);
+                p.Pages.Add(new ItemRecord { Name = "more.xml" });
+                w.Click("uploadButton");
+                Assert.Contains(Tree(w).Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "more.xml");
+            }
+        }
+
+        [Fact]
+        public void FtpPropertiesOpenInATab()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                w.NewProject(MainWindow.TempFolder());
+                w.Click("duplicateItem");
+                Assert.Empty(w.Form.MdiChildren);
+                w.Click("colorItem");
+                Assert.IsType<FtpProfileForm>(w.Form.MdiChildren.Single());
+            }
+        }
+
+        [Fact]
+        public void ProjectIsUploadedToTheFtpServer()
+        {
+            Directory.CreateDirectory(server.ServerPath("upload"));
+            using (MainWindow w = new MainWindow())
+            {
+                Project p = w.NewProject(MainWindow.TempFolder());
+                FtpProfile profile = server.Profile("upload");
+                profile.StartFolder = "/upload/";
+                MainForm.FtpSession.Profiles.Add(profile);
+                p.Lists.Key = p.Lists.Value = "upload";
+                p.IsDirty = false;
+                w.Click("copyItem");
+                Assert.Single(Directory.GetFiles(server.ServerPath("upload")), f => f.EndsWith("315feed.xml"));
+            }
+        }
+
+        [Fact]
+        public void FeedIsDownloadedFromTheFtpServerAndOpened()
+        {
+            Directory.CreateDirectory(server.ServerPath("down"));
+            File.WriteAllText(server.ServerPath("down/remote.xml"), FeedServer.Rss.Replace("Served", "Remote"));
+            using (MainWindow w = new MainWindow())
+            {
+                FtpProfile profile = server.Profile("down");
+                profile.StartFolder = "/down/";
+                MainForm.FtpSession.Profiles.Add(profile);
+                w.Then(f =>
+                {
+                    MainWindow.Field<ComboBox>(f, "cbProfile").SelectedIndex = 0;
+                    MainWindow.Field<Button>(f, "btnOK").PerformClick();
+                })
+                 .Then(f =>
+                 {
+                     MainWindow.Field<Control>(f, "txtPath").Text = "remote.xml";
+                     MainWindow.Field<Button>(f, "btnOK").PerformClick();
+                 }).Click("supportItem");
+                Assert.Equal("Remote News", w.Editors.Single().CurrentFeed.FeedInfos.Title);
+            }
+        }
+    }
+}
