@@ -741,6 +741,13 @@ namespace branolix.Common.Ftp
                     }
                 }
             }
+
+            // A closed picker stops following the connection, whose later Done events may come
+            // from a transfer thread.
+            if (!e.Cancel)
+            {
+                m_ftp.Done -= new FtpDLX.DoneDelegate(m_ftp_Done);
+            }
         }
 
         /// <summary>
@@ -1092,7 +1099,7 @@ namespace branolix.Common.Ftp
             this.ctmMenu.SetContextMenuEx(this.lvwItemList, this.mnuContext);
             resources.ApplyResources(this.lvwItemList, "lvwItemList");
             this.lvwItemList.FullRowSelect = true;
-            // The .resx holds only strings, so the two groups are made from their header texts.
+            // The .resx holds no serialized objects, so the two groups are made from their header texts.
             this.lvwItemList.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
             new System.Windows.Forms.ListViewGroup(resources.GetString("lvwItemList.Groups")),
             new System.Windows.Forms.ListViewGroup(resources.GetString("lvwItemList.Groups1"))});

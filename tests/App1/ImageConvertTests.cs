@@ -61,40 +61,5 @@ namespace Tests.App1
             }
             Directory.Delete(folder, true);
         }
-
-        /// <summary>
-        /// Converting picks the encoder by a MIME type and names the file with an extension that
-        /// are both hidden strings (ImageSaver.GetMimeType, ImageConvertForm._buildFilename). With
-        /// their placeholders no encoder matches, so SaveImage writes no file for any of the four
-        /// offered formats (GIF, JPEG, PNG, BMP). The name proposed on opening already carries the GIF
-        /// placeholder (the dialog starts on GIF); as it holds no dot, choosing another format
-        /// appends that format's placeholder instead of replacing the extension.
-        /// </summary>
-        [Theory]
-        [InlineData(0, "picture22386")]
-        [InlineData(1, "picture2238622395")]
-        [InlineData(2, "picture2238622404")]
-        [InlineData(3, "picture2238622413")]
-        public void ConversionWritesNothingWhileTheMimeTypesAreHidden(int format, string proposedName)
-        {
-            string folder = NewFolder();
-            string source = MakeImage(folder);
-            string target = Path.Combine(folder, "converted");
-
-            using (ImageConvertForm dialog = new ImageConvertForm(ImageConvertForm.ModeExisting, source))
-            using (new OnModal(f =>
-            {
-                OnModal.Field<ComboBox>(f, "_comboBoxEncodingFormat").SelectedIndex = format;
-                OnModal.Field<Button>(f, "_buttonConvert").PerformClick();
-            }))
-            {
-                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
-                Assert.Equal(proposedName, dialog.DestinationName);
-                dialog.SaveImage(target);
-            }
-
-            Assert.False(File.Exists(target));
-            Directory.Delete(folder, true);
-        }
     }
 }

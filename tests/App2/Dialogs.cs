@@ -9,7 +9,7 @@ namespace Tests.App2
     /// <summary>
     /// Answers the modal dialogs the code under test opens on this thread, in order: a timer,
     /// ticking inside each dialog's own message loop, records the dialog's texts and hands it to
-    /// the next queued action. Re-entrant, so an action may open a further dialog.
+    /// the next queued action; an action may open a further dialog.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -53,12 +53,22 @@ namespace Tests.App2
             }
             FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             Seen.Add(dialog.Text + ": " + (message != null ? (string)message.GetValue(dialog) : string.Empty));
-            actions.Dequeue()(dialog);
+            // Run from the dialog's message queue, not inside Tick, so an action that opens a
+            // further dialog leaves the timer free to tick in that dialog's loop.
+            Action<Form> action = actions.Dequeue();
+            dialog.BeginInvoke((Action)delegate { action(dialog); });
         }
 
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Types a path into an open file dialog and presses its Save/Open button.</summary>
+        public static void Accept(FileDialog dialog, string path)
+        {
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Runs one of the object's own event handlers or methods.</summary>

@@ -27,25 +27,22 @@ namespace Tests.App2
             + "    <item><title>Third</title><description>three</description><guid>3</guid></item>\n  </channel>\n</rss>\n";
 
         readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "app2-" + Guid.NewGuid().ToString("N"))).FullName;
-        // One main window for all tests, as the program has one: closing it would end the
-        // application.
-        static MainForm main;
+        MainForm main;
 
         /// <summary>The main window as the program starts it; its Load makes the recent-files list.</summary>
         public FeedEditorTests()
         {
             UiThread.Run(delegate
             {
-                if (main == null)
+                Settings.Default.ShowWelcomePageOnStartup = false;
+                main = new MainForm(new string[0]);
+                // On closing, the program ends the application; the test host must go on.
+                main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "HandleFormClosed");
+                using (Dialogs dialogs = new Dialogs())
                 {
-                    Settings.Default.ShowWelcomePageOnStartup = false;
-                    main = new MainForm(new string[0]);
-                    using (Dialogs dialogs = new Dialogs())
-                    {
-                        dialogs.ThenClose();
-                        main.Show();
-                        Assert.Empty(dialogs.Seen);
-                    }
+                    dialogs.ThenClose();
+                    main.Show();
+                    Assert.Empty(dialogs.Seen);
                 }
             });
         }
@@ -59,6 +56,13 @@ namespace Tests.App2
                     editor.IsDirty = false;
                     editor.Close();
                 }
+                // Closing ends this first instance, so the next main window is the first again.
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    dialogs.ThenClose(DialogResult.No).ThenClose(DialogResult.No);
+                    main.Close();
+                }
+                main.Dispose();
             });
             Directory.Delete(folder, true);
         }
@@ -199,7 +203,7 @@ namespace Tests.App2
                 string copy = Path.Combine(folder, "copy.xml");
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    dialogs.Then(d => { Dialogs.Get<SaveFileDialog>(editor, "exportDialog").FileName = copy; d.DialogResult = DialogResult.OK; });
+                    dialogs.Then(d => Dialogs.Accept(Dialogs.Get<SaveFileDialog>(editor, "exportDialog"), copy));
                     Dialogs.Call(editor, handler);
                     Assert.Equal(0, dialogs.Pending);
                 }
@@ -377,8 +381,7 @@ namespace Tests.App2
                     {
                         Assert.IsType<FeedExporter>(exporter);
                         snippet = Dialogs.Get<Control>(exporter, "txtYourRSSFeed").Text;
-                        Dialogs.Get<SaveFileDialog>(exporter, "FeedSaveDialog").FileName = snippetFile;
-                        dialogs.Then(d => d.DialogResult = DialogResult.OK);
+                        dialogs.Then(d => Dialogs.Accept(Dialogs.Get<SaveFileDialog>(exporter, "FeedSaveDialog"), snippetFile));
                         Dialogs.Call(exporter, "btnSaveToFile_Click");
                         exporter.DialogResult = DialogResult.Cancel;
                     });

@@ -72,6 +72,13 @@ namespace Tests.App4
             return this;
         }
 
+        /// <summary>Clicks a button of a dialog (as PerformClick, also before it can take the focus).</summary>
+        public static void Press(object dialog, string button)
+        {
+            Button b = Field<Button>(dialog, button);
+            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Calls a private method of the main window.</summary>
         public object Call(string method, params object[] args)
         {
@@ -98,7 +105,7 @@ namespace Tests.App4
         public MainWindow ThenFile(FileDialog dialog, string path) => Then(f =>
         {
             Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-            Field<Button>(dialog, "openSaveButton").PerformClick();
+            Press(dialog, "openSaveButton");
         });
 
         /// <summary>Clicks the command button of a task dialog that shows this text.</summary>
@@ -113,7 +120,7 @@ namespace Tests.App4
             if (location != null) Field<Control>(f, "ComboboxLocation").Text = location;
             if (project != null) Field<Control>(f, "TextboxProjectName").Text = project;
             Field<Control>(f, "TextboxFeedName").Text = feed;
-            Field<Button>(f, "ButtonOK").PerformClick();
+            Press(f, "ButtonOK");
         });
 
         /// <summary>Makes a new project through the ribbon's new-project button.</summary>
@@ -131,12 +138,18 @@ namespace Tests.App4
         void Tick(object sender, EventArgs e)
         {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !known.Contains(f));
-            if (dialog == null || answers.Count == 0)
+            if (dialog == null)
             {
                 return;
             }
             known.Add(dialog);
-            Seen.Add(dialog.GetType().Name + ": " + dialog.Text);
+            Seen.Add(dialog.GetType().Name + ": " + dialog.Text + " " + string.Join(" ", All(dialog).Select(c => c.Text)));
+            if (answers.Count == 0)
+            {
+                // A dialog nobody expected is cancelled, so that the test fails instead of hanging.
+                dialog.DialogResult = DialogResult.Cancel;
+                return;
+            }
             answers.Dequeue()(dialog);
         }
 

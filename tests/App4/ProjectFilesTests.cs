@@ -35,7 +35,7 @@ namespace Tests.App4
                 {
                     MainWindow.Field<Control>(f, "_textBoxLocalImage").Text = png;
                     MainWindow.Field<Control>(f, "_textBoxFileName").Text = "pic.png";
-                    MainWindow.Field<Button>(f, "_buttonConvert").PerformClick();
+                    MainWindow.Press(f, "_buttonConvert");
                 }).Click("ftpOpenItem");
                 Assert.Equal("pic.png", p.Enclosures.Single().Name);
                 Assert.True(File.Exists(p.ProjectFile + "315pic.png"));
@@ -110,12 +110,12 @@ namespace Tests.App4
                 w.Then(f =>
                 {
                     MainWindow.Field<ComboBox>(f, "cbProfile").SelectedIndex = 0;
-                    MainWindow.Field<Button>(f, "btnOK").PerformClick();
+                    MainWindow.Press(f, "btnOK");
                 })
                  .Then(f =>
                  {
                      MainWindow.Field<Control>(f, "txtPath").Text = "remote.xml";
-                     MainWindow.Field<Button>(f, "btnOK").PerformClick();
+                     MainWindow.Press(f, "btnOK");
                  }).Click("supportItem");
                 Assert.Equal("Remote News", w.Editors.Single().CurrentFeed.FeedInfos.Title);
             }

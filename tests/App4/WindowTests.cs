@@ -61,7 +61,7 @@ namespace Tests.App4
                 w.Then(f =>
                 {
                     MainWindow.Field<CheckBox>(f, "checkBoxShowWelcomePage").Checked = true;
-                    MainWindow.Field<Button>(f, "buttonX1").PerformClick();
+                    MainWindow.Press(f, "buttonX1");
                 }).Click("pasteItem");
                 Assert.True((bool)MainWindow.Setting("ShowWelcomePageOnStartup"));
                 w.Then(DialogResult.Cancel).Click("fullScreenItem");
@@ -70,7 +70,7 @@ namespace Tests.App4
                 {
                     MainWindow.Field<Control>(f, "txtLicensee").Text = "Someone";
                     MainWindow.Field<Control>(f, "txtKey").Text = "ABCD-EFGH-IJKL-MNOP";
-                    MainWindow.Field<Button>(f, "btnRegister").PerformClick();
+                    MainWindow.Press(f, "btnRegister");
                     status = MainWindow.Field<Control>(f, "lblStatus").Text;
                     f.DialogResult = DialogResult.Cancel;
                 }).Click("layoutLeftItem");

@@ -102,7 +102,7 @@ namespace Tests.Ftp
         }
 
         [Fact]
-        public void BrowserReturnsTheChosenFolderOnlyIfItMustAndDoesExist()
+        public void FolderPickerReturnsOnlyAnExistingFolder()
         {
             Directory.CreateDirectory(server.ServerPath("pick/sub"));
             FtpProfile profile = server.Profile("pick");
@@ -110,19 +110,19 @@ namespace Tests.Ftp
             FtpClient client = new FtpClient();
             Assert.True(client.Connect(profile), client.ErrorMessage);
 
-            using (BrowserForm form = new BrowserForm(client))
+            using (ModalAnswer answer = new ModalAnswer())
             {
-                form.ShowOnlyDirectories = true;
-                form.FileMustExist = true;
-                form.Show();
-                TextBox name = Field<TextBox>(form, "txtPath");
-                name.Text = "none";
-                Click(form, "btnOK_Click");
-                Assert.Empty(form.SelectedItems);
-                name.Text = "sub";
-                Click(form, "btnOK_Click");
-                Assert.Equal(new[] { "/pick/sub/" }, form.SelectedItems);
+                // A missing folder keeps the picker open with a message; an existing one is taken.
+                answer.Then(DialogResult.OK, "none").Then(DialogResult.OK).Then(DialogResult.OK, "sub");
+                Assert.Equal("/pick/sub/", client.SelectFolderDialog(true));
+                Assert.Contains(branolix.Common.Gui.Strings.LblFolderNotFound, answer.Seen[1]);
+                Assert.Equal(0, answer.Unexpected);
             }
+            // After the picker, the transfer behind the progress dialog runs on other threads.
+            string local = Path.Combine(Path.GetTempPath(), "pick-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(local, "picked");
+            Assert.True(client.UploadFile(local, "/pick/sub/a.txt"), client.ErrorMessage);
+            Assert.Equal("picked", File.ReadAllText(server.ServerPath("pick/sub/a.txt")));
             client.Disconnect();
         }
 

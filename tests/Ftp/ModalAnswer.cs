@@ -7,13 +7,14 @@ namespace Tests.Ftp
 {
     /// <summary>
     /// Answers the modal dialogs the code under test opens on this thread (message boxes, task
-    /// dialogs, prompts): a timer, ticking inside the dialog's own message loop, fills the
-    /// dialog's text box, records its texts and closes it with the next queued result.
+    /// dialogs, prompts, the remote picker): a timer, ticking inside the dialog's own message loop,
+    /// fills the dialog's text box, records its texts and closes it with the next queued result.
     /// </summary>
     public sealed class ModalAnswer : IDisposable
     {
         readonly Queue<Tuple<DialogResult, string>> answers = new Queue<Tuple<DialogResult, string>>();
         readonly HashSet<Form> known;
+        readonly HashSet<Form> busy = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 50 };
         public readonly List<string> Seen = new List<string>();
 
@@ -32,12 +33,11 @@ namespace Tests.Ftp
 
         void Tick(object sender, EventArgs e)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !known.Contains(f));
-            if (dialog == null)
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None && !known.Contains(f));
+            if (dialog == null || busy.Contains(dialog))
             {
                 return;
             }
-            known.Add(dialog);
             // A dialog nobody expected is cancelled and counted, so that the test fails instead
             // of hanging.
             if (answers.Count == 0)
@@ -47,12 +47,28 @@ namespace Tests.Ftp
             }
             Tuple<DialogResult, string> answer = answers.Dequeue();
             Seen.Add(dialog.Text + ": " + string.Join(" ", Texts(dialog)));
-            TextBox box = Controls(dialog).OfType<TextBox>().FirstOrDefault();
-            if (answer.Item2 != null && box != null)
+            busy.Add(dialog);
+            // Answered from the dialog's message queue, not inside this tick: the answer may
+            // open the next dialog, which this timer must answer in turn.
+            dialog.BeginInvoke((MethodInvoker)delegate
             {
-                box.Text = answer.Item2;
-            }
-            dialog.DialogResult = answer.Item1;
+                TextBox box = Controls(dialog).OfType<TextBox>().FirstOrDefault();
+                if (answer.Item2 != null && box != null)
+                {
+                    box.Text = answer.Item2;
+                }
+                // The dialog's own OK button is clicked where it gives the answer, so its handler
+                // runs.
+                if (dialog.AcceptButton != null && dialog.AcceptButton.DialogResult == answer.Item1)
+                {
+                    dialog.AcceptButton.PerformClick();
+                }
+                else
+                {
+                    dialog.DialogResult = answer.Item1;
+                }
+                busy.Remove(dialog);
+            });
         }
 
         static IEnumerable<Control> Controls(Control parent) =>

@@ -58,10 +58,21 @@ namespace DevComponents.DotNetBar
         public object CommandParameter { get; set; }
         public eDotNetBarStyle Style { get; set; }
 
+        /// <summary>
+        /// Mono's Button closes a modal form as soon as it sets the form's DialogResult, before Click
+        /// runs; here Click runs first, as on .NET, so a handler can still keep the dialog open.
+        /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            if (subItems.Count > 0 && AutoExpandOnClick) ItemViews.ShowMenu(subItems, PointToScreen(new Point(0, Height)));
-            else base.OnClick(e);
+            if (subItems.Count > 0 && AutoExpandOnClick) { ItemViews.ShowMenu(subItems, PointToScreen(new Point(0, Height))); return; }
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            System.Reflection.FieldInfo field = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (result == DialogResult.None || form == null || !form.Modal || field == null) { base.OnClick(e); return; }
+            DialogResult = DialogResult.None;
+            field.SetValue(form, result);
+            try { base.OnClick(e); } finally { DialogResult = result; }
+            if (form.DialogResult == result) { field.SetValue(form, DialogResult.None); form.DialogResult = result; }
         }
     }
 

@@ -200,6 +200,8 @@ namespace DevComponents.DotNetBar
 
         public TabControl()
         {
+            // The item editor's designer code gives it a transparent background.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             strip.SelectedTabChanged += delegate(object sender, TabStripTabChangedEventArgs e)
             {
                 if (SelectedTabChanged != null) SelectedTabChanged(this, e);
