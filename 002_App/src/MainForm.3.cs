@@ -111,10 +111,11 @@ namespace App
 		/// </summary>
 		public void OpenFiles(string[] opts)
 		{
-			// Paths that do not exist as files, such as switches, are skipped without notice.
+			// Paths that do not exist as files, such as switches, are skipped without notice; a
+			// feed address opens as a remote feed.
 			foreach (string strArg in opts)
 			{
-				if (File.Exists(strArg))
+				if (File.Exists(strArg) || Helper.IsValidUrl(strArg))
 				{
 					OpenFile(strArg);
 				}

@@ -615,9 +615,9 @@ namespace App
                     if (strFilename != string.Empty)
                     {
                         // A random folder under the temp path keeps downloads with the same name
-                        // apart. The trailing backslash is needed because the file name is
+                        // apart. The trailing separator is needed because the file name is
                         // appended by plain concatenation.
-                        strPath = Path.GetTempPath() + Path.GetRandomFileName() + "\\";
+                        strPath = Path.GetTempPath() + Path.GetRandomFileName() + Path.DirectorySeparatorChar;
                         DirectoryInfo info = Directory.CreateDirectory(strPath);
                         bool b = FtpSession.DownloadFile(strFilename, strPath);
                         // The local path is the temp folder plus the last part of the remote name.

@@ -14,6 +14,17 @@ namespace branolix.FeedWriter.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a default that was never assigned as raw XML, so "&lt;AdvTree /&gt;" would
+        /// read back empty at the next start: the bookmarks are assigned once loaded, and so are
+        /// written as text.
+        /// </summary>
+        protected override void OnSettingsLoaded(object sender, global::System.Configuration.SettingsLoadedEventArgs e)
+        {
+            base.OnSettingsLoaded(sender, e);
+            this["Bookmarks"] = this["Bookmarks"];
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute(@"")]
         public string AudioRecorderPath

@@ -27,11 +27,19 @@ namespace branolix.Common.Gui
             string path = Path.Combine(Path.GetTempPath(), Application.ProductName + "-" + Environment.UserName + ".instance");
             try
             {
+                // The sharing mode keeps out a second opening in this process (and on Windows in
+                // any), the lock on a byte past the port text one in another process under Mono.
                 lockFile = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
+                lockFile.Lock(64, 1);
                 First = true;
             }
             catch (IOException)
             {
+                if (lockFile != null)
+                {
+                    lockFile.Dispose();
+                    lockFile = null;
+                }
                 First = false;
                 SendToFirst(path, args);
                 return;

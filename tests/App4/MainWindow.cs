@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,7 +15,7 @@ namespace Tests.App4
     /// </summary>
     public sealed class MainWindow : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         public readonly MainForm Form;
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly HashSet<Form> known = new HashSet<Form>();
@@ -53,9 +52,11 @@ namespace Tests.App4
         public static object SettingsObject =>
             typeof(MainForm).Assembly.GetType("branolix.FeedWriter.Properties.Settings").GetProperty("Default").GetValue(null);
 
-        public static object Setting(string name) => ((ApplicationSettingsBase)SettingsObject)[name];
+        static PropertyInfo SettingItem => SettingsObject.GetType().GetProperty("Item", new[] { typeof(string) });
 
-        public static void Setting(string name, object value) => ((ApplicationSettingsBase)SettingsObject)[name] = value;
+        public static object Setting(string name) => SettingItem.GetValue(SettingsObject, new object[] { name });
+
+        public static void Setting(string name, object value) => SettingItem.SetValue(SettingsObject, value, new object[] { name });
 
         static FieldInfo FieldOf(Type type, string name) => type.GetField(name, Any) ?? FieldOf(type.BaseType, name);
 

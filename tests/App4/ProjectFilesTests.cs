@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests.App4
 {
     /// <summary>Files in the project tree, its FTP properties and the FTP commands.</summary>
-    [Collection("Ftp")]
-    public class ProjectFilesTests
+    [Collection("App4")]
+    public class ProjectFilesTests : IClassFixture<FtpServerFixture>
     {
         readonly FtpServerFixture server;
 

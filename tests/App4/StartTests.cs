@@ -1,4 +1,5 @@
-using System.Windows.Forms;
+using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Tests.App4
@@ -7,13 +8,17 @@ namespace Tests.App4
     public class StartTests
     {
         [Fact]
-        public void MainWindowStartsWithRibbonTreesAndTrialCaption()
+        public void MainWindowStartsInTheTrialAndOpensTheFeedsOnItsCommandLine()
         {
-            using (MainWindow w = new MainWindow())
+            string feed = Path.Combine(MainWindow.TempFolder(), "cmd.xml");
+            File.WriteAllText(feed, FeedServer.Rss);
+            using (FeedServer server = new FeedServer())
+            using (MainWindow w = new MainWindow(feed, "/switch", server.Url))
             {
-                System.Console.WriteLine("TEXT=" + w.Form.Text);
                 Assert.True(w.Form.Visible);
-                Assert.Contains(" - ", MainWindow.Field<DevComponents.DotNetBar.RibbonControl>(w.Form, "ribbon").TitleText);
+                string caption = (string)typeof(App.MainForm).Assembly.GetType("App.AppResources").GetProperty("strEvaluationVersionCaption", MainWindow.Any).GetValue(null);
+                Assert.Contains(" - " + caption, MainWindow.Field<DevComponents.DotNetBar.RibbonControl>(w.Form, "ribbon").TitleText);
+                Assert.Equal(new[] { feed, server.Url }, w.Editors.Select(e => e.FilePath));
             }
         }
     }

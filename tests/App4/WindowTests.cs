@@ -128,14 +128,16 @@ namespace Tests.App4
         }
 
         [Fact]
-        public void ExitSavesTheWindowSettings()
+        public void ExitSavesTheWindowSizeAndStyle()
         {
             MainWindow w = new MainWindow();
             w.Form.WindowState = FormWindowState.Normal;
             w.Form.Size = new System.Drawing.Size(700, 500);
+            w.Click("StyleOption3");
             w.Click("settingsButton");
             Assert.True(w.Form.IsDisposed || !w.Form.Visible);
             Assert.Equal(new System.Drawing.Size(700, 500), (System.Drawing.Size)MainWindow.Setting("FormSize"));
+            Assert.Equal(2, (int)MainWindow.Setting("WindowStyle"));
             w.Dispose();
         }
     }

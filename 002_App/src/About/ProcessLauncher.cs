@@ -34,7 +34,17 @@ namespace App
             info.ShowCommand = 0;
             info.InstanceHandle = 0;
             info.IdList = 0;
-            int flag = ShellLauncher.ShellExecuteEx(info);
+            int flag;
+            try
+            {
+                flag = ShellLauncher.ShellExecuteEx(info);
+            }
+            catch (DllNotFoundException)
+            {
+                // Without the Windows shell (Mono on Linux) the file goes to the desktop's
+                // default program.
+                System.Diagnostics.Process.Start(fileName);
+            }
         }
 
         /// <summary>
