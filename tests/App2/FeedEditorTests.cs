@@ -27,43 +27,37 @@ namespace Tests.App2
             + "    <item><title>Third</title><description>three</description><guid>3</guid></item>\n  </channel>\n</rss>\n";
 
         readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "app2-" + Guid.NewGuid().ToString("N"))).FullName;
-        MainForm main;
+        readonly MainForm main;
 
         /// <summary>The main window as the program starts it; its Load makes the recent-files list.</summary>
         public FeedEditorTests()
         {
-            UiThread.Run(delegate
+            Settings.Default.ShowWelcomePageOnStartup = false;
+            main = new MainForm(new string[0]);
+            // On closing, the program ends the application; the test host must go on.
+            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "HandleFormClosed");
+            using (Dialogs dialogs = new Dialogs())
             {
-                Settings.Default.ShowWelcomePageOnStartup = false;
-                main = new MainForm(new string[0]);
-                // On closing, the program ends the application; the test host must go on.
-                main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "HandleFormClosed");
-                using (Dialogs dialogs = new Dialogs())
-                {
-                    dialogs.ThenClose();
-                    main.Show();
-                    Assert.Empty(dialogs.Seen);
-                }
-            });
+                dialogs.ThenClose();
+                main.Show();
+                Assert.Empty(dialogs.Seen);
+            }
         }
 
         public void Dispose()
         {
-            UiThread.Run(delegate
+            foreach (FeedEditorForm editor in MainForm.OpenDocuments.ToArray())
             {
-                foreach (FeedEditorForm editor in MainForm.OpenDocuments.ToArray())
-                {
-                    editor.IsDirty = false;
-                    editor.Close();
-                }
-                // Closing ends this first instance, so the next main window is the first again.
-                using (Dialogs dialogs = new Dialogs())
-                {
-                    dialogs.ThenClose(DialogResult.No).ThenClose(DialogResult.No);
-                    main.Close();
-                }
-                main.Dispose();
-            });
+                editor.IsDirty = false;
+                editor.Close();
+            }
+            // Closing ends this first instance, so the next main window is the first again.
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.ThenClose(DialogResult.No).ThenClose(DialogResult.No);
+                main.Close();
+            }
+            main.Dispose();
             Directory.Delete(folder, true);
         }
 
@@ -165,31 +159,25 @@ namespace Tests.App2
         [Fact]
         public void OpensAFeedInTheEditor()
         {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
+            FeedEditorForm editor = Open();
 
-                Assert.NotNull(editor);
-                Assert.Contains(editor, MainForm.OpenDocuments);
-                Assert.Equal("Test feed", editor.CurrentFeed.FeedInfos.Title);
-                Assert.Equal(new[] { "First", "Second", "Third" }, Items(editor).GetTree().Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
-            });
+            Assert.NotNull(editor);
+            Assert.Contains(editor, MainForm.OpenDocuments);
+            Assert.Equal("Test feed", editor.CurrentFeed.FeedInfos.Title);
+            Assert.Equal(new[] { "First", "Second", "Third" }, Items(editor).GetTree().Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
         }
 
         [Fact]
         public void SavesTheChangedChannelTitle()
         {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
-                editor.SetViewState(FeedEditorForm.EditorMode.Feed);
-                Dialogs.Get<TextBox>(Dialogs.Get<FeedEditorPanel>(editor, "feedSourceView"), "titleTextBox").Text = "Changed title";
+            FeedEditorForm editor = Open();
+            editor.SetViewState(FeedEditorForm.EditorMode.Feed);
+            Dialogs.Get<TextBox>(Dialogs.Get<FeedEditorPanel>(editor, "feedSourceView"), "titleTextBox").Text = "Changed title";
 
-                Dialogs.Call(editor, "OnSaveClicked");
+            Dialogs.Call(editor, "OnSaveClicked");
 
-                Assert.Equal("Changed title", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
-                Assert.Equal(3, ItemTitles(editor.FilePath).Length);
-            });
+            Assert.Equal("Changed title", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
+            Assert.Equal(3, ItemTitles(editor.FilePath).Length);
         }
 
         [Theory]
@@ -197,331 +185,292 @@ namespace Tests.App2
         [InlineData("OnSaveFeedAsClick", true)]
         public void SaveAsWritesANewFileAndSaveAsTemplateListsIt(string handler, bool template)
         {
-            UiThread.Run(delegate
+            FeedEditorForm editor = Open();
+            string copy = Path.Combine(folder, "copy.xml");
+            using (Dialogs dialogs = new Dialogs())
             {
-                FeedEditorForm editor = Open();
-                string copy = Path.Combine(folder, "copy.xml");
-                using (Dialogs dialogs = new Dialogs())
-                {
-                    dialogs.Then(d => Dialogs.Accept(Dialogs.Get<SaveFileDialog>(editor, "exportDialog"), copy));
-                    Dialogs.Call(editor, handler);
-                    Assert.Equal(0, dialogs.Pending);
-                }
+                dialogs.Then(d => Dialogs.Accept(Dialogs.Get<SaveFileDialog>(editor, "exportDialog"), copy));
+                Dialogs.Call(editor, handler);
+                Assert.Equal(0, dialogs.Pending);
+            }
 
-                Assert.Equal(copy, editor.FilePath);
-                Assert.Equal("Test feed", Saved(copy).SelectSingleNode("/rss/channel/title").InnerText);
-                Assert.Equal(template, Settings.Default.FeedTemplates != null && Settings.Default.FeedTemplates.Contains(copy));
-            });
+            Assert.Equal(copy, editor.FilePath);
+            Assert.Equal("Test feed", Saved(copy).SelectSingleNode("/rss/channel/title").InnerText);
+            Assert.Equal(template, Settings.Default.FeedTemplates != null && Settings.Default.FeedTemplates.Contains(copy));
         }
 
         [Fact]
         public void AddsDeletesAndMovesItems()
         {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
+            FeedEditorForm editor = Open();
 
-                Dialogs.Call(editor, "OnPanelActivated");
-                Select(editor, "Third");
-                Dialogs.Call(editor, "OnMoveUpClicked");
-                Select(editor, "First");
-                Dialogs.Call(editor, "OnMoveDownClicked");
-                Assert.Equal(new[] { Resource("strNewEntry"), "Third", "First", "Second" }, editor.CurrentFeed.FeedItems.Select(i => i.Title));
-                Assert.True(editor.IsDirty);
-                Select(editor, Resource("strNewEntry"));
-                Dialogs.Call(editor, "OnPanelRefresh");
-                Select(editor, "Third");
-                Dialogs.Call(editor, "OnMoveUpClicked");
-                editor.SaveFeed();
+            Dialogs.Call(editor, "OnPanelActivated");
+            Select(editor, "Third");
+            Dialogs.Call(editor, "OnMoveUpClicked");
+            Select(editor, "First");
+            Dialogs.Call(editor, "OnMoveDownClicked");
+            Assert.Equal(new[] { Resource("strNewEntry"), "Third", "First", "Second" }, editor.CurrentFeed.FeedItems.Select(i => i.Title));
+            Assert.True(editor.IsDirty);
+            Select(editor, Resource("strNewEntry"));
+            Dialogs.Call(editor, "OnPanelRefresh");
+            Select(editor, "Third");
+            Dialogs.Call(editor, "OnMoveUpClicked");
+            editor.SaveFeed();
 
-                Assert.Equal(new[] { "Third", "First", "Second" }, ItemTitles(editor.FilePath));
-            });
+            Assert.Equal(new[] { "Third", "First", "Second" }, ItemTitles(editor.FilePath));
         }
 
         [Fact]
         public void EditsOneItemWithItsEnclosureInTheItemEditor()
         {
-            UiThread.Run(delegate
+            FeedEditorForm editor = Open();
+            Select(editor, "Second");
+            string guid = null;
+            using (Dialogs dialogs = new Dialogs())
             {
-                FeedEditorForm editor = Open();
-                Select(editor, "Second");
-                string guid = null;
-                using (Dialogs dialogs = new Dialogs())
+                dialogs.Then(d =>
                 {
-                    dialogs.Then(d =>
-                    {
-                        EnclosurePanel panel = Dialogs.Get<EnclosurePanel>(Assert.IsType<FeedEditorForm2>(d), "ucItemEditor");
-                        Dialogs.Get<TextBox>(panel, "titleBox").Text = "Second, edited";
-                        Dialogs.Get<TextBox>(panel, "enclosureUrlBox").Text = "http://127.0.0.1/media/song.mp3";
-                        Dialogs.Get<TextBox>(panel, "enclosureSizeBox").Text = "1234";
-                        Dialogs.Get<ComboBox>(panel, "contentTypeComboBox").Text = "audio/mpeg";
-                        Dialogs.Call(panel, "GenerateGuid");
-                        guid = Dialogs.Get<TextBox>(panel, "guidBox").Text;
-                        Dialogs.Call(d, "FeedEditor_Closing");
-                        d.DialogResult = DialogResult.OK;
-                    });
-                    Dialogs.Call(editor, "OnPublishFeedClick");
-                    Assert.Equal(0, dialogs.Pending);
-                }
-                editor.SaveFeed();
+                    EnclosurePanel panel = Dialogs.Get<EnclosurePanel>(Assert.IsType<FeedEditorForm2>(d), "ucItemEditor");
+                    Dialogs.Get<TextBox>(panel, "titleBox").Text = "Second, edited";
+                    Dialogs.Get<TextBox>(panel, "enclosureUrlBox").Text = "http://127.0.0.1/media/song.mp3";
+                    Dialogs.Get<TextBox>(panel, "enclosureSizeBox").Text = "1234";
+                    Dialogs.Get<ComboBox>(panel, "contentTypeComboBox").Text = "audio/mpeg";
+                    Dialogs.Call(panel, "GenerateGuid");
+                    guid = Dialogs.Get<TextBox>(panel, "guidBox").Text;
+                    Dialogs.Call(d, "FeedEditor_Closing");
+                    d.DialogResult = DialogResult.OK;
+                });
+                Dialogs.Call(editor, "OnPublishFeedClick");
+                Assert.Equal(0, dialogs.Pending);
+            }
+            editor.SaveFeed();
 
-                XmlNode item = Saved(editor.FilePath).SelectNodes("/rss/channel/item")[1];
-                Assert.Equal("Second, edited", item.SelectSingleNode("title").InnerText);
-                Assert.Equal("two", item.SelectSingleNode("description").InnerText);
-                Assert.Equal(guid, item.SelectSingleNode("guid").InnerText);
-                XmlElement enclosure = (XmlElement)item.SelectSingleNode("enclosure");
-                Assert.Equal(new[] { "http://127.0.0.1/media/song.mp3", "1234", "audio/mpeg" }, new[] { enclosure.GetAttribute("url"), enclosure.GetAttribute("length"), enclosure.GetAttribute("type") });
-                Assert.Equal(new[] { "First", "Second, edited", "Third" }, ItemTitles(editor.FilePath));
-            });
+            XmlNode item = Saved(editor.FilePath).SelectNodes("/rss/channel/item")[1];
+            Assert.Equal("Second, edited", item.SelectSingleNode("title").InnerText);
+            Assert.Equal("two", item.SelectSingleNode("description").InnerText);
+            Assert.Equal(guid, item.SelectSingleNode("guid").InnerText);
+            XmlElement enclosure = (XmlElement)item.SelectSingleNode("enclosure");
+            Assert.Equal(new[] { "http://127.0.0.1/media/song.mp3", "1234", "audio/mpeg" }, new[] { enclosure.GetAttribute("url"), enclosure.GetAttribute("length"), enclosure.GetAttribute("type") });
+            Assert.Equal(new[] { "First", "Second, edited", "Third" }, ItemTitles(editor.FilePath));
         }
 
         [Fact]
         public void TheXmlSourceViewShowsTheFeedAndItsEditIsSaved()
         {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
-                Dialogs.Call(editor, "HandleViewModeChanged");
-                ActiproSoftware.SyntaxEditor.SyntaxEditor source = Dialogs.Get<FeedXmlEditor>(editor, "downloadPanel").SourceEditor;
-                Assert.Contains("<title>Test feed</title>", source.Document.Text);
-                Assert.True(source.Document.ReadOnly);
+            FeedEditorForm editor = Open();
+            Dialogs.Call(editor, "HandleViewModeChanged");
+            ActiproSoftware.SyntaxEditor.SyntaxEditor source = Dialogs.Get<FeedXmlEditor>(editor, "downloadPanel").SourceEditor;
+            Assert.Contains("<title>Test feed</title>", source.Document.Text);
+            Assert.True(source.Document.ReadOnly);
 
-                Dialogs.Call(editor, "ToggleSourceCodeLock");
-                source.Document.Text = source.Document.Text.Replace("<title>Test feed</title>", "<title>Edited in XML</title>");
-                Dialogs.Call(editor, "OnSaveClicked");
+            Dialogs.Call(editor, "ToggleSourceCodeLock");
+            source.Document.Text = source.Document.Text.Replace("<title>Test feed</title>", "<title>Edited in XML</title>");
+            Dialogs.Call(editor, "OnSaveClicked");
 
-                Assert.Equal("Edited in XML", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
-                Assert.Equal("Edited in XML", editor.CurrentFeed.FeedInfos.Title);
-            });
+            Assert.Equal("Edited in XML", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
+            Assert.Equal("Edited in XML", editor.CurrentFeed.FeedInfos.Title);
         }
 
         [Fact]
         public void ChangesTheFeedTypeFromRss20ToAtom()
         {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
-                string path = editor.FilePath;
+            FeedEditorForm editor = Open();
+            string path = editor.FilePath;
 
-                Dialogs.Call(editor, "ChangeFeedType", FeedType.xtAtom);
+            Dialogs.Call(editor, "ChangeFeedType", FeedType.xtAtom);
 
-                XmlNamespaceManager ns = new XmlNamespaceManager(new NameTable());
-                ns.AddNamespace("a", "http://www.w3.org/2005/Atom");
-                XmlDocument saved = Saved(path);
-                Assert.Equal("Test feed", saved.SelectSingleNode("/a:feed/a:title", ns).InnerText);
-                Assert.Equal(3, saved.SelectNodes("/a:feed/a:entry", ns).Count);
-                Assert.Equal(FeedType.xtAtom, branolix.FeedParser.FeedParser.GetFeedType(saved));
-                FeedEditorForm reopened = MainForm.OpenDocuments.Last();
-                Assert.Equal(path, reopened.FilePath);
-                Assert.Equal(FeedType.xtAtom, reopened.CurrentFeed.FeedInfos.Type);
-            });
+            XmlNamespaceManager ns = new XmlNamespaceManager(new NameTable());
+            ns.AddNamespace("a", "http://www.w3.org/2005/Atom");
+            XmlDocument saved = Saved(path);
+            Assert.Equal("Test feed", saved.SelectSingleNode("/a:feed/a:title", ns).InnerText);
+            Assert.Equal(3, saved.SelectNodes("/a:feed/a:entry", ns).Count);
+            Assert.Equal(FeedType.xtAtom, branolix.FeedParser.FeedParser.GetFeedType(saved));
+            FeedEditorForm reopened = MainForm.OpenDocuments.Last();
+            Assert.Equal(path, reopened.FilePath);
+            Assert.Equal(FeedType.xtAtom, reopened.CurrentFeed.FeedInfos.Type);
         }
 
         [Fact]
         public void AGoodFeedValidatesAndABrokenOneListsItsErrorsWithLineNumbers()
         {
-            UiThread.Run(delegate
+            int port = FreePort();
+            Process server = Start("python3", "\"" + Validator + "\" " + port, port);
+            try
             {
-                int port = FreePort();
-                Process server = Start("python3", "\"" + Validator + "\" " + port, port);
-                try
-                {
-                    Settings.Default.FeedValidatorUrl = "http://127.0.0.1:" + port + "/check";
-                    FeedEditorForm editor = Open();
-                    using (Dialogs dialogs = new Dialogs { Ignore = WaitWindow })
-                    {
-                        dialogs.ThenClose();
-                        Dialogs.Call(editor, "RunValidation");
-                        Assert.Equal(0, dialogs.Pending);
-                        Assert.Contains(Resource("strValidationSuccess"), dialogs.Seen.Single());
-                    }
-                    Assert.Empty(Dialogs.Get<ListView>(editor, "errorsListView").Items);
-                    Assert.Empty(Dialogs.Get<ListView>(editor, "attachmentListView").Items);
-                    editor.IsDirty = false;
-                    editor.Close();
-
-                    // No channel description, and items without a guid.
-                    editor = Open(Feed.Replace("    <description>A feed for the editor</description>\n", "").Replace("<guid>1</guid>", ""));
-                    using (Dialogs dialogs = new Dialogs { Ignore = WaitWindow })
-                    {
-                        dialogs.ThenClose();
-                        Dialogs.Call(editor, "RunValidation");
-                    }
-                    string source;
-                    editor.CurrentFeed.SaveToString(out source);
-                    int channelLine = Array.FindIndex(source.Split('\n'), l => l.Contains("<channel>")) + 1;
-                    ListViewItem error = Assert.Single(Dialogs.Get<ListView>(editor, "errorsListView").Items.Cast<ListViewItem>());
-                    Assert.Equal(new[] { "MissingElement", "channel must contain a description element", channelLine.ToString() }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
-                    ListViewItem warning = Assert.Single(Dialogs.Get<ListView>(editor, "attachmentListView").Items.Cast<ListViewItem>());
-                    Assert.Equal("MissingGuid", warning.Text);
-
-                    // Jumping to the error shows the source view.
-                    error.Selected = true;
-                    Dialogs.Call(editor, "OnFirstListViewActivate");
-                    Assert.Equal(FeedEditorForm.EditorMode.Source, Dialogs.Get<FeedEditorForm.EditorMode>(editor, "editorMode"));
-                }
-                finally
-                {
-                    Stop(server);
-                }
-            });
-        }
-
-        [Fact]
-        public void ExportsTheSubscribeSnippetToAFile()
-        {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
-                string snippetFile = Path.Combine(folder, "snippet.html");
-                string snippet = null;
-                using (Dialogs dialogs = new Dialogs())
-                {
-                    dialogs.Then(exporter =>
-                    {
-                        Assert.IsType<FeedExporter>(exporter);
-                        snippet = Dialogs.Get<Control>(exporter, "txtYourRSSFeed").Text;
-                        dialogs.Then(d => Dialogs.Accept(Dialogs.Get<SaveFileDialog>(exporter, "FeedSaveDialog"), snippetFile));
-                        Dialogs.Call(exporter, "btnSaveToFile_Click");
-                        exporter.DialogResult = DialogResult.Cancel;
-                    });
-                    Dialogs.Call(editor, "ExportFile");
-                    Assert.Equal(0, dialogs.Pending);
-                }
-
-                Assert.Contains("feed.xml", snippet);
-                Assert.Equal(snippet, File.ReadAllText(snippetFile));
-            });
-        }
-
-        [Fact]
-        public void UploadsTheFeedToTheFtpServer()
-        {
-            UiThread.Run(delegate
-            {
-                string root = Directory.CreateDirectory(Path.Combine(folder, "ftp")).FullName;
-                int port = FreePort();
-                Process server = Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d \"" + root + "\" -u feeduser -P s3cret", port);
-                try
-                {
-                    branolix.Common.Ftp.FtpProfile profile = new branolix.Common.Ftp.FtpProfile("local");
-                    profile.Host = "127.0.0.1";
-                    profile.Port = port;
-                    profile.Login = "feeduser";
-                    profile.Password = "s3cret";
-                    MainForm.FtpSession.Profiles.Clear();
-                    MainForm.FtpSession.Profiles.Add(profile);
-                    MainForm.FtpSession.SelectedProfileIndex = 0;
-                    FeedEditorForm editor = Open();
-                    using (Dialogs dialogs = new Dialogs())
-                    {
-                        dialogs.ThenClose().Then(browser =>
-                        {
-                            Dialogs.Get<TextBox>(browser, "txtPath").Text = "uploaded.xml";
-                            Dialogs.Call(browser, "btnOK_Click");
-                            browser.DialogResult = DialogResult.OK;
-                        });
-                        Dialogs.Call(editor, "UploadToServer");
-                        Assert.Equal(0, dialogs.Pending);
-                    }
-
-                    Assert.Equal(File.ReadAllText(editor.FilePath), File.ReadAllText(Path.Combine(root, "uploaded.xml")));
-                    Assert.Equal(WeOnlyDo.Client.States.Disconnected, MainForm.FtpSession.State);
-                }
-                finally
-                {
-                    Stop(server);
-                }
-            });
-        }
-
-        [Fact]
-        public void AFileThatIsNoFeedDoesNotOpen()
-        {
-            UiThread.Run(delegate
-            {
-                using (Dialogs dialogs = new Dialogs())
-                {
-                    dialogs.ThenClose();
-                    Assert.Null(main.OpenDocument(Write("notes.txt", "no feed here"), false, false, FeedEditorForm.EditorMode.Edit));
-                    Assert.Contains(Resource("strUnableToOpenFile"), dialogs.Seen.Single());
-                }
-            });
-        }
-
-        [Fact]
-        public void AFailedSaveIsReportedAndLeavesTheFeedOpen()
-        {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
-                editor.FilePath = Path.Combine(folder, "missing", "feed.xml");
-                using (Dialogs dialogs = new Dialogs())
-                {
-                    dialogs.ThenClose();
-                    editor.SaveFeed();
-                    Assert.Equal(0, dialogs.Pending);
-                }
-                Assert.False(File.Exists(editor.FilePath));
-                Assert.Contains(editor, MainForm.OpenDocuments);
-            });
-        }
-
-        [Fact]
-        public void BrokenXmlSourceIsNotSaved()
-        {
-            UiThread.Run(delegate
-            {
-                FeedEditorForm editor = Open();
-                Dialogs.Call(editor, "HandleViewModeChanged");
-                Dialogs.Call(editor, "ToggleSourceCodeLock");
-                Dialogs.Get<FeedXmlEditor>(editor, "downloadPanel").SourceEditor.Document.Text = "<rss version=\"2.0\"><channel><title>Broken";
-                Dialogs.Call(editor, "OnSaveClicked");
-
-                Assert.Equal("Test feed", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
-            });
-        }
-
-        [Fact]
-        public void AnUnreachableValidatorIsReportedAsAnError()
-        {
-            UiThread.Run(delegate
-            {
-                Settings.Default.FeedValidatorUrl = "http://127.0.0.1:" + FreePort() + "/check";
+                Settings.Default.FeedValidatorUrl = "http://127.0.0.1:" + port + "/check";
                 FeedEditorForm editor = Open();
                 using (Dialogs dialogs = new Dialogs { Ignore = WaitWindow })
                 {
                     dialogs.ThenClose();
                     Dialogs.Call(editor, "RunValidation");
-                    Assert.Contains(Resource("strAnErrorOccured"), dialogs.Seen.Single());
+                    Assert.Equal(0, dialogs.Pending);
+                    Assert.Contains(Resource("strValidationSuccess"), dialogs.Seen.Single());
                 }
                 Assert.Empty(Dialogs.Get<ListView>(editor, "errorsListView").Items);
-            });
+                Assert.Empty(Dialogs.Get<ListView>(editor, "attachmentListView").Items);
+                editor.IsDirty = false;
+                editor.Close();
+
+                // No channel description, and items without a guid.
+                editor = Open(Feed.Replace("    <description>A feed for the editor</description>\n", "").Replace("<guid>1</guid>", ""));
+                using (Dialogs dialogs = new Dialogs { Ignore = WaitWindow })
+                {
+                    dialogs.ThenClose();
+                    Dialogs.Call(editor, "RunValidation");
+                }
+                string source;
+                editor.CurrentFeed.SaveToString(out source);
+                int channelLine = Array.FindIndex(source.Split('\n'), l => l.Contains("<channel>")) + 1;
+                ListViewItem error = Assert.Single(Dialogs.Get<ListView>(editor, "errorsListView").Items.Cast<ListViewItem>());
+                Assert.Equal(new[] { "MissingElement", "channel must contain a description element", channelLine.ToString() }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
+                ListViewItem warning = Assert.Single(Dialogs.Get<ListView>(editor, "attachmentListView").Items.Cast<ListViewItem>());
+                Assert.Equal("MissingGuid", warning.Text);
+
+                // Jumping to the error shows the source view.
+                error.Selected = true;
+                Dialogs.Call(editor, "OnFirstListViewActivate");
+                Assert.Equal(FeedEditorForm.EditorMode.Source, Dialogs.Get<FeedEditorForm.EditorMode>(editor, "editorMode"));
+            }
+            finally
+            {
+                Stop(server);
+            }
+        }
+
+        [Fact]
+        public void ExportsTheSubscribeSnippetToAFile()
+        {
+            FeedEditorForm editor = Open();
+            string snippetFile = Path.Combine(folder, "snippet.html");
+            string snippet = null;
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.Then(exporter =>
+                {
+                    Assert.IsType<FeedExporter>(exporter);
+                    snippet = Dialogs.Get<Control>(exporter, "txtYourRSSFeed").Text;
+                    dialogs.Then(d => Dialogs.Accept(Dialogs.Get<SaveFileDialog>(exporter, "FeedSaveDialog"), snippetFile));
+                    Dialogs.Call(exporter, "btnSaveToFile_Click");
+                    exporter.DialogResult = DialogResult.Cancel;
+                });
+                Dialogs.Call(editor, "ExportFile");
+                Assert.Equal(0, dialogs.Pending);
+            }
+
+            Assert.Contains("feed.xml", snippet);
+            Assert.Equal(snippet, File.ReadAllText(snippetFile));
+        }
+
+        [Fact]
+        public void UploadsTheFeedToTheFtpServer()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(folder, "ftp")).FullName;
+            int port = FreePort();
+            Process server = Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d \"" + root + "\" -u feeduser -P s3cret", port);
+            try
+            {
+                branolix.Common.Ftp.FtpProfile profile = new branolix.Common.Ftp.FtpProfile("local");
+                profile.Host = "127.0.0.1";
+                profile.Port = port;
+                profile.Login = "feeduser";
+                profile.Password = "s3cret";
+                MainForm.FtpSession.Profiles.Clear();
+                MainForm.FtpSession.Profiles.Add(profile);
+                MainForm.FtpSession.SelectedProfileIndex = 0;
+                FeedEditorForm editor = Open();
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    dialogs.ThenClose().Then(browser =>
+                    {
+                        Dialogs.Get<TextBox>(browser, "txtPath").Text = "uploaded.xml";
+                        Dialogs.Call(browser, "btnOK_Click");
+                        browser.DialogResult = DialogResult.OK;
+                    });
+                    Dialogs.Call(editor, "UploadToServer");
+                    Assert.Equal(0, dialogs.Pending);
+                }
+
+                Assert.Equal(File.ReadAllText(editor.FilePath), File.ReadAllText(Path.Combine(root, "uploaded.xml")));
+                Assert.Equal(WeOnlyDo.Client.States.Disconnected, MainForm.FtpSession.State);
+            }
+            finally
+            {
+                Stop(server);
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoFeedDoesNotOpen()
+        {
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.ThenClose();
+                Assert.Null(main.OpenDocument(Write("notes.txt", "no feed here"), false, false, FeedEditorForm.EditorMode.Edit));
+                Assert.Contains(Resource("strUnableToOpenFile"), dialogs.Seen.Single());
+            }
+        }
+
+        [Fact]
+        public void AFailedSaveIsReportedAndLeavesTheFeedOpen()
+        {
+            FeedEditorForm editor = Open();
+            editor.FilePath = Path.Combine(folder, "missing", "feed.xml");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.ThenClose();
+                editor.SaveFeed();
+                Assert.Equal(0, dialogs.Pending);
+            }
+            Assert.False(File.Exists(editor.FilePath));
+            Assert.Contains(editor, MainForm.OpenDocuments);
+        }
+
+        [Fact]
+        public void BrokenXmlSourceIsNotSaved()
+        {
+            FeedEditorForm editor = Open();
+            Dialogs.Call(editor, "HandleViewModeChanged");
+            Dialogs.Call(editor, "ToggleSourceCodeLock");
+            Dialogs.Get<FeedXmlEditor>(editor, "downloadPanel").SourceEditor.Document.Text = "<rss version=\"2.0\"><channel><title>Broken";
+            Dialogs.Call(editor, "OnSaveClicked");
+
+            Assert.Equal("Test feed", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
+        }
+
+        [Fact]
+        public void AnUnreachableValidatorIsReportedAsAnError()
+        {
+            Settings.Default.FeedValidatorUrl = "http://127.0.0.1:" + FreePort() + "/check";
+            FeedEditorForm editor = Open();
+            using (Dialogs dialogs = new Dialogs { Ignore = WaitWindow })
+            {
+                dialogs.ThenClose();
+                Dialogs.Call(editor, "RunValidation");
+                Assert.Contains(Resource("strAnErrorOccured"), dialogs.Seen.Single());
+            }
+            Assert.Empty(Dialogs.Get<ListView>(editor, "errorsListView").Items);
         }
 
         [Fact]
         public void TheValidatorReportsWhereTheXmlIsNotWellFormed()
         {
-            UiThread.Run(delegate
+            int port = FreePort();
+            Process server = Start("python3", "\"" + Validator + "\" " + port, port);
+            try
             {
-                int port = FreePort();
-                Process server = Start("python3", "\"" + Validator + "\" " + port, port);
-                try
-                {
-                    FeedValidator validator = new FeedValidator();
-                    validator.ValidatorUrl = "http://127.0.0.1:" + port + "/check";
-                    validator.SetFeedContent("<rss version=\"2.0\">\n<channel><title>a</title>\n</chanel></rss>");
-                    validator.Validate();
+                FeedValidator validator = new FeedValidator();
+                validator.ValidatorUrl = "http://127.0.0.1:" + port + "/check";
+                validator.SetFeedContent("<rss version=\"2.0\">\n<channel><title>a</title>\n</chanel></rss>");
+                validator.Validate();
 
-                    ValidationMessage error = Assert.Single(validator.Errors);
-                    Assert.Equal(new object[] { "NotWellFormed", 3, 3 }, new object[] { error.Kind, error.Line, error.Column });
-                    Assert.Empty(validator.Warnings);
-                }
-                finally
-                {
-                    Stop(server);
-                }
-            });
+                ValidationMessage error = Assert.Single(validator.Errors);
+                Assert.Equal(new object[] { "NotWellFormed", 3, 3 }, new object[] { error.Kind, error.Line, error.Column });
+                Assert.Empty(validator.Warnings);
+            }
+            finally
+            {
+                Stop(server);
+            }
         }
     }
 }
