@@ -1836,18 +1836,6 @@ namespace branolix.Common.Ftp
 
         void myDoneEventHandler(object sender, WeOnlyDo.Client.FtpDoneArgs e)
         {
-            // isBgOp is the flag that the polling loops in the *WithNotify methods wait on.
-            // Clearing it here ends their 500 ms sleep cycle. The remote path is then reset to the
-            // directory captured before the transfer, so each transfer starts from the same base.
-            if (isBgOp)
-            {
-                isBgOp = false;
-                if (ftpDLX.State == States.Connected)
-                {
-                    ftpDLX.Path = _curDirStartup;
-                }
-            }
-
             // isBgIsOk is the only success signal that the public transfer methods return. Any
             // positive error code marks the whole operation as failed, even if earlier files in a
             // batch succeeded.
@@ -1864,6 +1852,19 @@ namespace branolix.Common.Ftp
             else
             {
                 isBgIsOk = true;
+            }
+
+            // isBgOp is the flag that the polling loops in the *WithNotify methods wait on, which may
+            // run on another thread than this event: it is cleared only once the result is set, and
+            // clearing it ends their 500 ms sleep cycle. The remote path is then reset to the
+            // directory captured before the transfer, so each transfer starts from the same base.
+            if (isBgOp)
+            {
+                isBgOp = false;
+                if (ftpDLX.State == States.Connected)
+                {
+                    ftpDLX.Path = _curDirStartup;
+                }
             }
         }
 
