@@ -15,7 +15,7 @@ namespace Tests.App1
     {
         static void Type(Form dialog, string field, string text)
         {
-            OnModal.Field<TextBox>(dialog, field).Text = text;
+            Dialogs.Get<TextBox>(dialog, field).Text = text;
         }
 
         /// <summary>As the bookmarks panel uses it: shown modally, filled in, closed with OK.</summary>
@@ -23,11 +23,11 @@ namespace Tests.App1
         public void BookmarkDialogReturnsUrlAndTitle()
         {
             using (FeedEditForm dialog = new FeedEditForm())
-            using (new OnModal(f =>
+            using (new Dialogs().Then(f =>
             {
                 Type(f, "urlTextBox", "http://127.0.0.1/feed.xml");
                 Type(f, "titleTextBox", "Local feed");
-                OnModal.Field<Button>(f, "okButton").PerformClick();
+                Dialogs.Get<Button>(f, "okButton").PerformClick();
             }))
             {
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());
@@ -51,26 +51,26 @@ namespace Tests.App1
                 Type(dialog, "titleTextBox", "x");
                 Type(dialog, "urlTextBox", url);
                 Type(dialog, "titleTextBox", title);
-                Assert.Equal(accepted, OnModal.Field<Button>(dialog, "okButton").Enabled);
+                Assert.Equal(accepted, Dialogs.Get<Button>(dialog, "okButton").Enabled);
             }
         }
 
         static List<string> Rows(FeedCategoryEditor editor)
         {
-            ListView list = OnModal.Field<ListView>(editor, "listViewEx1");
+            ListView list = Dialogs.Get<ListView>(editor, "listViewEx1");
             return list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToList();
         }
 
         static void AddCategory(FeedCategoryEditor editor, string name, string url)
         {
-            using (new OnModal(f =>
+            using (new Dialogs().Then(f =>
             {
                 Type(f, "categoryBox", name);
                 Type(f, "urlBox", url);
                 f.DialogResult = DialogResult.OK;
             }))
             {
-                OnModal.Field<Button>(editor, "btnAdd").PerformClick();
+                Dialogs.Get<Button>(editor, "btnAdd").PerformClick();
             }
         }
 
@@ -91,8 +91,8 @@ namespace Tests.App1
                 Assert.Equal(new[] { "Tech_News", "Music" }, editor.Categories.Select(c => c.Name));
                 Assert.Equal(new[] { @"Tech\_News http://127.0.0.1/tech", "Music http://127.0.0.1/music" }, Rows(editor));
 
-                OnModal.Field<ListView>(editor, "listViewEx1").Items[0].Selected = true;
-                OnModal.Field<Button>(editor, "btnDelete").PerformClick();
+                Dialogs.Get<ListView>(editor, "listViewEx1").Items[0].Selected = true;
+                Dialogs.Get<Button>(editor, "btnDelete").PerformClick();
 
                 Assert.Equal(new[] { "Music|http://127.0.0.1/music" }, editor.Categories.Select(c => c.Name + "|" + c.URL));
                 Assert.Equal(new[] { "Music http://127.0.0.1/music" }, Rows(editor));
@@ -112,9 +112,9 @@ namespace Tests.App1
                 int changes = 0;
                 editor.CategoriesChanged += delegate { changes++; };
 
-                using (new OnModal(f => f.DialogResult = DialogResult.Cancel))
+                using (new Dialogs().Then(f => f.DialogResult = DialogResult.Cancel))
                 {
-                    OnModal.Field<Button>(editor, "btnAdd").PerformClick();
+                    Dialogs.Get<Button>(editor, "btnAdd").PerformClick();
                 }
 
                 Assert.Empty(editor.Categories);

@@ -42,10 +42,10 @@ namespace Tests.App1
             string media = Directory.CreateDirectory(Path.Combine(folder, "media")).FullName;
 
             using (ImageConvertForm dialog = new ImageConvertForm())
-            using (new OnModal(f =>
+            using (new Dialogs().Then(f =>
             {
-                OnModal.Field<TextBox>(f, "_textBoxLocalImage").Text = source;
-                OnModal.Field<Button>(f, "_buttonConvert").PerformClick();
+                Dialogs.Get<TextBox>(f, "_textBoxLocalImage").Text = source;
+                Dialogs.Get<Button>(f, "_buttonConvert").PerformClick();
             }))
             {
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace Tests.App2
+namespace Tests
 {
     /// <summary>
     /// Answers the modal dialogs the code under test opens on this thread, in order: a timer,
