@@ -125,6 +125,7 @@ namespace branolix.Common.Ftp
 		/// </summary>
 		private void LoadProxyChange(int i)
 		{
+			gpnlConnection.Enabled = btnTestConnection.Enabled = i > -1;
 			if (i > -1)
 			{
 				if (i < ftpClient.Profiles.Count)
@@ -442,7 +443,8 @@ namespace branolix.Common.Ftp
 		}
 		private void gpnlConnection_EnabledChanged(object sender, EventArgs e)
 		{
-			if (!Enabled)
+			// A modal box disables the form, and so the panel, without clearing it.
+			if (Enabled && !gpnlConnection.Enabled)
 			{
 				txtHost.Text = string.Empty;
 				inputPort.Value = 0;
@@ -453,6 +455,8 @@ namespace branolix.Common.Ftp
 				inputConnectionTimeout.Value = 300;
 				ckbUsePassiveMode.Checked = false;
 				ckbUsePasswordAuthentication.Checked = true;
+				// With no profile chosen there is nothing to save.
+				dataChanged = false;
 			}
 		}
 		private void txtHost_Validating(object sender, CancelEventArgs e)

@@ -127,6 +127,33 @@ namespace Tests.Ftp
         }
 
         [Fact]
+        public void ProfileChosenAfterARestartKeepsItsValuesThroughATestBoxAndOkSavesThem()
+        {
+            // As after a restart: the saved profiles are listed with none chosen.
+            FtpClient client = new FtpClient();
+            client.Profiles.Add(server.Profile("LocalA", "wrong"));
+            bool editable = false;
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.Then(form =>
+                {
+                    Field<ComboBox>(form, "cbProfile").SelectedIndex = 0;
+                    editable = Field<Control>(form, "gpnlConnection").Enabled && Field<Control>(form, "btnTestConnection").Enabled;
+                    Field<TextBox>(form, "txtPassword").Text = FtpServerFixture.Password;
+                    Click(form, "btnTestConnection_Click");
+                    Field<Button>(form, "btnOK").PerformClick();
+                }).ThenClose();
+                Assert.True(client.ManageProfiles(true, false));
+                Assert.Contains(branolix.Common.Gui.Language.TestConnectionSuccessful, dialogs.Seen.Last());
+            }
+
+            Assert.True(editable);
+            FtpProfile saved = client.Profiles[client.SelectedProfileIndex];
+            Assert.Equal(new object[] { "127.0.0.1", server.Port, FtpServerFixture.User, FtpServerFixture.Password, 10 },
+                new object[] { saved.Host, saved.Port, saved.Login, saved.Password, saved.ConnectionTimeout });
+        }
+
+        [Fact]
         public void ProfileEditorCreatesTestsRenamesAndDeletesAProfile()
         {
             FtpClient client = new FtpClient();
