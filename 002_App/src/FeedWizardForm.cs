@@ -164,7 +164,10 @@ namespace App {
             // Keeps the link up to and including its last "/" and appends the title, lower-cased
             // and without spaces, plus "/index.xml". For example, "a/b/c" with the title "My News"
             // becomes "a/b/mynews/index.xml". If there is no "/", the whole link is replaced by
-            // "mynews/index.xml".
+            // "mynews/index.xml". A link made so before has its title part replaced.
+            if (strOLD.EndsWith(@"/index.xml")) {
+                strOLD = strOLD.Remove(strOLD.Length - @"/index.xml".Length);
+            }
             txtLink.Text = strOLD.Remove(strOLD.LastIndexOf(@"/") + 1, strOLD.Length - strOLD.LastIndexOf(@"/") - 1) + txtTitle.Text.Replace(" ", string.Empty).ToLower() + @"/index.xml";
         }
 

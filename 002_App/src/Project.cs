@@ -1276,7 +1276,8 @@ namespace App
 			// The loop does not stop at a match, so the last cached parser with this tag is used.
 			foreach (branolix.FeedParser.Parser current_item in SharedFeedParser.Feeds)
 			{
-				if (current_item.Tag == url)
+				// Null slots in the parser list are skipped rather than compared.
+				if (current_item != null && current_item.Tag == url)
 				{
 					ret = current_item;
 				}

@@ -190,16 +190,19 @@ namespace Tests.App3
             Call(wizard, "wizardPage1_NextButtonClick", next);
             Assert.False(next.Cancel);
 
-            Field<TextBoxX>(wizard, "txtLink").Text = "http://example.org/feeds/old/index.xml";
-            Field<TextBoxX>(wizard, "txtTitle").Text = "My Show";
-            Assert.Equal("http://example.org/feeds/old/myshow/index.xml", Field<TextBoxX>(wizard, "txtLink").Text);
+            Field<TextBoxX>(wizard, "txtLink").Text = "http://127.0.0.1/wiz/";
+            foreach (char key in "My Show")
+            {
+                Field<TextBoxX>(wizard, "txtTitle").Text += key;
+            }
+            Assert.Equal("http://127.0.0.1/wiz/myshow/index.xml", Field<TextBoxX>(wizard, "txtLink").Text);
             Call(wizard, "wizardPage2_FinishButtonClick", new CancelEventArgs());
             Assert.Equal(DialogResult.OK, wizard.DialogResult);
 
             Parser feed = wizard.SelectedFeed.Feeds[0];
             Assert.Equal(FeedType.xtPodcast, feed.FeedInfos.Type);
             Assert.Equal("My Show", feed.FeedInfos.Title);
-            Assert.Equal("http://example.org/feeds/old/myshow/index.xml", feed.FeedInfos.Link);
+            Assert.Equal("http://127.0.0.1/wiz/myshow/index.xml", feed.FeedInfos.Link);
         }
 
         [Fact]

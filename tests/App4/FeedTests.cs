@@ -72,11 +72,16 @@ namespace Tests.App4
         }
 
         [Fact]
-        public void FeedFromAUrlIsFetchedIntoAnEditor()
+        public void FeedFromAUrlIsFetchedIntoAnEditorAlsoAfterANonFeedFile()
         {
+            string page = Path.Combine(MainWindow.TempFolder(), "page.xml");
+            File.WriteAllText(page, "<?xml version=\"1.0\"?><html><body>no feed</body></html>");
             using (FeedServer server = new FeedServer())
             using (MainWindow w = new MainWindow())
             {
+                // The well-formed page leaves an empty slot in the shared parser list.
+                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), page).Then(DialogResult.OK).Click("aboutItem");
+                Assert.Empty(w.Editors);
                 w.Then(f =>
                 {
                     ((branolix.Common.Gui.UrlInputForm)f).Url = server.Url;
