@@ -240,7 +240,7 @@ namespace App {
                         MessageBox.Show(ex.Message);
                     }
                 }
-                uploaded = UploadFileList(stylesheetFiles, profile);
+                uploaded &= UploadFileList(stylesheetFiles, profile);
             }
             if (CurrentProject.Enclosures.Count > 0) {
                 if (CurrentProject.Lists.Value != string.Empty) {
@@ -271,7 +271,8 @@ namespace App {
                         MessageBox.Show(ex.Message);
                     }
                 }
-                uploaded = UploadFileList(enclosureFiles, enclosureProfile);
+                // Pages and stylesheets, where there were any, must have gone up as well.
+                uploaded = UploadFileList(enclosureFiles, enclosureProfile) && (uploaded || !profileFound);
             }
             // When changedCount is 0 and the upload succeeded, nothing needed sending. Answering
             // Yes reruns the upload with forceUpload, so every file is sent.

@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using App;
 using branolix.Common.Ftp;
@@ -94,6 +96,54 @@ namespace Tests.App4
                 p.IsDirty = false;
                 w.Click("copyItem");
                 Assert.Single(Directory.GetFiles(server.ServerPath("upload")), f => f.EndsWith("315feed.xml"));
+            }
+        }
+
+        static string BalloonMessage() =>
+            MainWindow.Field<Control>(Application.OpenForms.OfType<NotificationBalloon>().Last(), "messageLabel").Text;
+
+        [Fact]
+        public void UploadToAStoppedServerIsReportedAsFailed()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                Project p = w.NewProject(MainWindow.TempFolder());
+                FtpProfile profile = server.Profile("stopped");
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                profile.Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                MainForm.FtpSession.Profiles.Add(profile);
+                p.Lists.Key = "stopped";
+                p.IsDirty = false;
+                w.Click("copyItem");
+                Assert.Equal(AppResources.strProjectUploadError, BalloonMessage());
+            }
+        }
+
+        [Fact]
+        public void ForcedUploadOpensFromTheUploadButtonsDropDownPart()
+        {
+            Directory.CreateDirectory(server.ServerPath("forced"));
+            using (MainWindow w = new MainWindow())
+            {
+                Project p = w.NewProject(MainWindow.TempFolder());
+                FtpProfile profile = server.Profile("forced");
+                profile.StartFolder = "/forced/";
+                MainForm.FtpSession.Profiles.Add(profile);
+                p.Lists.Key = "forced";
+                p.IsDirty = false;
+                DevComponents.DotNetBar.ButtonX button = MainWindow.Field<DevComponents.DotNetBar.ButtonX>(w.Form, "purchaseButton");
+                MouseEventArgs arrow = new MouseEventArgs(MouseButtons.Left, 1, button.Width - 4, button.Height / 2, 0);
+                // As a press on the button: the mouse is captured until it is let go.
+                button.Capture = true;
+                typeof(Control).GetMethod("OnMouseUp", MainWindow.Any).Invoke(button, new object[] { arrow });
+                ContextMenuStrip menu = (ContextMenuStrip)button.GetType().Assembly.GetType("DevComponents.DotNetBar.ItemViews").GetField("lastMenu", MainWindow.Any).GetValue(null);
+                Assert.Equal(new[] { "Upload all", "Upload" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Empty(Directory.GetFiles(server.ServerPath("forced")));
+                menu.Items[0].PerformClick();
+                Assert.Single(Directory.GetFiles(server.ServerPath("forced")), f => f.EndsWith("315feed.xml"));
+                Assert.Equal(AppResources.strProjectUploadSuccess, BalloonMessage());
             }
         }
 

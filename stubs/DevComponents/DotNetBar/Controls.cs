@@ -46,10 +46,15 @@ namespace DevComponents.DotNetBar
     /// <summary>The panel a DockContainerItem shows.</summary>
     public class PanelDockContainer : PanelEx { }
 
-    /// <summary>A button; with sub-items and AutoExpandOnClick a click opens them as a menu.</summary>
+    /// <summary>
+    /// A button; with sub-items, a click on its drop-down part at the right edge, or anywhere with
+    /// AutoExpandOnClick, opens them as a menu.
+    /// </summary>
     public class ButtonX : Button
     {
+        private const int DropDownWidth = 14;
         private readonly SubItemsCollection subItems;
+        private int mouseUpX = -1;
         public ButtonX() { subItems = new SubItemsCollection(this); }
         public SubItemsCollection SubItems { get { return subItems; } }
         public bool AntiAlias { get; set; }
@@ -58,13 +63,28 @@ namespace DevComponents.DotNetBar
         public object CommandParameter { get; set; }
         public eDotNetBarStyle Style { get; set; }
 
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            mouseUpX = e.X;
+            try { base.OnMouseUp(e); } finally { mouseUpX = -1; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (subItems.Count == 0) return;
+            int x = Width - DropDownWidth, y = Height / 2;
+            if (!AutoExpandOnClick) e.Graphics.DrawLine(SystemPens.ControlDark, x, 3, x, Height - 4);
+            e.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x + 4, y - 1), new Point(x + 11, y - 1), new Point(x + 7, y + 3) });
+        }
+
         /// <summary>
         /// Mono's Button closes a modal form as soon as it sets the form's DialogResult, before Click
         /// runs; here Click runs first, as on .NET, so a handler can still keep the dialog open.
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            if (subItems.Count > 0 && AutoExpandOnClick) { ItemViews.ShowMenu(subItems, PointToScreen(new Point(0, Height))); return; }
+            if (subItems.Count > 0 && (AutoExpandOnClick || mouseUpX >= Width - DropDownWidth)) { ItemViews.ShowMenu(subItems, PointToScreen(new Point(0, Height))); return; }
             Form form = FindForm();
             DialogResult result = DialogResult;
             System.Reflection.FieldInfo field = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
