@@ -15,14 +15,17 @@ namespace branolix.FeedWriter.Properties
         }
 
         /// <summary>
-        /// Mono writes a default that was never assigned as raw XML, so "&lt;AdvTree /&gt;" would
-        /// read back empty at the next start: the bookmarks are assigned once loaded, and so are
-        /// written as text.
+        /// Mono writes a setting that was never assigned without its default (and "&lt;AdvTree /&gt;"
+        /// as raw XML), so it would read back empty at the next start: every setting is assigned
+        /// once loaded, and so is written as text.
         /// </summary>
         protected override void OnSettingsLoaded(object sender, global::System.Configuration.SettingsLoadedEventArgs e)
         {
             base.OnSettingsLoaded(sender, e);
-            this["Bookmarks"] = this["Bookmarks"];
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]

@@ -228,6 +228,27 @@ namespace Tests.App3
         }
 
         [Fact]
+        public void EverySettingsDefaultReadsBackTheSameAfterTheFirstSave()
+        {
+            // A fresh home: the settings file is made in a new data folder.
+            string saved = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", TempDir());
+            try
+            {
+                Settings first = new Settings();
+                string[] names = first.Properties.Cast<System.Configuration.SettingsProperty>().Select(p => p.Name).ToArray();
+                object[] defaults = names.Select(n => first[n]).ToArray();
+                first.Save();
+                Settings reloaded = new Settings();
+                Assert.Equal(defaults, names.Select(n => reloaded[n]));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", saved);
+            }
+        }
+
+        [Fact]
         public void FtpProfileFormStoresTheChosenProfilesInTheProject()
         {
             string root = TempDir();
