@@ -299,6 +299,7 @@ namespace Tests.App2
             {
                 Settings.Default.FeedValidatorUrl = "http://127.0.0.1:" + port + "/check";
                 FeedEditorForm editor = Open();
+                Assert.False(Dialogs.Get<Control>(editor, "resultsBar").Visible);
                 using (Dialogs dialogs = new Dialogs { Ignore = WaitWindow })
                 {
                     dialogs.ThenClose();
@@ -325,6 +326,14 @@ namespace Tests.App2
                 Assert.Equal(new[] { "MissingElement", "channel must contain a description element", channelLine.ToString() }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
                 ListViewItem warning = Assert.Single(Dialogs.Get<ListView>(editor, "attachmentListView").Items.Cast<ListViewItem>());
                 Assert.Equal("MissingGuid", warning.Text);
+
+                // Each list shows in the results bar on its own tab.
+                foreach (string list in new[] { "errorsListView", "attachmentListView" })
+                {
+                    ListView view = Dialogs.Get<ListView>(editor, list);
+                    Dialogs.Get<DevComponents.DotNetBar.TabControl>(editor, "mainTabs").SelectedTab = ((DevComponents.DotNetBar.TabControlPanel)view.Parent).TabItem;
+                    Assert.True(view.Visible && view.Width > 300 && view.Height > 60, list + " " + view.Size);
+                }
 
                 // Jumping to the error shows the source view.
                 error.Selected = true;
