@@ -272,12 +272,14 @@ namespace Tests.App2
         }
 
         [Fact]
-        public void ChangesTheFeedTypeFromRss20ToAtom()
+        public void TheFeedTypeMenuChangesTheFeedTypeFromRss20ToAtom()
         {
             FeedEditorForm editor = Open();
             string path = editor.FilePath;
 
-            Dialogs.Call(editor, "ChangeFeedType", FeedType.xtAtom);
+            DevComponents.DotNetBar.ButtonItem atom = Dialogs.Get<DevComponents.DotNetBar.ButtonItem>(editor, "groupButton");
+            Assert.Equal("Atom", atom.Text);
+            atom.RaiseClick();
 
             XmlNamespaceManager ns = new XmlNamespaceManager(new NameTable());
             ns.AddNamespace("a", "http://www.w3.org/2005/Atom");
