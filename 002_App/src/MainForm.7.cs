@@ -141,6 +141,15 @@ namespace App
                 ErrorReporter.LogStateError(ex, this, sender, e, addfeed, node);
                 throw;
             }
+            finally
+            {
+                // Under Mono a dialog left to the finalizer lays out its owner on the finalizer
+                // thread, which ends the program.
+                if (addfeed != null)
+                {
+                    addfeed.Dispose();
+                }
+            }
 		}
 
  //**********************************************************
