@@ -374,7 +374,7 @@ namespace DevComponents.DotNetBar
 
         internal override Control CreateView()
         {
-            LinkLabel view = new LinkLabel { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
+            LinkLabel view = new ItemLinkLabel { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
             view.LinkClicked += delegate
             {
                 Match m = link.Match(Text);
@@ -400,6 +400,14 @@ namespace DevComponents.DotNetBar
         {
             return new ToolStripLabel(tags.Replace(Text, "")) { Visible = Visible, Enabled = Enabled };
         }
+    }
+
+    /// <summary>Mono's LinkLabel has no link pieces while its text is empty and fails on the mouse.</summary>
+    internal sealed class ItemLinkLabel : LinkLabel
+    {
+        protected override void OnMouseDown(MouseEventArgs e) { if (Text.Length > 0) base.OnMouseDown(e); }
+        protected override void OnMouseMove(MouseEventArgs e) { if (Text.Length > 0) base.OnMouseMove(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { if (Text.Length > 0) base.OnMouseUp(e); }
     }
 
     /// <summary>Lays out its sub-items in a row or column.</summary>
