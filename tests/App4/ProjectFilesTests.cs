@@ -82,18 +82,30 @@ namespace Tests.App4
             }
         }
 
+        /// <summary>A profile of the test server that starts in a new folder of that name.</summary>
+        FtpProfile FolderProfile(string name)
+        {
+            Directory.CreateDirectory(server.ServerPath(name));
+            FtpProfile profile = server.Profile(name);
+            profile.StartFolder = "/" + name + "/";
+            return profile;
+        }
+
+        /// <summary>A new project whose files go up by the profile.</summary>
+        static void NewProjectUploadingTo(MainWindow w, FtpProfile profile)
+        {
+            Project p = w.NewProject(MainWindow.TempFolder());
+            MainForm.FtpSession.Profiles.Add(profile);
+            p.Lists.Key = p.Lists.Value = profile.ProfileName;
+            p.IsDirty = false;
+        }
+
         [Fact]
         public void ProjectIsUploadedToTheFtpServer()
         {
-            Directory.CreateDirectory(server.ServerPath("upload"));
             using (MainWindow w = new MainWindow())
             {
-                Project p = w.NewProject(MainWindow.TempFolder());
-                FtpProfile profile = server.Profile("upload");
-                profile.StartFolder = "/upload/";
-                MainForm.FtpSession.Profiles.Add(profile);
-                p.Lists.Key = p.Lists.Value = "upload";
-                p.IsDirty = false;
+                NewProjectUploadingTo(w, FolderProfile("upload"));
                 w.Click("copyItem");
                 Assert.Single(Directory.GetFiles(server.ServerPath("upload")), f => f.EndsWith("315feed.xml"));
             }
@@ -107,15 +119,12 @@ namespace Tests.App4
         {
             using (MainWindow w = new MainWindow())
             {
-                Project p = w.NewProject(MainWindow.TempFolder());
                 FtpProfile profile = server.Profile("stopped");
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
                 profile.Port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
-                MainForm.FtpSession.Profiles.Add(profile);
-                p.Lists.Key = "stopped";
-                p.IsDirty = false;
+                NewProjectUploadingTo(w, profile);
                 w.Click("copyItem");
                 Assert.Equal(AppResources.strProjectUploadError, BalloonMessage());
             }
@@ -124,15 +133,9 @@ namespace Tests.App4
         [Fact]
         public void ForcedUploadOpensFromTheUploadButtonsDropDownPart()
         {
-            Directory.CreateDirectory(server.ServerPath("forced"));
             using (MainWindow w = new MainWindow())
             {
-                Project p = w.NewProject(MainWindow.TempFolder());
-                FtpProfile profile = server.Profile("forced");
-                profile.StartFolder = "/forced/";
-                MainForm.FtpSession.Profiles.Add(profile);
-                p.Lists.Key = "forced";
-                p.IsDirty = false;
+                NewProjectUploadingTo(w, FolderProfile("forced"));
                 DevComponents.DotNetBar.ButtonX button = MainWindow.Field<DevComponents.DotNetBar.ButtonX>(w.Form, "purchaseButton");
                 MouseEventArgs arrow = new MouseEventArgs(MouseButtons.Left, 1, button.Width - 4, button.Height / 2, 0);
                 // As a press on the button: the mouse is captured until it is let go.
@@ -150,12 +153,10 @@ namespace Tests.App4
         [Fact]
         public void FeedIsDownloadedFromTheFtpServerAndOpened()
         {
-            Directory.CreateDirectory(server.ServerPath("down"));
+            FtpProfile profile = FolderProfile("down");
             File.WriteAllText(server.ServerPath("down/remote.xml"), FeedServer.Rss.Replace("Served", "Remote"));
             using (MainWindow w = new MainWindow())
             {
-                FtpProfile profile = server.Profile("down");
-                profile.StartFolder = "/down/";
                 MainForm.FtpSession.Profiles.Add(profile);
                 w.Then(f =>
                 {
