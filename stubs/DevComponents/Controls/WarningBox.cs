@@ -12,6 +12,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         private readonly Label label = new Label();
         private readonly LinkLabel options = new LinkLabel();
+        private readonly Panel optionsPanel = new Panel();
         private readonly Button close = new Button();
         private eWarningBoxColorScheme colorScheme;
 
@@ -19,20 +20,29 @@ namespace DevComponents.DotNetBar.Controls
         {
             label.Dock = DockStyle.Fill;
             label.TextAlign = ContentAlignment.MiddleLeft;
-            options.Dock = DockStyle.Right;
-            options.TextAlign = ContentAlignment.MiddleLeft;
+            // Mono's LinkLabel cuts off a link it places lower than its top, so the link is sized to
+            // its text and centred in a panel of its own.
+            options.AutoSize = true;
+            optionsPanel.Dock = DockStyle.Right;
+            optionsPanel.Controls.Add(options);
             close.Dock = DockStyle.Right;
             close.Width = 24;
             close.Text = "\u00D7";
             close.FlatStyle = FlatStyle.Flat;
             close.FlatAppearance.BorderSize = 0;
             Controls.Add(label);
-            Controls.Add(options);
+            Controls.Add(optionsPanel);
             Controls.Add(close);
             Size = new Size(300, 30);
             ColorScheme = eWarningBoxColorScheme.Default;
             options.LinkClicked += delegate { if (OptionsClick != null) OptionsClick(this, EventArgs.Empty); };
             close.Click += delegate { if (CloseClick != null) CloseClick(this, EventArgs.Empty); };
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            options.Top = (Height - options.Height) / 2;
         }
 
         public event EventHandler OptionsClick;
@@ -42,9 +52,9 @@ namespace DevComponents.DotNetBar.Controls
         public string OptionsText
         {
             get { return options.Text; }
-            set { options.Text = value; options.Width = TextRenderer.MeasureText(value ?? string.Empty, options.Font).Width + 8; }
+            set { options.Text = value; optionsPanel.Width = options.PreferredWidth + 8; }
         }
-        public bool OptionsButtonVisible { get { return options.Visible; } set { options.Visible = value; } }
+        public bool OptionsButtonVisible { get { return optionsPanel.Visible; } set { optionsPanel.Visible = value; } }
         public bool CloseButtonVisible { get { return close.Visible; } set { close.Visible = value; } }
 
         public eWarningBoxColorScheme ColorScheme

@@ -156,7 +156,14 @@ namespace DevComponents.DotNetBar
             TopMost = true;
             AutoClose = true;
             AutoCloseTimeOut = 5;
-            closeTimer.Tick += delegate { closeTimer.Stop(); if (AutoClose) Close(); };
+            // Mono ignores Close on a form that a modal dialog has disabled, so the timer tries again
+            // until the balloon is enabled and closes.
+            closeTimer.Tick += delegate
+            {
+                if (!AutoClose) closeTimer.Stop();
+                else if (Enabled) { closeTimer.Stop(); Close(); }
+                else closeTimer.Interval = 250;
+            };
             closeBox.Click += delegate { Close(); };
             Controls.Add(closeBox);
         }
@@ -176,9 +183,13 @@ namespace DevComponents.DotNetBar
         public void Show(bool balloonFocus)
         {
             showFocus = balloonFocus;
+            base.Show();
+            // Mono scales the form as it shows it, after its place was worked out from the unscaled
+            // size, so it is moved back inside the working area.
+            Rectangle area = Screen.GetWorkingArea(this);
+            Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
             closeBox.Location = new Point(ClientSize.Width - closeBox.PreferredWidth - 4, 2);
             closeBox.BringToFront();
-            base.Show();
             if (AutoClose && AutoCloseTimeOut > 0) { closeTimer.Interval = AutoCloseTimeOut * 1000; closeTimer.Start(); }
         }
 
