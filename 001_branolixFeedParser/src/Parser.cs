@@ -217,12 +217,12 @@ namespace branolix.FeedParser
         public void SaveToString(out string XMLString)
         {
             // The in-memory stream is written in _Enc; the reader detects the encoding from a byte
-            // order mark and otherwise assumes UTF-8.
+            // order mark and otherwise uses _Enc.
             MemoryStream ms = new MemoryStream();
             Save(ms);
             ms.Position = 0;
             ms.Seek(0, SeekOrigin.Begin);
-            using (StreamReader sr = new StreamReader(ms))
+            using (StreamReader sr = new StreamReader(ms, _Enc))
             {
                 XMLString = sr.ReadToEnd();
             }
