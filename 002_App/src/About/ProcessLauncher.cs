@@ -32,8 +32,8 @@ namespace App
             info.Parameters = App.About.StringTable.ReadString(22667);
             info.Directory = App.About.StringTable.ReadString(22667);
             info.ShowCommand = 0;
-            info.InstanceHandle = 0;
-            info.IdList = 0;
+            info.InstanceHandle = IntPtr.Zero;
+            info.IdList = IntPtr.Zero;
             int flag;
             try
             {
@@ -71,13 +71,13 @@ namespace App
             public string Directory;
             
             public int ShowCommand;
-            public int InstanceHandle;
-            public int IdList;
+            public IntPtr InstanceHandle;
+            public IntPtr IdList;
             public string ClassName;
-            public int ClassKey;
+            public IntPtr ClassKey;
             public int HotKey;
-            public int Icon;
-            public int ProcessHandle;
+            public IntPtr Icon;
+            public IntPtr ProcessHandle;
         }
     }
 }
