@@ -126,35 +126,33 @@ namespace App
                 try
                 {
                     //--
-                    if (value == true)
                     {
                         //--
-                        this.isPermaLinkCheck.Enabled = false;
+                        this.isPermaLinkCheck.Enabled = !value;
                         //--
-                        this.syntaxEditor.Document.ReadOnly = true;
-                        this.linkBox.ReadOnly = true;
-                        this.titleBox.ReadOnly = true;
-                        this.authorBox.ReadOnly = true;
-                        this.commentsBox.ReadOnly = true;
-                        this.guidBox.ReadOnly = true;
+                        this.syntaxEditor.Document.ReadOnly = value;
+                        this.linkBox.ReadOnly = value;
+                        this.titleBox.ReadOnly = value;
+                        this.authorBox.ReadOnly = value;
+                        this.commentsBox.ReadOnly = value;
+                        this.guidBox.ReadOnly = value;
                         // The custom button is switched off separately from the text.
-                        this.guidBox.ButtonCustom.Enabled = false;
-                        this.sourceNameBox.ReadOnly = true;
-                        this.sourceUrlBox.ReadOnly = true;
+                        this.guidBox.ButtonCustom.Enabled = !value;
+                        this.sourceNameBox.ReadOnly = value;
+                        this.sourceUrlBox.ReadOnly = value;
                         // The date input and the content type box are disabled rather than made
                         // read-only.
-                        this.pubDateInput.Enabled = false;
+                        this.pubDateInput.Enabled = !value;
                         // Only the category editor's buttons are disabled. The editor itself stays
                         // enabled.
-                        this.categoryEditor.ButtonsDisabled = true;
+                        this.categoryEditor.ButtonsDisabled = value;
                         //--
-                        this.descriptionEditor.ReadOnly = true;
-                        this.enclosureSizeBox.ReadOnly = true;
-                        this.contentTypeComboBox.Enabled = false;
-                        this.enclosureUrlBox.ReadOnly = true;
-                        // Inside this branch value is always true, so these lines lock exactly
-                        // like the literal assignments above. Assigning false skips the whole
-                        // block and unlocks nothing.
+                        this.descriptionEditor.ReadOnly = value;
+                        this.enclosureSizeBox.ReadOnly = value;
+                        this.contentTypeComboBox.Enabled = !value;
+                        this.enclosureUrlBox.ReadOnly = value;
+                        // These lines follow value like the assignments above, so assigning
+                        // false unlocks them again.
                         this.podcastCategoryBox.ReadOnly = value;
                         this.podcastDurationBox.ReadOnly = value;
                         this.podcastKeywordsBox.ReadOnly = value;
