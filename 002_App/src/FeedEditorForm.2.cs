@@ -323,7 +323,7 @@ namespace App {
 			Parser newParser = null;
 			Exception saveException = null;
 			try {
-				// The modified mark is cleared before writing, and it is not set again if Save
+				// The modified mark is cleared before writing, and it is set again if Save
 				// fails below.
 				this.SetModified(false);
 
@@ -356,6 +356,7 @@ namespace App {
 					this.currentFeed.Save(this.FilePath);
 				} catch (Exception ex) {
 					saveException = ex;
+					this.SetModified(true);
 					DialogResult result = MessageBox.Show(this, saveException.Message, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			} catch (Exception ex) {
