@@ -204,7 +204,10 @@ namespace App
                 {
                     e.Cancel = false;
                 }
-                MainForm.RemoveDocument(this);
+                if (!e.Cancel)
+                {
+                    MainForm.RemoveDocument(this);
+                }
             }
             catch (Exception exception)
             {
