@@ -53,6 +53,7 @@ namespace App
       // is built.
       _currentFeedItem        = this.FeedItems[selectedIndex];
       _readOnly               = readOnly;
+      this.lastPath           = lastPath;
             
       // This call is required by the Windows Form Designer.
       this.InitializeComponent();
