@@ -148,7 +148,7 @@ namespace App
         {
             if ((_RSSResultString.StartsWith("http://")))
             {
-                branolix.Common.Helper.OpenWebPage("http://" + _RSSResultString);
+                branolix.Common.Helper.OpenWebPage(_RSSResultString);
 
             }
             else
