@@ -419,6 +419,10 @@ namespace App
 
           image = new ImageSaver(SourcePath, filepath, imageEncodingFormat, imageQuality);
           bool rslt = image.TrySave();
+          if (rslt == false)
+          {
+            throw new System.IO.IOException("The image could not be saved to " + filepath);
+          }
           return;
         }
         // Without conversion, saving onto the source is a no-op, since copying a file onto itself
