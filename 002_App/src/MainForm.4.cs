@@ -16,7 +16,7 @@ namespace App
 
         public string OpenProject()
         {
-            // Stays empty when the dialog is cancelled. It is null when creating an empty feed
+            // Stays empty when the dialog is cancelled. It is null when creating the feed
             // fails, and the target path otherwise.
             string filePath = string.Empty;
             ProjectDialog dialog = new ProjectDialog();
@@ -56,6 +56,7 @@ namespace App
                     catch
                     {
                         MessageBox.Show(this, AppResources.strErrorWhileOpeningTheTemplate, AppResources.strError, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
                 else
