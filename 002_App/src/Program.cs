@@ -445,6 +445,7 @@ namespace App
 
                                 indexOfItem = CurrentProject.IndexOfEnclosure(fileName);
                                 CurrentProject.Enclosures.RemoveAt(indexOfItem);
+                                CurrentProject.IsDirty = true;
 
                                 CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
                             }
