@@ -263,12 +263,14 @@ namespace App
             try
             {
                 // This does nothing if the folder exists. If creation fails, the error is shown
-                // and the checks below still run.
+                // and the dialog stays open.
                 DirectoryInfo dir = Directory.CreateDirectory(LocationPath);
             }
             catch
             {
                 DialogResult ex = MessageBoxEx.Show(AppResources.strUnableToCreateDirectory + "\r\n" + LocationPath, AppResources.strError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                this.DialogResult = DialogResult.None;
+                return;
             }
             if (_Mode == ViewFeedMode)
             {
