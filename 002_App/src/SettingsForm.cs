@@ -97,6 +97,7 @@ namespace App
 					branolix.FeedWriter.Properties.Settings.Default.UiLanguage = ResourceStrings.ReadPackedString(19392);
 				else
 					branolix.FeedWriter.Properties.Settings.Default.UiLanguage = string.Empty;
+				branolix.FeedWriter.Properties.Settings.Default.Save();
 			}
 		}
 
