@@ -82,6 +82,9 @@ namespace App
                         cMemStream.Write(cArrBuffer, 0, cInt);
                     } while (cInt > 0);
 
+                    cStream.Close();
+                    cObjWResp.Close();
+
                     cObjRss2Parser = cObjFP.AddFeed(cMemStream);
                     cMemStream.Close();
                 }
