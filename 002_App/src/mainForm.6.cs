@@ -329,7 +329,7 @@ namespace App
                     if ((e.Node.Text != AppResources.strEnclosuresPathSegment) & (e.Node.Text != AppResources.strStylesSheets)
                      & (e.Node.Text != AppResources.strAggregators))
                     {
-                        i = CurrentProject.IndexOfPage(ProjectTree.SelectedNode.Text);
+                        i = CurrentProject.IndexOfPage(e.Node.Text);
                         feed = CurrentProject.Pages[i];
                         FileName = CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + feed.Name;
                         // When SelectFeedTab reports a match, the method returns without opening a
