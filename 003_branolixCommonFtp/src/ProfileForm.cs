@@ -66,7 +66,7 @@ namespace branolix.Common.Ftp
 		private CheckBoxX ckbUseListAllParameter;
 		private ButtonX btnProviderInfo;
 		/// <summary>
-		/// The selection from before the user opened the profile drop-down.
+		/// The profile whose values the fields show, kept from the last load or drop-down opening.
 		/// cbProfile_SelectedIndexChanged saves edits to this index or goes back to it.
 		/// </summary>
 		private int oldProfileIndex = -1;
@@ -152,8 +152,8 @@ namespace branolix.Common.Ftp
 					ckbUsePassiveMode.Checked = profile.Passive;
 					ckbUseListAllParameter.Checked = profile.UseListAlParam;
 					// Setting SelectedItem raises cbProtocol_SelectedIndexChanged, which sets the
-					// port and passive mode and marks the data as changed. The reset of
-					// dataChanged below has to stay after this switch.
+					// port and passive mode and marks the data as changed. Both values and the
+					// reset of dataChanged below have to stay after this switch.
 					switch (profile.Protocol)
 					{
 					case Protocols.FTP:
@@ -200,6 +200,9 @@ namespace branolix.Common.Ftp
 						}
 						break;
 					}
+					inputPort.Value = profile.Port;
+					ckbUsePassiveMode.Checked = profile.Passive;
+					oldProfileIndex = i;
 					// A freshly loaded profile counts as unchanged, whatever the control events
 					// above did.
 					dataChanged = false;
@@ -217,6 +220,7 @@ namespace branolix.Common.Ftp
 			inputConnectionTimeout.Value = 0;
 			ckbUsePassiveMode.Checked = false;
 			cbProtocol.SelectedItem = cicFtp;
+			oldProfileIndex = i;
 			dataChanged = false;
 		}
 		/// <summary>
