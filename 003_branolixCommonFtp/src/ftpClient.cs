@@ -316,12 +316,14 @@ namespace branolix.Common.Ftp
         {
             // store encrypted password strings in profile list
             FtpProfile ftpP;
+            List<string> plainPasswords = new List<string>();
             // The order is encrypt in place, serialize, then decrypt back. The XML then holds only
             // encrypted values, while the in-memory list still holds plain text once the method
             // returns.
             for (int i = 0; i < profileList.Count; i++)
             {
                 ftpP = profileList[i];
+                plainPasswords.Add(ftpP.Password);
                 ftpP.Password = EncryptionHandler.Encrypt(ftpP.Password, saltString, passKey);
                 ftpP.ProxyPassword = EncryptionHandler.Encrypt(ftpP.ProxyPassword, saltString, passKey);
                 // Profiles that should not remember the password are serialized with an empty
@@ -343,7 +345,7 @@ namespace branolix.Common.Ftp
             for (int i = 0; i < profileList.Count; i++)
             {
                 ftpP = profileList[i];
-                ftpP.Password = EncryptionHandler.Decrypt(ftpP.Password, saltString, passKey);
+                ftpP.Password = plainPasswords[i];
                 ftpP.ProxyPassword = EncryptionHandler.Decrypt(ftpP.ProxyPassword, saltString, passKey);
                 profileList[i] = ftpP;
             }
@@ -917,7 +919,7 @@ namespace branolix.Common.Ftp
                 {
                     // remoteTargetDir is expected to end with '/'. For example, "/www/" with the
                     // local folder "C:\data\site" gives "/www/site/".
-                    string remoteFolder = uploadArgs.remoteTargetDir + Path.GetFileName(uploadArgs.localDir).TrimEnd((Path.DirectorySeparatorChar + string.Empty).ToCharArray()) + "/";
+                    string remoteFolder = uploadArgs.remoteTargetDir + Path.GetFileName(uploadArgs.localDir.TrimEnd((Path.DirectorySeparatorChar + string.Empty).ToCharArray())) + "/";
                     if (!DirectoryExists(remoteFolder))
                     {
                         // Blocking is forced only for MakeDir, so the folder exists before Upload
@@ -1096,7 +1098,7 @@ namespace branolix.Common.Ftp
                 {
                     // The remote folder name is appended to the local target. For example, "C:\dl"
                     // with "/www/site" gives "C:\dl\site".
-                    string localFolder = Path.Combine(dldArgs.localTargetDir, Path.GetFileName(dldArgs.remoteDir).TrimEnd((Path.DirectorySeparatorChar + string.Empty).ToCharArray()));
+                    string localFolder = Path.Combine(dldArgs.localTargetDir, Path.GetFileName(dldArgs.remoteDir.TrimEnd('/')));
                     if (!Directory.Exists(localFolder))
                     {
                         // The new local folder becomes the target. If it already exists and no
@@ -1830,6 +1832,10 @@ namespace branolix.Common.Ftp
             // Converts the byte position into a whole percent for the polling loops to report. For
             // example, 512 of 2048 bytes gives 25. The value is kept in a field because
             // ReportProgress runs on the worker thread, not in this event.
+            if (e.Length == 0)
+            {
+                return;
+            }
             float Percentage = ((float) e.Position / (float) e.Length) * 100f;
             percentage = Convert.ToInt32(Percentage);
         }
