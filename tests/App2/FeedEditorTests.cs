@@ -433,6 +433,7 @@ namespace Tests.App2
                 Assert.Equal(0, dialogs.Pending);
             }
             Assert.False(File.Exists(editor.FilePath));
+            Assert.True(editor.IsDirty);
             Assert.Contains(editor, MainForm.OpenDocuments);
         }
 

@@ -61,7 +61,10 @@ namespace Tests.App4
                     Assert.Equal(page, w.Editors.Single().FilePath);
                 }
                 w.Click("duplicateItem");
-                w.Call("TreeNodeMouseClick", Tree(w), new TreeNodeMouseClickEventArgs(Tree(w).SelectedNode, MouseButtons.Left, 2, 0, 0));
+                // The click opens the page clicked, also while another node is still selected.
+                TreeNode pageNode = Tree(w).SelectedNode;
+                Tree(w).SelectedNode = Tree(w).Nodes[0];
+                w.Call("TreeNodeMouseClick", Tree(w), new TreeNodeMouseClickEventArgs(pageNode, MouseButtons.Left, 2, 0, 0));
                 Assert.Equal(page, w.Editors.Single().FilePath);
                 p.Pages.Add(new ItemRecord { Name = "more.xml" });
                 w.Click("uploadButton");

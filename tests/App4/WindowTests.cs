@@ -97,6 +97,13 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow(Feed("a.xml"), Feed("b.xml"), Feed("c.xml")))
             {
                 Assert.Equal(3, w.Form.MdiChildren.Length);
+                // Cancel in the unsaved-changes box keeps the changed feed open and listed.
+                FeedEditorForm changed = w.Editors[0];
+                changed.IsDirty = true;
+                w.ThenCommand(2);
+                changed.Close();
+                Assert.Contains(changed, w.Editors);
+                changed.IsDirty = false;
                 w.Click("moveDownItem");
                 Assert.Equal(2, w.Form.MdiChildren.Length);
                 DevComponents.DotNetBar.TabStrip tabs = MainWindow.Field<DevComponents.DotNetBar.TabStrip>(w.Form, "tabStrip");

@@ -138,6 +138,16 @@ namespace Tests.FeedParser
             }
         }
 
+        [Fact]
+        public void SaveToString_ReadsBackAFeedInItsOwnSingleByteEncoding()
+        {
+            string xml = "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><rss version=\"2.0\"><channel><title>Caf\u00e9</title></channel></rss>";
+            Parser loaded = new branolix.FeedParser.FeedParser().AddFeed(new MemoryStream(System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(xml)));
+            string saved;
+            loaded.SaveToString(out saved);
+            Assert.Contains("<title>Caf\u00e9</title>", saved);
+        }
+
         [Theory]
         [InlineData(FeedType.xtRSS091)]
         [InlineData(FeedType.xtRSS092)]

@@ -61,6 +61,7 @@ namespace Tests.Ftp
             Assert.DoesNotContain(FtpServerFixture.Password, settings);
             Assert.DoesNotContain("proxy-pw", settings);
             Assert.Equal(FtpServerFixture.Password, client.Profiles[0].Password);
+            Assert.Equal(FtpServerFixture.Password, client.Profiles[1].Password);
             FtpClient loaded = new FtpClient();
             loaded.LoadProfiles(settings);
             Assert.Equal(new[] { "Keep", "Forget" }, loaded.Profiles.Select(p => p.ProfileName));
@@ -126,10 +127,11 @@ namespace Tests.Ftp
             WriteFile(site, "index.html", "<html/>");
             WriteFile(site, Path.Combine("img", "a.txt"), "image");
 
-            Assert.True(client.UploadFolder(site, "/folder/", true), client.ErrorMessage);
+            // Folder paths may end in a separator.
+            Assert.True(client.UploadFolder(site + Path.DirectorySeparatorChar, "/folder/", true), client.ErrorMessage);
             Assert.Equal("image", File.ReadAllText(server.ServerPath("folder/site/img/a.txt")));
             string target = Directory.CreateDirectory(Path.Combine(local, "in")).FullName;
-            Assert.True(client.DownloadFolder(target, "/folder/site", true, false), client.ErrorMessage);
+            Assert.True(client.DownloadFolder(target, "/folder/site/", true, false), client.ErrorMessage);
             Assert.Equal("<html/>", File.ReadAllText(Path.Combine(target, "site", "index.html")));
             Assert.Equal("image", File.ReadAllText(Path.Combine(target, "site", "img", "a.txt")));
             client.Disconnect();

@@ -131,6 +131,9 @@ namespace Tests.Ftp
         {
             // As after a restart: the saved profiles are listed with none chosen.
             FtpClient client = new FtpClient();
+            FtpProfile implicitTls = server.Profile("Implicit");
+            implicitTls.Protocol = WeOnlyDo.Client.Protocols.FTPSImplicit;
+            client.Profiles.Add(implicitTls);
             client.Profiles.Add(server.Profile("LocalA", "wrong"));
             bool editable = false;
             using (Dialogs dialogs = new Dialogs())
@@ -138,6 +141,8 @@ namespace Tests.Ftp
                 dialogs.Then(form =>
                 {
                     Field<ComboBox>(form, "cbProfile").SelectedIndex = 0;
+                    // LocalA keeps its own port, though the protocol shown before was another.
+                    Field<ComboBox>(form, "cbProfile").SelectedIndex = 1;
                     editable = Field<Control>(form, "gpnlConnection").Enabled && Field<Control>(form, "btnTestConnection").Enabled;
                     Field<TextBox>(form, "txtPassword").Text = FtpServerFixture.Password;
                     Click(form, "btnTestConnection_Click");
