@@ -1,584 +1,130 @@
-using System;
-using System.IO;
-using System.Windows.Forms;
-using branolix.Common.Gui;
-
 namespace App
 {
-    public partial class MainForm : DevComponents.DotNetBar.Office2007RibbonForm, branolix.Common.Gui.ISingleInstanceForm
+    using System;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    internal static class Program
     {
-        private void AddStyleSheet(string fileNameFull)
-        {
-            bool overwriteFile = true;
-            string fileName = null;
-            string destinationFile = null;
-            bool exists = false;
-
-            try
-            {
-                fileName = Path.GetFileName(fileNameFull);
-                destinationFile = CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + fileName;
-                exists = CurrentProject.ContainsStylesheet(fileName);
-
-                // The prompt appears when the name is already listed or a file already sits at the
-                // destination. Answering No leaves both project and disk unchanged.
-                if ((exists == true) || (File.Exists(destinationFile) == true))
-                {
-                    if (MessageBox.Show(AppResources.strStyleSheetFileAlreadyExists, AppResources.strWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
-                    {
-                        overwriteFile = false;
-                    }
-                }
-
-                if (overwriteFile == true)
-                {
-                    CurrentProject.AddStylesheet(fileName);
-                    // This is an ordinal, case-sensitive string compare. The copy is skipped only
-                    // when the source is literally the destination path, so "A.css" and "a.css"
-                    // still count as different.
-                    if (fileNameFull != destinationFile)
-                    {
-                        CopyFile(fileNameFull, destinationFile);
-                    }
-                    CurrentProject.IsDirty = true;
-                    CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                }
-            }
-            catch (Exception ex)
-            {
-                // The locals are declared before the try so the log gets whatever was reached. A
-                // bare throw keeps the original stack trace.
-                ErrorReporter.LogErrorWithState(ex, this, fileNameFull, overwriteFile, fileName, destinationFile, exists);
-                throw;
-            }
-        }
-
-        private void AddAggregator(string fileNameFull)
-        {
-            bool overwriteFile = true;
-            string fileName = null;
-            string destinationFile = null;
-            bool exists = false;
-
-            try
-            {
-                fileName = Path.GetFileName(fileNameFull);
-                destinationFile = CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + fileName;
-                exists = CurrentProject.ContainsAggregator(fileName);
-
-                if ((exists == true) || (File.Exists(destinationFile) == true))
-                {
-                    if (MessageBox.Show(AppResources.strAggregatorFileAlreadyExists, AppResources.strWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
-                    {
-                        overwriteFile = false;
-                    }
-                }
-
-                if (overwriteFile == true)
-                {
-                    CurrentProject.AddAggregator(fileName);
-                    if (fileNameFull != destinationFile)
-                    {
-                        CopyFile(fileNameFull, destinationFile);
-                    }
-                    CurrentProject.IsDirty = true;
-                    CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                }
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.LogErrorWithState(ex, this, fileNameFull, overwriteFile, fileName, destinationFile, exists);
-                throw;
-            }
-        }
-
-        private void AddEnclosure(string title, string fileNameFull)
-        {
-            bool overwriteFile = true;
-            string fileName = null;
-            string destinationFile = null;
-            bool exists = false;
-
-            try
-            {
-                fileName = Path.GetFileName(fileNameFull);
-                // Enclosures are stored under ProjectFile, not ProjectFolder. ConfirmImageOptions
-                // and the remove path use the same base.
-                destinationFile = CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + fileName;
-                exists = CurrentProject.ContainsEnclosure(fileName);
-
-                if ((exists == true) || (File.Exists(destinationFile) == true))
-                {
-                    if (MessageBox.Show(AppResources.strEnclosureFileAlreadyExists, AppResources.strWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
-                    {
-                        overwriteFile = false;
-                    }
-                }
-
-                if (overwriteFile == true)
-                {
-                    // The entry is added before the copy. If the copy throws, the entry stays in
-                    // the project list.
-                    CurrentProject.AddEnclosure(fileName, title);
-
-                    // The folder is created before the copy so the destination exists. An existing
-                    // folder is not an error.
-                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.ProjectFile);
-                    if (fileNameFull != destinationFile)
-                    {
-                        CopyFile(fileNameFull, destinationFile);
-                    }
-
-                    CurrentProject.IsDirty = true;
-                    CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                }
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.LogErrorWithDetails(ex, this, title, fileNameFull, overwriteFile, fileName, destinationFile, exists);
-                throw;
-            }
-        }
-
-        private void RemoveSelectedFile()
-        {
-            int result = 0;
-            string fileName = "";
-            string destinationFileName = "";
-            int indexOfItem = 0;
-            string fileNameFull = "";
-            int indexOfImageItem = 0;
-            string currentFileName = "";
-            int indexOfCSSItem = 0;
-            string currentCSSFileName = "";
-            int indexOfXSLItem = 0;
-            string currentXSLFileName = "";
-
-            try
-            {
-                if (ProjectTree.SelectedNode != null)
-                {
-                    result = (int)TaskDialog.ShowTaskDialogBox(
-                        this,
-                        AppResources.strRemoveFile,
-                        AppResources.strRemoveSelectedFile,
-                        AppResources.strChooseAnOption,
-                        "",
-                        "",
-                        "",
-                        "",
-                        string.Concat(AppResources.strRemoveOnly, ResourceStrings.ReadPackedString(5069), AppResources.strFileOnlyRemovedFromProject, ResourceStrings.ReadPackedString(27605), AppResources.strRemoveAndDelete, ResourceStrings.ReadPackedString(5069), AppResources.strFileRemovedAndDeleteFromProject, ResourceStrings.ReadPackedString(27605), AppResources.strCancel),
-                        eTaskDialogButtons.None,
-                        eSysIcons.Question,
-                        eSysIcons.Question
-                        );
-                    // The dialog's return value is replaced by CommandButtonResult. 0 removes the
-                    // entry from the project only, 1 also deletes the file from disk, and any
-                    // other value, such as the cancel option, changes nothing.
-                    result = TaskDialog.CommandButtonResult;
-                    if ((result == 0) || (result == 1))
-                    {
-                        if (ProjectTree.SelectedNode.Level == 1)
-                        {
-                            fileName = (ProjectTree.SelectedNode.Tag as LabeledData).Label;
-                            // Level-1 nodes go on only when their label equals packed string
-                            // 23586. Any other level-1 node returns at once, so the button is not
-                            // disabled and the tree is not rebuilt.
-                            if (fileName != ResourceStrings.ReadPackedString(23586))
-                            {
-                                return;
-                            }
-
-                            currentFileName = ProjectTree.SelectedNode.Text;
-
-                            indexOfItem = CurrentProject.IndexOfPage(currentFileName);
-                            if (indexOfItem != -1)
-                            {
-                                if (result == 1)
-                                {
-                                    // The file is deleted before the tab is closed and the entry
-                                    // removed. If Delete throws, the page stays in the project and
-                                    // the catch logs and rethrows.
-                                    System.IO.File.Delete(CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + currentFileName);
-                                }
-
-                                // Close the tab if it remains open
-                                fileNameFull = CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + currentFileName;
-                                // The open editor tab is closed before Pages.RemoveAt, while the
-                                // page is still listed. The break after Close stops the loop from
-                                // walking on over a tab collection that closing may change.
-                                foreach (DevComponents.DotNetBar.TabItem tbi in tabStrip.Tabs)
-                                {
-                                    if (tbi.AttachedControl is FeedEditorForm)
-                                    {
-                                        if (((FeedEditorForm)tbi.AttachedControl).FilePath == fileNameFull)
-                                        {
-                                            ((FeedEditorForm)tbi.AttachedControl).Tag = ResourceStrings.ReadPackedString(27608);
-                                            ((FeedEditorForm)tbi.AttachedControl).Close();
-                                            break;
-                                        }
-                                    }
-                                }
-
-                                CurrentProject.Pages.RemoveAt(indexOfItem);
-                                CurrentProject.IsDirty = true;
-                            }
-                        }
-                        else if (ProjectTree.SelectedNode.Level == 2)
-                        {
-                            fileName = (ProjectTree.SelectedNode.Tag as LabeledData).Label;
-
-                            if (fileName == ResourceStrings.ReadPackedString(27617))
-                            {
-                                destinationFileName = ProjectTree.SelectedNode.Text;
-
-                                indexOfImageItem = CurrentProject.IndexOfEnclosure(destinationFileName);
-                                if (indexOfImageItem != -1)
-                                {
-                                    if (result == 1)
-                                    {
-                                        // Enclosure files are deleted from under ProjectFile, the
-                                        // same base AddEnclosure and ConfirmImageOptions write to.
-                                        System.IO.File.Delete(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + destinationFileName);
-                                    }
-
-                                    CurrentProject.Enclosures.RemoveAt(indexOfImageItem);
-                                    CurrentProject.IsDirty = true;
-                                }
-                            }
-                            else if (fileName == ResourceStrings.ReadPackedString(27584))
-                            {
-                                currentCSSFileName = ProjectTree.SelectedNode.Text;
-
-                                indexOfCSSItem = CurrentProject.IndexOfStylesheet(currentCSSFileName);
-                                if (indexOfCSSItem != -1)
-                                {
-                                    if (result == 1)
-                                    {
-                                        System.IO.File.Delete(CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + currentCSSFileName);
-                                    }
-
-                                    CurrentProject.Stylesheets.RemoveAt(indexOfCSSItem);
-                                    CurrentProject.IsDirty = true;
-                                }
-                            }
-                            else if (fileName == ResourceStrings.ReadPackedString(22082))
-                            {
-                                currentXSLFileName = ProjectTree.SelectedNode.Text;
-
-                                indexOfXSLItem = CurrentProject.IndexOfAggregator(currentXSLFileName);
-                                if (indexOfXSLItem != -1)
-                                {
-                                    if (result == 1)
-                                    {
-                                        System.IO.File.Delete(CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + currentXSLFileName);
-                                    }
-
-                                    CurrentProject.Aggregators.RemoveAt(indexOfXSLItem);
-                                    CurrentProject.IsDirty = true;
-                                }
-                            }
-                        }
-
-                        actionButton.Enabled = false;    //as soon as something is removed, disable the button.
-                        // The tree is rebuilt even when the lookup returned -1 and nothing was
-                        // removed.
-                        CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.LogErrorWithValues(ex, new object[] { this, result, fileName, destinationFileName, indexOfItem, fileNameFull, indexOfImageItem, currentFileName, indexOfCSSItem, currentCSSFileName, indexOfXSLItem, currentXSLFileName });
-                throw;
-            }
-        }
-
         /// <summary>
-        /// This overload always saves the feeds as well.
+        /// Windows Forms needs a single-threaded apartment on the UI thread for clipboard, drag and
+        /// drop and common dialogs.
         /// </summary>
-        private void RefreshTabs()
+        [STAThread]
+        private static void Main(string[] args)
         {
             try
             {
-                RefreshTabs(true);
+                ErrorReporter.Initialize();
+                StartupTasks.Run();
+                // The handlers are attached before Application.Run so that errors raised while the
+                // main window is built or running reach them.
+                Application.ThreadException += new ThreadExceptionEventHandler(Program.Application_ThreadException);
+                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Program.Application_UnhandledException);
+                ErrorReporter.ErrorOccurred += new ErrorEventHandler(Program.ErrorReporter_ErrorOccurred);
+
+                Application.EnableVisualStyles();
+                // This must run before any window is created, or it throws
+                // InvalidOperationException.
+                Application.SetCompatibleTextRenderingDefault(false);
+                Application.Run(new MainForm(args));
             }
-            catch (Exception ex)
+            catch (Exception exception)
             {
-                ErrorReporter.LogError(ex, this);
+                ErrorReporter.LogError(exception, args);
+                // A bare throw keeps the original stack trace after logging.
                 throw;
             }
         }
 
-        /// <summary>
-        /// Every page's IsActive is cleared first, so afterwards a page is active only if a locked
-        /// editor tab shows it. The project file is saved after that and after new FTP profiles are
-        /// saved, and feeds are saved last.
-        /// </summary>
-        private void RefreshTabs(bool saveFeeds)
+        private static void ErrorReporter_ErrorOccurred(object sender, ErrorEventArgs e)
         {
             try
             {
-                foreach (ItemRecord page in CurrentProject.Pages)
-                {
-                    page.IsActive = false;
-                }
-
-                foreach (DevComponents.DotNetBar.TabItem tbi in tabStrip.Tabs)
-                {
-                    if (tbi.AttachedControl is FeedEditorForm)
-                    {
-                        FeedEditorForm pane = (FeedEditorForm)tbi.AttachedControl;
-                        if (pane.IsLocked == true)
-                        {
-                            string fileName = Path.GetFileName(pane.FilePath);
-                            int indexOfItem = CurrentProject.IndexOfPage(fileName);
-                            // Both bounds are checked, so a -1 from IndexOfPage or an index past
-                            // the list end leaves the page inactive instead of throwing.
-                            if (indexOfItem >= 0)
-                            {
-                                if (indexOfItem < CurrentProject.Pages.Count)
-                                {
-                                    CurrentProject.Pages[indexOfItem].IsActive = true;
-                                }
-                            }
-                        }
-                    }
-                    else if (tbi.AttachedControl is FtpProfileForm)
-                    {
-                        FtpProfileForm editor = (FtpProfileForm)tbi.AttachedControl;
-                        // Only FTP tabs holding a new profile are saved here. Tabs editing
-                        // existing profiles are left as they are.
-                        if (editor.IsNewProfile == true)
-                        {
-                            editor.SaveChanges();
-                        }
-                    }
-                }
-                bool saved = CurrentProject.SaveFile(CurrentProject.FilePath);
-                CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                if (saveFeeds == true)
-                {
-                    SaveFeeds();
-                }
+                MainForm.ReportError(ResourceStrings.ReadPackedString(40003), (Exception)e.Exception);
+                e.Handled = true;
             }
-            catch (Exception ex)
+            catch (Exception exception)
             {
-                ErrorReporter.LogErrorWithValues(ex, new object[] { this, saveFeeds });
+                ErrorReporter.LogDisposeError(exception, sender, e);
                 throw;
             }
         }
 
-        private void OpenFtpBrowser()
+        private static void Application_UnhandledException(object sender, UnhandledExceptionEventArgs eventArgs)
         {
-            FtpProfileForm homeTab = default(FtpProfileForm);
-
             try
             {
-                // When SelectPreviewTab reports true, no second profile form is created.
-                if (SelectPreviewTab() == true)
-                {
-                    return;
-                }
-
-                homeTab = new FtpProfileForm(ref CurrentProject, ref ProjectTree, ref tooltip, true, ref FtpSession);
-
-                homeTab.MdiParent = this;  
-                homeTab.Show();
-
-                // The colour is set after Show, because SelectedTab is read to reach the tab of
-                // the form just shown.
-                tabStrip.SelectedTab.PredefinedColor = DevComponents.DotNetBar.eTabItemColor.Purple;
+                // ExceptionObject can be a non-Exception object, so the cast can pass null here.
+                // On .NET 4 the process still terminates after this handler returns.
+                MainForm.ReportError(ResourceStrings.ReadPackedString(40042), eventArgs.ExceptionObject as Exception);
             }
-            catch (Exception ex)
+            catch (Exception exception)
             {
-                ErrorReporter.LogDisposeError(ex, this, homeTab);
+                ErrorReporter.LogDisposeError(exception, sender, eventArgs);
                 throw;
             }
         }
 
-        private void ConvertImage(string fileNameFull)
+        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs eventArgs)
         {
-            int result = 0;
-            ImageConvertForm frmImagePreview = default(ImageConvertForm);
-
-            String currentFileName = default(String);
-            String fileName = default(String);
-            int indexOfItem = 0;
-            ImageConvertForm frmImagePreview1 = default(ImageConvertForm);
-
             try
             {
-                result = (int)TaskDialog.ShowTaskDialogBox(
-                    this,
-                    AppResources.strConvertImage,
-                    AppResources.strConvertImageQuery,
-                    AppResources.strChooseAnOption,
-                    "",
-                    "",
-                    "",
-                    "",
-                    AppResources.strImageConvertOptions,
-                    eTaskDialogButtons.None,
-                    eSysIcons.Question,
-                    eSysIcons.Question
-                    );
-                result = TaskDialog.CommandButtonResult;
-                // Option 0 converts, and if the destination name differs from the source file
-                // name, the source file is deleted and its enclosure entry removed. Option 1
-                // converts and keeps the source.
-                if (result == 0)
-                {
-                    frmImagePreview = new ImageConvertForm(1, fileNameFull);
-
-                    if (frmImagePreview.ShowDialog() == DialogResult.OK)
-                    {
-                        if (ConfirmImageOptions(ref frmImagePreview) == true)
-                        {
-                            fileName = Path.GetFileName(fileNameFull);
-                            currentFileName = frmImagePreview.DestinationName;
-                            // When the names match, the converted image replaced the source, so
-                            // the file and its entry stay.
-                            if (fileName != currentFileName)
-                            {
-                                File.Delete(fileNameFull);
-
-                                indexOfItem = CurrentProject.IndexOfEnclosure(fileName);
-                                CurrentProject.Enclosures.RemoveAt(indexOfItem);
-                                CurrentProject.IsDirty = true;
-
-                                CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                            }
-                        }
-                    }
-                }
-                else if (result == 1)
-                {
-                    frmImagePreview1 = new ImageConvertForm(1, fileNameFull);
-
-                    if (frmImagePreview1.ShowDialog() == DialogResult.OK)
-                    {
-                        bool dummyVariable = ConfirmImageOptions(ref frmImagePreview1);
-                    }
-                }
+                MainForm.ReportError(ResourceStrings.ReadPackedString(40105), eventArgs.Exception);
             }
-            catch (Exception ex)
+            catch (Exception exception)
             {
-                ErrorReporter.LogErrorWithContext(ex, this, fileNameFull, result, frmImagePreview, fileName, currentFileName, indexOfItem, frmImagePreview1);
+                ErrorReporter.LogDisposeError(exception, sender, eventArgs);
                 throw;
             }
         }
-
-        /// <summary>
-        /// Returns true only when the image was written. It returns false when the user declines
-        /// the overwrite, and then ConvertImage deletes nothing.
-        /// </summary>
-        private bool ConfirmImageOptions(ref ImageConvertForm imagePreview)
-        {
-            bool overwriteFile = true;
-            bool exists = false;
-            bool imageSaved = false;
-            DetailedItem item = null;
-
-            try
-            {
-                exists = CurrentProject.ContainsEnclosure(imagePreview.DestinationName);
-
-                if ((exists == true) || (File.Exists(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + imagePreview.DestinationName) == true))
-                {
-                    if (DevComponents.DotNetBar.MessageBoxEx.Show(AppResources.strEnclosureAlreadyExists, AppResources.strWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
-                    {
-                        overwriteFile = false;
-                    }
-                }
-
-                if (overwriteFile == true)
-                {
-                    // CreateDirectory does nothing when the folder exists. It makes sure SaveImage
-                    // has a folder to write into.
-                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.ProjectFile);
-                    // An entry is added only when the name is not listed yet, so overwriting a
-                    // listed enclosure keeps one entry. A file found only on disk gets a new entry
-                    // titled with packed string 4977.
-                    if (exists == false)
-                    {
-                        item = new DetailedItem();
-                        item.Name = imagePreview.DestinationName;
-                        item.Title = ResourceStrings.ReadPackedString(4977);
-                        CurrentProject.Enclosures.Add(item);
-                    }
-
-                    imagePreview.SaveImage(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + imagePreview.DestinationName);
-
-                    CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-
-                    imageSaved = true;
-                }
-
-                return imageSaved;
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.LogErrorWithState(ex, this, imagePreview, overwriteFile, exists, imageSaved, item);
-                throw;
-            }
-        }
-
-        private void OpenNode(TreeNode treeNode, FeedEditorForm.EditorMode editorMode)
-        {
-            int indexOfItem = 0;
-            ItemRecord item = null;
-            string currentFileName = null;
-
-            try
-            {
-                if (treeNode == null)
-                {
-                    return;
-                }
-
-                indexOfItem = CurrentProject.IndexOfPage(treeNode.Text);
-                item = CurrentProject.Pages[indexOfItem];
-                // The path comes from the stored page name, not the node text.
-                currentFileName = CurrentProject.ProjectFolder + ResourceStrings.ReadPackedString(315) + item.Name;
-                // When SelectFeedTab returns true, an existing tab is reused and no new document
-                // is opened.
-                if (SelectFeedTab(currentFileName, editorMode) == true)
-                {
-                    return;
-                }
-
-                FeedEditorForm filePane = OpenDocument(currentFileName, false, true, editorMode);
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.LogErrorWithState(ex, this, treeNode, editorMode, indexOfItem, item, currentFileName);
-                throw;
-            }
-        }
-
-        private void SaveBookmarks()
-        {
-            System.Xml.XmlDocument bookmarkDoc = default(System.Xml.XmlDocument);
-
-            try
-            {
-                bookmarkDoc = new System.Xml.XmlDocument();
-                bookmarksTree.Save(bookmarkDoc);
-                // The bookmark tree is stored as one XML string in user settings. Without Save the
-                // value is not persisted.
-                branolix.FeedWriter.Properties.Settings.Default.Bookmarks = bookmarkDoc.OuterXml;
-                branolix.FeedWriter.Properties.Settings.Default.Save();
-            }
-            catch (Exception ex)
-            {
-                ErrorReporter.LogDisposeError(ex, this, bookmarkDoc);
-                throw;
-            }
-        }
-
     }
 
+    public class ItemRecord
+    {
+        public string Name;
+        public string Title;
+        public bool IsActive;
+        public string Description;
+        public ItemRecord() { }
+    }
 
+    public class NamedItem
+    {
+        public string Name;
+        public NamedItem() { }
+    }
 
+    public class TitledItem
+    {
+        public string Name;
+        public string Description;
+        public TitledItem() { }
+    }
+
+    public class DetailedItem
+    {
+        public string Name;
+        public string Title;
+        public string Description;
+        public DetailedItem() { }
+    }
+
+    public class KeyValuePair
+    {
+        public string Key;
+        public string Value;
+        public KeyValuePair() { }
+    }
+
+    public class LabeledData
+    {
+        public string Label;
+        public TreeNodeTooltipProvider Data;
+        public LabeledData(string label, TreeNodeTooltipProvider data)
+        {
+            this.Label = label;
+            this.Data = data;
+        }
+    }
 }
