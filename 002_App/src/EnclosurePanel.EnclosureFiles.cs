@@ -5,7 +5,7 @@ using DevComponents.DotNetBar;
 namespace App {
     public partial class EnclosurePanel: System.Windows.Forms.UserControl {
         /// <summary>
-        /// Registers the file as an enclosure and copies it into the folder named by ProjectFile.
+        /// Registers the file as an enclosure and copies it into the folder named by EnclosureFolder.
         /// Returns false only when the user declines to overwrite.
         /// </summary>
         private bool CopyEnclosureFile(string enclosureUrl, string sourcePath) {
@@ -14,7 +14,7 @@ namespace App {
             bool alreadyInProject = false;
             copyFile = true;
             fileName = System.IO.Path.GetFileName(sourcePath);
-            targetPath = this.FilterState.ProjectFile + @"\" + fileName;
+            targetPath = this.FilterState.EnclosureFolder + @"\" + fileName;
             alreadyInProject = this.FilterState.ContainsEnclosure(fileName);
             // Asks before overwriting if the name is already registered or a file with that name
             // is already on disk.
@@ -28,7 +28,7 @@ namespace App {
                 this.FilterState.AddEnclosure(fileName, enclosureUrl);
                 // CreateDirectory does nothing if the folder exists. It runs first so the copy has
                 // a target folder.
-                System.IO.DirectoryInfo projectDirectory = System.IO.Directory.CreateDirectory(this.FilterState.ProjectFile);
+                System.IO.DirectoryInfo projectDirectory = System.IO.Directory.CreateDirectory(this.FilterState.EnclosureFolder);
                 // Skips the copy when the file is already at its target. This is a plain string
                 // comparison, so a path differing only in case or separators is still copied.
                 if (sourcePath != targetPath) {
@@ -92,14 +92,14 @@ namespace App {
             if (convertForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 copyFile = true;
                 alreadyInProject = this.FilterState.ContainsEnclosure(convertForm.DestinationName);
-                if (alreadyInProject || System.IO.File.Exists(this.FilterState.ProjectFile + @"\" + convertForm.DestinationName)) {
+                if (alreadyInProject || System.IO.File.Exists(this.FilterState.EnclosureFolder + @"\" + convertForm.DestinationName)) {
                     System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(AppResources.strEnclosureFileAlreadyExists, AppResources.strWarning, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     if (answer == System.Windows.Forms.DialogResult.No) {
                         copyFile = false;
                     }
                 }
                 if (copyFile) {
-                    System.IO.DirectoryInfo projectDirectory = System.IO.Directory.CreateDirectory(this.FilterState.ProjectFile);
+                    System.IO.DirectoryInfo projectDirectory = System.IO.Directory.CreateDirectory(this.FilterState.EnclosureFolder);
                     // An existing entry with this name is reused and only its image file is
                     // rewritten.
                     if ((!alreadyInProject)) {
@@ -108,7 +108,7 @@ namespace App {
                         enclosureItem.Title = "Enclosure-Dateiverweis kopiert nach ";
                         this.FilterState.Enclosures.Add(enclosureItem);
                     }
-                    convertForm.SaveImage(this.FilterState.ProjectFile + @"\" + convertForm.DestinationName);
+                    convertForm.SaveImage(this.FilterState.EnclosureFolder + @"\" + convertForm.DestinationName);
                     this.FilterState.IsDirty = true;
                     this.FilterState.host.RefreshTree();
                     this.SelectMediaByName(convertForm.DestinationName);

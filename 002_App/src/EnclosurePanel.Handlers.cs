@@ -332,7 +332,7 @@ namespace App
 				// The prefix is joined directly to the name, so it must already end with any
 				// needed separator.
 				enclosureUrlBox.Text = FilterState.Copyright + item.Name;
-				filename = FilterState.ProjectFile + @"\" + item.Name;
+				filename = FilterState.EnclosureFolder + @"\" + item.Name;
 
 				info = null;
 
@@ -375,7 +375,7 @@ namespace App
 					if( item.Name == filename )
 					{
 						enclosureUrlBox.Text = FilterState.Copyright + item.Name;
-						podcastfilename = FilterState.ProjectFile + @"\" + item.Name;
+						podcastfilename = FilterState.EnclosureFolder + @"\" + item.Name;
 
 						info = null;
 

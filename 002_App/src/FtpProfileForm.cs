@@ -60,7 +60,7 @@ namespace App
             // put settings into ui
             tbFTPSite2.Text = this.mvSettings.ProjectName;
             tbFTPSite1.Text = this.mvSettings.ProjectFolder;
-            tbDefaultDTSDir.Text = this.mvSettings.ProjectFile;
+            tbDefaultDTSDir.Text = this.mvSettings.EnclosureFolder;
             tbDefaultWorkDir.Text = this.mvSettings.rootFolder;
             tbDefaultDWHHotFolder.Text = this.mvSettings.Homepage;
             tbCopyright.Text = this.mvSettings.Copyright;

@@ -270,9 +270,9 @@ namespace App
 			}
 			else if (nodeType == enclosureType)
 			{
-				// Enclosure paths are built on ProjectFile, not ProjectFolder.
-				oldPath = CurrentProject.ProjectFile + separator + oldName;
-				newPath = CurrentProject.ProjectFile + separator + newName;
+				// Enclosure paths are built on EnclosureFolder, not ProjectFolder.
+				oldPath = CurrentProject.EnclosureFolder + separator + oldName;
+				newPath = CurrentProject.EnclosureFolder + separator + newName;
 			}
 
 			try

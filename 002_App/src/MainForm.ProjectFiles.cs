@@ -102,9 +102,9 @@ namespace App
             try
             {
                 fileName = Path.GetFileName(fileNameFull);
-                // Enclosures are stored under ProjectFile, not ProjectFolder. ConfirmImageOptions
+                // Enclosures are stored under EnclosureFolder, not ProjectFolder. ConfirmImageOptions
                 // and the remove path use the same base.
-                destinationFile = CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + fileName;
+                destinationFile = CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + fileName;
                 exists = CurrentProject.ContainsEnclosure(fileName);
 
                 if ((exists == true) || (File.Exists(destinationFile) == true))
@@ -123,7 +123,7 @@ namespace App
 
                     // The folder is created before the copy so the destination exists. An existing
                     // folder is not an error.
-                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.ProjectFile);
+                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.EnclosureFolder);
                     if (fileNameFull != destinationFile)
                     {
                         CopyFile(fileNameFull, destinationFile);
@@ -237,9 +237,9 @@ namespace App
                                 {
                                     if (result == 1)
                                     {
-                                        // Enclosure files are deleted from under ProjectFile, the
+                                        // Enclosure files are deleted from under EnclosureFolder, the
                                         // same base AddEnclosure and ConfirmImageOptions write to.
-                                        System.IO.File.Delete(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + destinationFileName);
+                                        System.IO.File.Delete(CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + destinationFileName);
                                     }
 
                                     CurrentProject.Enclosures.RemoveAt(indexOfImageItem);
@@ -484,7 +484,7 @@ namespace App
             {
                 exists = CurrentProject.ContainsEnclosure(imagePreview.DestinationName);
 
-                if ((exists == true) || (File.Exists(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + imagePreview.DestinationName) == true))
+                if ((exists == true) || (File.Exists(CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + imagePreview.DestinationName) == true))
                 {
                     if (DevComponents.DotNetBar.MessageBoxEx.Show(AppResources.strEnclosureAlreadyExists, AppResources.strWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     {
@@ -496,7 +496,7 @@ namespace App
                 {
                     // CreateDirectory does nothing when the folder exists. It makes sure SaveImage
                     // has a folder to write into.
-                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.ProjectFile);
+                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.EnclosureFolder);
                     // An entry is added only when the name is not listed yet, so overwriting a
                     // listed enclosure keeps one entry. A file found only on disk gets a new entry
                     // titled with packed string 4977.
@@ -508,7 +508,7 @@ namespace App
                         CurrentProject.Enclosures.Add(item);
                     }
 
-                    imagePreview.SaveImage(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + imagePreview.DestinationName);
+                    imagePreview.SaveImage(CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + imagePreview.DestinationName);
 
                     CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
 

@@ -31,8 +31,8 @@ namespace App
 
                     // The single | evaluates both checks, so the enclosure counts as existing if
                     // the project already lists it or a file of that name is already on disk under
-                    // ProjectFile. Either case asks the user before overwriting.
-                    if (FileExists | System.IO.File.Exists(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + frmAddEn.DestinationName))
+                    // EnclosureFolder. Either case asks the user before overwriting.
+                    if (FileExists | System.IO.File.Exists(CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + frmAddEn.DestinationName))
                     {
                         if (MessageBox.Show(AppResources.strEnclosureFileAlreadyExists, AppResources.strWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                         {
@@ -46,7 +46,7 @@ namespace App
                         // The save path below is rooted in this directory, so it must exist before
                         // SaveImage writes. CreateDirectory also succeeds when the directory
                         // already exists.
-                        Dir = Directory.CreateDirectory(CurrentProject.ProjectFile);
+                        Dir = Directory.CreateDirectory(CurrentProject.EnclosureFolder);
                         // Only a name the project does not list gets a new entry, so overwriting a
                         // listed enclosure never adds a duplicate. A file that was only on disk
                         // gets an entry here too.
@@ -60,7 +60,7 @@ namespace App
                             Enclosure.Title = ResourceStrings.ReadPackedString(4977);
                             CurrentProject.Enclosures.Add(Enclosure);
                         }
-                        frmAddEn.SaveImage(CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + frmAddEn.DestinationName);
+                        frmAddEn.SaveImage(CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + frmAddEn.DestinationName);
 
                         // The project is marked dirty before the tree is rebuilt, so the new or
                         // overwritten enclosure shows at once.
@@ -283,7 +283,7 @@ namespace App
                         i = CurrentProject.IndexOfEnclosure(ProjectTree.SelectedNode.Text);
                         if (i != -1)
                         {
-                            FileName = CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + CurrentProject.Enclosures[i].Name;
+                            FileName = CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + CurrentProject.Enclosures[i].Name;
                             ShellLauncher launcher = new ShellLauncher(FileName, this.Handle);
                         }
                     }
@@ -360,7 +360,7 @@ namespace App
                         // file, or a file with no program to open it.
                         try
                         {
-                            EnclosureFileName = CurrentProject.ProjectFile + ResourceStrings.ReadPackedString(315) + CurrentProject.Enclosures[index].Name;
+                            EnclosureFileName = CurrentProject.EnclosureFolder + ResourceStrings.ReadPackedString(315) + CurrentProject.Enclosures[index].Name;
                             Process.Start(EnclosureFileName);
                         }
                         catch

@@ -260,10 +260,10 @@ namespace App {
                 List<string> enclosureFiles = new List<string>();
                 foreach (DetailedItem enclosure in CurrentProject.Enclosures) {
                     try {
-                        string checksum = Helper.GetMd5FileChecksum(CurrentProject.ProjectFile
+                        string checksum = Helper.GetMd5FileChecksum(CurrentProject.EnclosureFolder
                             + ResourceStrings.ReadPackedString(315) + enclosure.Name);
                         if (enclosure.Description != checksum || forceUpload) {
-                            enclosureFiles.Add(CurrentProject.ProjectFile
+                            enclosureFiles.Add(CurrentProject.EnclosureFolder
                                 + ResourceStrings.ReadPackedString(315) + enclosure.Name);
                             changedCount++;
                         }

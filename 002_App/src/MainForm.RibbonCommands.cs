@@ -25,10 +25,10 @@ namespace App
             {
                 if (ProjectTree.SelectedNode == null) return;
                 // Only nodes at level 2 of the project tree are passed to ConvertImage. The path
-                // is CurrentProject.ProjectFile, a backslash, then the node text.
+                // is CurrentProject.EnclosureFolder, a backslash, then the node text.
                 if (ProjectTree.SelectedNode.Level == 2)
                 {
-                    strUrl = CurrentProject.ProjectFile + "\\" + this.ProjectTree.SelectedNode.Text;
+                    strUrl = CurrentProject.EnclosureFolder + "\\" + this.ProjectTree.SelectedNode.Text;
                     ConvertImage(strUrl);
                 }
             }

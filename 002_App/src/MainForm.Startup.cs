@@ -305,7 +305,7 @@ namespace App
                     CurrentProject.ProjectName = dlgProject.ProjectName;
                     CurrentProject.rootFolder = dlgProject.LocationPath;
                     CurrentProject.ProjectFolder = CurrentProject.rootFolder + strSeparator + CurrentProject.ProjectName;
-                    CurrentProject.ProjectFile = CurrentProject.ProjectFolder + strSeparator + AppResources.strEnclosuresPathSegment;
+                    CurrentProject.EnclosureFolder = CurrentProject.ProjectFolder + strSeparator + AppResources.strEnclosuresPathSegment;
                     CurrentProject.FilePath = CurrentProject.ProjectFolder + strSeparator + CurrentProject.ProjectName + ResourceStrings.ReadPackedString(27846);
 
                     tfi = new ItemRecord();
@@ -318,7 +318,7 @@ namespace App
                     // CreateDirectory also creates missing parent folders and does nothing if the
                     // folder already exists.
                     Directory.CreateDirectory(CurrentProject.ProjectFolder);
-                    Directory.CreateDirectory(CurrentProject.ProjectFile);
+                    Directory.CreateDirectory(CurrentProject.EnclosureFolder);
 
                     fp = new branolix.FeedParser.FeedParser();
                     // The feed type comes from the template name stored in Title.

@@ -18,7 +18,7 @@ namespace App
 	{
 		#region fields, groups: [1]
 		public string rootFolder = string.Empty;
-		public string ProjectFile = string.Empty;
+		public string EnclosureFolder = string.Empty;
 		public string ProjectFolder = string.Empty;
 		public string ProjectName = string.Empty;
 		public string FilePath = string.Empty;
@@ -133,7 +133,7 @@ namespace App
 			Lists.Key = Lists.Value = string.Empty;
 
 			// standard werte
-			FilePath = Copyright = Homepage = ProjectName = ProjectFolder = ProjectFile = rootFolder = string.Empty;
+			FilePath = Copyright = Homepage = ProjectName = ProjectFolder = EnclosureFolder = rootFolder = string.Empty;
 			lastModified = DateTime.Now;
 		}
 		#endregion
@@ -173,7 +173,7 @@ namespace App
 						break;
 					case "script_root":
 						{
-							this.ProjectFile = current_feed_node.InnerText;
+							this.EnclosureFolder = current_feed_node.InnerText;
 						}
 						break;
 					case "last_modified":
@@ -308,7 +308,7 @@ namespace App
 		#region method: to load project from xml file, ingroup Constructors
 		/// <summary>
 		/// Opens the file, reads it, then derives FilePath, ProjectFolder, rootFolder and the full
-		/// ProjectFile from its location. Returns false if opening, reading or path derivation
+		/// EnclosureFolder from its location. Returns false if opening, reading or path derivation
 		/// throws.
 		/// </summary>
 		bool Load(string fileName)
@@ -324,11 +324,11 @@ namespace App
 				// exception is caught below and the load reports false, with FilePath and
 				// ProjectFolder already set.
 				this.rootFolder = Directory.GetParent (this.ProjectFolder).FullName;
-				// Load(stream) left ProjectFile holding only the bare name from script_root, so it
+				// Load(stream) left EnclosureFolder holding only the bare name from script_root, so it
 				// is joined to the folder here. For C:\work\site\site.xml with script_root
-				// "index", ProjectFile becomes C:\work\site\index and rootFolder becomes C:\work.
+				// "index", EnclosureFolder becomes C:\work\site\index and rootFolder becomes C:\work.
 				// This join must run after Load(stream) and only once.
-				this.ProjectFile = this.ProjectFolder + @"\" + this.ProjectFile;
+				this.EnclosureFolder = this.ProjectFolder + @"\" + this.EnclosureFolder;
 				
 				new_stream.Close ();
 				new_stream.Dispose ();
@@ -410,8 +410,8 @@ namespace App
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "script_root", "");
 				// Only the file name is written. Load(string) joins it back onto the project
-				// folder, so ProjectFile is stored relative to the project file.
-				new_node.InnerText = Path.GetFileName (this.ProjectFile);
+				// folder, so EnclosureFolder is stored relative to the project file.
+				new_node.InnerText = Path.GetFileName (this.EnclosureFolder);
 				XmlNode new_feed_file_node_2 = nodes_node.AppendChild (new_node);
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "fs_path_media", "");
@@ -542,7 +542,7 @@ namespace App
 			if ((this.ProjectName == string.Empty) ||
 				(this.rootFolder == string.Empty) ||
 				(this.ProjectFolder == string.Empty) ||
-			    (this.ProjectFile == string.Empty))
+			    (this.EnclosureFolder == string.Empty))
 			{
 				ret = false;
 			}
@@ -587,8 +587,8 @@ namespace App
 			// This runs after ProjectFolder is filled, because rootFolder is derived from it.
 			if (this.rootFolder == string.Empty)
 				this.rootFolder = Directory.GetParent (this.ProjectFolder).FullName;
-			if (this.ProjectFile == string.Empty)
-				this.ProjectFile = this.ProjectFolder + ResourceStrings.ReadPackedString (40748);
+			if (this.EnclosureFolder == string.Empty)
+				this.EnclosureFolder = this.ProjectFolder + ResourceStrings.ReadPackedString (40748);
 			// Overrides any name filled above. The earlier value is only used to build
 			// ProjectFolder.
 			if (this.ProjectName != Path.GetFileNameWithoutExtension (fileName))
@@ -836,7 +836,7 @@ namespace App
 
             {
 	            string name = node.Text;
-	            string file_path = this.ProjectFile + @"\" + name;
+	            string file_path = this.EnclosureFolder + @"\" + name;
 	            // IndexOfEnclosure returns -1 when no entry has this name, and the indexer then
 	            // throws. This relies on the node text still matching an entry in Enclosures.
 	            DetailedItem agg_file = this.Enclosures [this.IndexOfEnclosure (name)];
@@ -1040,7 +1040,7 @@ namespace App
             new_tt2_info.BodyText = string.Format(AppResources.strProjectRootTooltip,
                 rootFolder,
                 ProjectFolder,
-                ProjectFile,
+                EnclosureFolder,
                 FilePath);
             new_tt2_info.BodyImage = AppResources.project_new;
             new_tt2_info.FooterText = AppResources.strLastModified + ": " + lastModified;

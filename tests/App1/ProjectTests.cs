@@ -27,7 +27,7 @@ namespace Tests.App1
             project.ProjectName = name;
             project.rootFolder = root;
             project.ProjectFolder = Directory.CreateDirectory(Path.Combine(root, name)).FullName;
-            project.ProjectFile = Path.Combine(project.ProjectFolder, "media");
+            project.EnclosureFolder = Path.Combine(project.ProjectFolder, "media");
             project.Pages.Add(new ItemRecord { Name = "news.xml", Title = "RSS 2.0", Description = "0f3c", IsActive = true });
             project.Pages.Add(new ItemRecord { Name = "podcast.xml", Title = "Podcast", Description = "", IsActive = false });
             project.AddEnclosure("song.mp3", "sound");

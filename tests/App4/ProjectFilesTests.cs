@@ -40,7 +40,7 @@ namespace Tests.App4
                     MainWindow.Press(f, "_buttonConvert");
                 }).Click("ftpOpenItem");
                 Assert.Equal("pic.png", p.Enclosures.Single().Name);
-                Assert.True(File.Exists(p.ProjectFile + "315pic.png"));
+                Assert.True(File.Exists(p.EnclosureFolder + "315pic.png"));
                 Assert.Contains(Tree(w).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "pic.png");
             }
         }
