@@ -165,7 +165,7 @@ namespace App
 					}
 					else if(i==1)
 					{	// Pick an existing Feed
-						feedurl=dataSource.OpenProject();
+						feedurl=dataSource.AddNewFeedToProject();
 						if(feedurl!=string.Empty)
 						{
 							// This editor's own path is passed as the exception. Only the first

@@ -14,7 +14,7 @@ namespace App
     {
         #region Custom Functions
 
-        public string OpenProject()
+        public string AddNewFeedToProject()
         {
             // Stays empty when the dialog is cancelled. It is null when creating the feed
             // fails, and the target path otherwise.

@@ -50,7 +50,7 @@ namespace App
 			}
 		}
 
-		void HandleLicenseCheck(object sender, EventArgs e)
+		void CloseProjectClicked(object sender, EventArgs e)
 		{
 			try
 			{

@@ -146,8 +146,8 @@ namespace App
 			this.feedNodeStyle = new DevComponents.DotNetBar.ElementStyle();
 			this.feedPanel = new DevComponents.DotNetBar.PanelEx();
 			this.checkUpdateButton = new DevComponents.DotNetBar.ButtonX();
-			this.addFeedButton = new DevComponents.DotNetBar.ButtonX();
-			this.removeFeedButton = new DevComponents.DotNetBar.ButtonX();
+			this.removeBookmarkButton = new DevComponents.DotNetBar.ButtonX();
+			this.addBookmarkButton = new DevComponents.DotNetBar.ButtonX();
 			this.projectDock = new DevComponents.DotNetBar.DockContainerItem();
 			this.feedsDock = new DevComponents.DotNetBar.DockContainerItem();
 			this.dockOuterRight = new DevComponents.DotNetBar.DockSite();
@@ -226,7 +226,7 @@ namespace App
 			this.ribbon.Name = ResourceStrings.ReadPackedString(28117);
 			// The start button comes first in the quick-access items. The other four are small
 			// copies of commands found elsewhere, each wired to the same handler as its larger
-			// counterpart: NewProject, OpenProjectClicked, ShowAbout and HandleNewDocument.
+			// counterpart: NewProject, OpenProjectClicked, AddNewFeedClicked and HandleNewDocument.
 			this.ribbon.QuickToolbarItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.startButton,
             this.registerItem,
@@ -297,7 +297,7 @@ namespace App
 			//
 			this.pasteItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 			// pasteItem shares its GlobalName with publishButton in the start menu, and both run
-			// ShowAboutDialog. Neither turns GlobalItem off, so DotNetBar's global-item mechanism
+			// ShowSettings. Neither turns GlobalItem off, so DotNetBar's global-item mechanism
 			// treats them as one command.
 			this.pasteItem.GlobalName = ResourceStrings.ReadPackedString(29606);
 			this.pasteItem.Image = AppResources.settings;
@@ -311,7 +311,7 @@ namespace App
 			// method follows the same pattern.
 			this.ftpTooltip.SetSuperTooltip(this.pasteItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(29678)), resources.GetString(ResourceStrings.ReadPackedString(29741)), resources.GetString(ResourceStrings.ReadPackedString(29806)), AppResources.settings, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(29871)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(29936)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30001)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30066)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(30131))))));
 			resources.ApplyResources(this.pasteItem, ResourceStrings.ReadPackedString(29641));
-			this.pasteItem.Click += new System.EventHandler(this.ShowAboutDialog);
+			this.pasteItem.Click += new System.EventHandler(this.ShowSettings);
 			//
 			// helpRibbonBar
 			//
@@ -546,7 +546,7 @@ namespace App
 			this.zoomInItem.Name = ResourceStrings.ReadPackedString(34472);
 			this.zoomInItem.SubItemsExpandWidth = 14;
 			resources.ApplyResources(this.zoomInItem, ResourceStrings.ReadPackedString(34472));
-			this.zoomInItem.Click += new System.EventHandler(this.ShowAbout);
+			this.zoomInItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
 			// zoomOutItem
 			//
@@ -630,7 +630,7 @@ namespace App
 			//
 			this.docsItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 			// Starts disabled with GlobalItem off. closeButton in the start menu shares its
-			// GlobalName, runs the same HandleLicenseCheck and also starts disabled, so both have
+			// GlobalName, runs the same CloseProjectClicked and also starts disabled, so both have
 			// to be enabled separately.
 			this.docsItem.Enabled = false;
 			this.docsItem.GlobalItem = false;
@@ -639,7 +639,7 @@ namespace App
 			this.docsItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
 			this.docsItem.Name = ResourceStrings.ReadPackedString(34829);
 			resources.ApplyResources(this.docsItem, ResourceStrings.ReadPackedString(34829));
-			this.docsItem.Click += new System.EventHandler(this.HandleLicenseCheck);
+			this.docsItem.Click += new System.EventHandler(this.CloseProjectClicked);
 			//
 			// contentPanel
 			//
@@ -790,7 +790,7 @@ namespace App
 			this.fullScreenItem.Name = ResourceStrings.ReadPackedString(35353);
 			this.fullScreenItem.SubItemsExpandWidth = 14;
 			resources.ApplyResources(this.fullScreenItem, ResourceStrings.ReadPackedString(35353));
-			this.fullScreenItem.Click += new System.EventHandler(this.ShowOptions);
+			this.fullScreenItem.Click += new System.EventHandler(this.ShowAbout);
 			//
 			// boldItem
 			//
@@ -1055,7 +1055,7 @@ namespace App
 			this.closeButton.Name = ResourceStrings.ReadPackedString(36368);
 			this.closeButton.SubItemsExpandWidth = 24;
 			resources.ApplyResources(this.closeButton, ResourceStrings.ReadPackedString(36368));
-			this.closeButton.Click += new System.EventHandler(this.HandleLicenseCheck);
+			this.closeButton.Click += new System.EventHandler(this.CloseProjectClicked);
 			//
 			// openItem
 			//
@@ -1073,7 +1073,7 @@ namespace App
 			this.editItem.Image = AppResources.feed_new;
 			this.editItem.Name = ResourceStrings.ReadPackedString(36448);
 			resources.ApplyResources(this.editItem, ResourceStrings.ReadPackedString(36448));
-			this.editItem.Click += new System.EventHandler(this.ShowAbout);
+			this.editItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
 			// trialItem
 			//
@@ -1167,7 +1167,7 @@ namespace App
 			this.publishButton.Name = ResourceStrings.ReadPackedString(17713);
 			this.publishButton.SubItemsExpandWidth = 24;
 			resources.ApplyResources(this.publishButton, ResourceStrings.ReadPackedString(17713));
-			this.publishButton.Click += new System.EventHandler(this.ShowAboutDialog);
+			this.publishButton.Click += new System.EventHandler(this.ShowSettings);
 			//
 			// settingsButton
 			//
@@ -1198,7 +1198,7 @@ namespace App
 			this.licenseItem.Image = AppResources.feed_new_small;
 			this.licenseItem.Name = ResourceStrings.ReadPackedString(36772);
 			resources.ApplyResources(this.licenseItem, ResourceStrings.ReadPackedString(36772));
-			this.licenseItem.Click += new System.EventHandler(this.ShowAbout);
+			this.licenseItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
 			// browseItem
 			//
@@ -1560,7 +1560,7 @@ namespace App
 			this.previewButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
 			this.previewButton.Image = AppResources.AddImage;
 			this.previewButton.Name = ResourceStrings.ReadPackedString(37921);
-			// The menu uses the same handlers as the feeds-tab ribbon items: ShowAbout,
+			// The menu uses the same handlers as the feeds-tab ribbon items: AddNewFeedClicked,
 			// AddExistingFeed, AddMusicClicked, AddEnclosureClicked, AddVideoClicked and
 			// HandleAddStyleSheet. sizeItem stays hidden.
 			this.previewButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
@@ -1577,7 +1577,7 @@ namespace App
 			this.browseButton.Image = AppResources.feed_new_small;
 			this.browseButton.Name = ResourceStrings.ReadPackedString(37958);
 			resources.ApplyResources(this.browseButton, ResourceStrings.ReadPackedString(37958));
-			this.browseButton.Click += new System.EventHandler(this.ShowAbout);
+			this.browseButton.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
 			// previewMenuItem
 			//
@@ -1685,8 +1685,8 @@ namespace App
 			this.feedPanel.CanvasColor = System.Drawing.SystemColors.Control;
 			this.feedPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.feedPanel.Controls.Add(this.checkUpdateButton);
-			this.feedPanel.Controls.Add(this.addFeedButton);
-			this.feedPanel.Controls.Add(this.removeFeedButton);
+			this.feedPanel.Controls.Add(this.removeBookmarkButton);
+			this.feedPanel.Controls.Add(this.addBookmarkButton);
 			this.feedPanel.Name = ResourceStrings.ReadPackedString(10569);
 			this.feedPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
 			this.feedPanel.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -1706,28 +1706,28 @@ namespace App
 			this.checkUpdateButton.Name = ResourceStrings.ReadPackedString(38347);
 			this.checkUpdateButton.Click += new System.EventHandler(this.HandleRightClickSelected);
 			//
-			// addFeedButton
+			// removeBookmarkButton
 			//
-			this.addFeedButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.addFeedButton.AntiAlias = true;
-			resources.ApplyResources(this.addFeedButton, ResourceStrings.ReadPackedString(38378));
-			this.addFeedButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.addFeedButton.Image = AppResources.delete2;
-			this.addFeedButton.Name = ResourceStrings.ReadPackedString(38378);
-			// This button runs RemoveSelectedNode and shows the delete image. removeFeedButton,
-			// below, runs AddFeedNode with the add image. The handler decides what each one does.
-			this.addFeedButton.Click += new System.EventHandler(this.RemoveSelectedNode);
+			this.removeBookmarkButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.removeBookmarkButton.AntiAlias = true;
+			resources.ApplyResources(this.removeBookmarkButton, ResourceStrings.ReadPackedString(38378));
+			this.removeBookmarkButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.removeBookmarkButton.Image = AppResources.delete2;
+			this.removeBookmarkButton.Name = ResourceStrings.ReadPackedString(38378);
+			// This button runs RemoveSelectedBookmark and shows the delete image. addBookmarkButton,
+			// below, runs AddBookmark with the add image.
+			this.removeBookmarkButton.Click += new System.EventHandler(this.RemoveSelectedBookmark);
 			//
-			// removeFeedButton
+			// addBookmarkButton
 			//
-			this.removeFeedButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.removeFeedButton.AntiAlias = true;
-			this.removeFeedButton.AutoExpandOnClick = true;
-			resources.ApplyResources(this.removeFeedButton, ResourceStrings.ReadPackedString(38413));
-			this.removeFeedButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.removeFeedButton.Image = AppResources.AddImage;
-			this.removeFeedButton.Name = ResourceStrings.ReadPackedString(38413);
-			this.removeFeedButton.Click += new System.EventHandler(this.AddFeedNode);
+			this.addBookmarkButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.addBookmarkButton.AntiAlias = true;
+			this.addBookmarkButton.AutoExpandOnClick = true;
+			resources.ApplyResources(this.addBookmarkButton, ResourceStrings.ReadPackedString(38413));
+			this.addBookmarkButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.addBookmarkButton.Image = AppResources.AddImage;
+			this.addBookmarkButton.Name = ResourceStrings.ReadPackedString(38413);
+			this.addBookmarkButton.Click += new System.EventHandler(this.AddBookmark);
 			//
 			// projectDock
 			//
@@ -1856,7 +1856,7 @@ namespace App
 			this.enclosureMenuItem.Image = AppResources.gears;
 			this.enclosureMenuItem.Name = ResourceStrings.ReadPackedString(38789);
 			resources.ApplyResources(this.enclosureMenuItem, ResourceStrings.ReadPackedString(38789));
-			this.enclosureMenuItem.Click += new System.EventHandler(this.OpenSelectedFeed);
+			this.enclosureMenuItem.Click += new System.EventHandler(this.ConvertSelectedImage);
 			//
 			// logFilterItem
 			//

@@ -15,7 +15,7 @@ namespace App
 	public partial class MainForm : DevComponents.DotNetBar.Office2007RibbonForm, ISingleInstanceForm
 	{
         #region Methods
-        private void OpenSelectedFeed(object sender, EventArgs e)
+        private void ConvertSelectedImage(object sender, EventArgs e)
         {
             string strUrl = null;
             // Each handler here logs the exception with its arguments and local values through
@@ -116,7 +116,7 @@ namespace App
 
  //**********************************************************
 
-		private void AddFeedNode(object sender, EventArgs e)
+		private void AddBookmark(object sender, EventArgs e)
 		{
             FeedEditForm addfeed = null;
             DevComponents.AdvTree.Node node = null;
@@ -169,7 +169,7 @@ namespace App
 
  //**********************************************************
 
-		private void ShowOptions(object sender, EventArgs e)
+		private void ShowAbout(object sender, EventArgs e)
 		{
             AboutForm about = null;
             try
@@ -348,7 +348,7 @@ namespace App
 
  //**********************************************************
 
-        private void RemoveSelectedNode(object sender, EventArgs e)
+        private void RemoveSelectedBookmark(object sender, EventArgs e)
         {
             try
             {
@@ -374,7 +374,7 @@ namespace App
             {
                 // fVal holds the value being applied so the catch can log it.
                 checkUpdateButton.Enabled = fVal = true;
-                addFeedButton.Enabled = fVal;
+                removeBookmarkButton.Enabled = fVal;
             }
             catch (Exception ex)
             {
@@ -391,7 +391,7 @@ namespace App
             try
             {
                 checkUpdateButton.Enabled = fVal = false;
-                addFeedButton.Enabled = fVal;
+                removeBookmarkButton.Enabled = fVal;
             }
             catch (Exception ex)
             {
@@ -579,7 +579,7 @@ namespace App
 
  //**********************************************************
 
-		private void ShowAboutDialog(object sender, EventArgs e)
+		private void ShowSettings(object sender, EventArgs e)
         {
             SettingsForm dlgServerSettings = null;
             try

@@ -340,9 +340,9 @@ namespace App
             }
         }
 
-        private void ShowAbout(object sender, EventArgs e)
+        private void AddNewFeedClicked(object sender, EventArgs e)
         {
-            OpenProject();
+            AddNewFeedToProject();
         }
 
         private void AddExistingFeed(object sender, EventArgs e)

@@ -103,8 +103,8 @@ namespace App
 		private NodeConnector feedNodeConnector;
 		private DevComponents.DotNetBar.ElementStyle feedNodeStyle;
 		private PanelEx feedPanel;
-		private ButtonX addFeedButton;
-		private ButtonX removeFeedButton;
+		private ButtonX removeBookmarkButton;
+		private ButtonX addBookmarkButton;
 		private ButtonItem feedMenuItem;
 		private RibbonTabItemGroup contextualTabGroup;
 		private DevComponents.DotNetBar.RibbonBar clipboardRibbonBar;

@@ -131,7 +131,7 @@ namespace Tests.App3
                 Field<TextBoxX>(dialog, "TextboxFeedName").Text = "weekly.feed";
                 Assert.Equal(DialogResult.OK, PressOk(dialog));
 
-                // As OpenProject: the template is saved without its items under the new name.
+                // As AddNewFeedToProject: the template is saved without its items under the new name.
                 Parser feed = Project.FindOrAddFeed(dialog.SelectedTemplate);
                 feed.FeedItems.Clear();
                 feed.Save(Path.Combine(project.ProjectFolder, dialog.FeedName));

@@ -26,7 +26,7 @@ namespace Tests.App4
                         MainWindow.Field<Control>(f, "titleTextBox").Text = "Served";
                         MainWindow.Field<Control>(f, "urlTextBox").Text = server.Url;
                         f.DialogResult = DialogResult.OK;
-                    }).Click("removeFeedButton");
+                    }).Click("addBookmarkButton");
                     Assert.Equal(server.Url, Bookmarks(w).Nodes[0].Tag);
                 }
                 using (MainWindow w = new MainWindow(false))
@@ -39,7 +39,7 @@ namespace Tests.App4
                     w.Call("HandleCellEdit", Bookmarks(w), new CellEditEventArgs(node, "Renamed"));
                     Assert.Contains("Renamed", (string)MainWindow.Setting("Bookmarks"));
                     Bookmarks(w).SelectedNode = node;
-                    w.Click("addFeedButton");
+                    w.Click("removeBookmarkButton");
                     Assert.Empty(Bookmarks(w).Nodes);
                     Assert.DoesNotContain("Renamed", (string)MainWindow.Setting("Bookmarks"));
                 }
