@@ -245,9 +245,9 @@ namespace App {
 		/// ("Feed" becomes "Feed *", never "Feed * *"). Feeds that are not persisted never change
 		/// IsDirty, the export button or the caption.
 		/// </summary>
-		private void SetModified(bool doParseNew) {
+		private void SetModified(bool modified) {
 			try {
-				if (doParseNew && this.IsDirty) {
+				if (modified && this.IsDirty) {
 					return;
 				}
 
@@ -255,18 +255,18 @@ namespace App {
 					return;
 				}
 
-				this.IsDirty = doParseNew;
+				this.IsDirty = modified;
 
-				this.exportButton.Enabled = doParseNew;
+				this.exportButton.Enabled = modified;
 
-				if (doParseNew) {
+				if (modified) {
 					this.Text = Caption + " *";
 				} else {
 					this.Text = Caption;
 				}
 
 			} catch (Exception ex) {
-				ErrorReporter.LogDisposeError(ex, this, doParseNew);
+				ErrorReporter.LogDisposeError(ex, this, modified);
 				throw;
 			}
 		}
