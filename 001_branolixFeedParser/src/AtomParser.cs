@@ -172,12 +172,9 @@ namespace branolix.FeedParser
 		{
 			XMLDoc = new XmlDocument();
 			string tmpstring;
-			XmlNode CurentNode;
 			XmlNode feedNode;
 			XmlNode itemNode;
-			XmlNode childNode;
 			XmlNode tmpnode;
-			XmlAttribute tmpattrib;
 
 			// Write stylesheet processing instruction to XML document
 			if ( !string.IsNullOrEmpty(FeedInfos.StyleSheet.URL) )
@@ -187,28 +184,28 @@ namespace branolix.FeedParser
 				XmlNode PI = XMLDoc.CreateProcessingInstruction("xml-stylesheet", tmpstring);
 				// The instruction must be appended before the root element so it sits in the
 				// prolog.
-				CurentNode = XMLDoc.AppendChild(PI);
+				XMLDoc.AppendChild(PI);
 			}
 
 			//Create head
 			feedNode = AddNode("feed");
-			XmlAttribute feedNodeAttrib = AddAttribute("xmlns", "http://www.w3.org/2005/Atom", feedNode);
-			CurentNode = AddNode("title", FeedInfos.Title, feedNode);
+			AddAttribute("xmlns", "http://www.w3.org/2005/Atom", feedNode);
+			AddNode("title", FeedInfos.Title, feedNode);
 
 			//Write "link" if defined
 			if ( FeedInfos.Link != string.Empty )
 				if ( FeedInfos.Link != "" && FeedInfos.Link != null )
 				{
 					tmpnode = AddNode("link", feedNode);
-					tmpattrib = AddAttribute("href", Feed.Trim(FeedInfos.Link), tmpnode);
+					AddAttribute("href", Feed.Trim(FeedInfos.Link), tmpnode);
 				}
-			CurentNode = AddNode("tagline", FeedInfos.Description, feedNode);
+			AddNode("tagline", FeedInfos.Description, feedNode);
 
 			XmlNode authornode = AddNode("author", feedNode);
-			CurentNode = AddNode("name", FeedInfos.managingEditor, authornode);
+			AddNode("name", FeedInfos.managingEditor, authornode);
 
 			// Write ID
-			CurentNode = AddNode("id", FeedInfos.ID, feedNode);
+			AddNode("id", FeedInfos.ID, feedNode);
 
 			// Switch to en-US culture for date formatting
 			string CurentCulture = Thread.CurrentThread.CurrentCulture.ToString();
@@ -224,11 +221,11 @@ namespace branolix.FeedParser
 				// TimeAsAbsoluteUT.
 				if ( FeedInfos.TimeAsAbsoluteUT )
 				{
-					CurentNode = AddNode("modified", FeedInfos.pubDate.ToUniversalTime().ToString("s"), feedNode);
+					AddNode("modified", FeedInfos.pubDate.ToUniversalTime().ToString("s"), feedNode);
 				}
 				else
 				{
-					CurentNode = AddNode("modified", FeedInfos.pubDate.ToString("s"), feedNode);
+					AddNode("modified", FeedInfos.pubDate.ToString("s"), feedNode);
 				}
 			}
 			Thread.CurrentThread.CurrentCulture = new CultureInfo(CurentCulture);
@@ -240,15 +237,15 @@ namespace branolix.FeedParser
 				itemNode = XMLDoc.CreateElement("entry");
 
 				//Add Title
-				childNode = AddNode("title", Item.Title, itemNode);
+				AddNode("title", Item.Title, itemNode);
 
 				//Add Link
 				tmpnode = AddNode("link", itemNode);
 				// Link is always written, even when empty, unlike the feed-level link.
-				tmpattrib = AddAttribute("href", Feed.Trim(Item.Link), tmpnode);
+				AddAttribute("href", Feed.Trim(Item.Link), tmpnode);
 
 				//Add Description
-				childNode = AddNode("content", Item.Description, itemNode);
+				AddNode("content", Item.Description, itemNode);
 
 				//Attach publish time if present
 				if ( Item.pubDate.DateTime != DateTime.MinValue )
@@ -258,7 +255,7 @@ namespace branolix.FeedParser
 
 					if ( FeedInfos.TimeAsAbsoluteUT )
 					{
-						childNode = AddNode("modified", Item.pubDate.ToUniversalTime().ToString("s"), itemNode);
+						AddNode("modified", Item.pubDate.ToUniversalTime().ToString("s"), itemNode);
 					}
 					else
 					{
@@ -271,7 +268,7 @@ namespace branolix.FeedParser
 				//Attach guid if present
 				if ( Item.GUID.guid != string.Empty && Item.GUID.guid != "" && Item.GUID.guid != null )
 				{
-					childNode = AddNode("id", Item.GUID.guid, itemNode);
+					AddNode("id", Item.GUID.guid, itemNode);
 				}
 
 				//Attach enclosure if present
@@ -280,15 +277,15 @@ namespace branolix.FeedParser
 					// Enclosures are written as a second link with rel="enclosure", the same shape
 					// LoadFeedContent reads back.
 					tmpnode = AddNode("link", itemNode);
-					XmlAttribute enclosureAttrib = AddAttribute("rel", "enclosure", tmpnode);
-					XmlAttribute enclosureAttrib2 = AddAttribute("type", Item.Enclosure.Type, tmpnode);
-					XmlAttribute enclosureAttrib3 = AddAttribute("href", Feed.Trim(Item.Enclosure.URL), tmpnode);
-					XmlAttribute enclosureAttrib4 = AddAttribute("length", Item.Enclosure.Size, tmpnode);
+					AddAttribute("rel", "enclosure", tmpnode);
+					AddAttribute("type", Item.Enclosure.Type, tmpnode);
+					AddAttribute("href", Feed.Trim(Item.Enclosure.URL), tmpnode);
+					AddAttribute("length", Item.Enclosure.Size, tmpnode);
 				}
 
 				// Entries are attached to feedNode before feedNode goes into the document, so the
 				// whole tree is inserted in one step.
-				CurentNode = feedNode.AppendChild(itemNode);
+				feedNode.AppendChild(itemNode);
 			}
 
 			// Write all to XML document

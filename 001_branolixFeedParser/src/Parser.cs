@@ -136,7 +136,7 @@ namespace branolix.FeedParser
                 xmlWriter.Formatting = Formatting.Indented;
                 xd.WriteContentTo(xmlWriter);
                 xmlWriter.Flush();
-                long rc = memStream.Seek(0, SeekOrigin.Begin);
+                memStream.Seek(0, SeekOrigin.Begin);
 
                 StreamReader sr = new StreamReader(memStream);
 
@@ -249,7 +249,7 @@ namespace branolix.FeedParser
             if (NeedCDATA(Value))
             {
                 XmlCDataSection CDATA = XMLDoc.CreateCDataSection(Value);
-                XmlNode Node = dummy.AppendChild(CDATA);
+                dummy.AppendChild(CDATA);
             }
             else
             {
@@ -304,13 +304,13 @@ namespace branolix.FeedParser
             if (NeedCDATA(Value))
             {
                 XmlCDataSection CDATA = XMLDoc.CreateCDataSection(Value);
-                XmlNode Node = _dummy.AppendChild(CDATA);
+                _dummy.AppendChild(CDATA);
             }
             else
             {
                 _dummy.InnerText = Value;
             }            
-            XmlNode Node1 = ParentNode.AppendChild(_dummy);
+            ParentNode.AppendChild(_dummy);
             return _dummy;
         }
 
@@ -330,7 +330,7 @@ namespace branolix.FeedParser
             // Unlike the overloads that take a value, this one creates an empty element and has no
             // null check on ParentNode.
             XmlNode _dummy = XMLDoc.CreateElement(Name, namespaceuri);            
-            XmlNode Node1 = ParentNode.AppendChild(_dummy);
+            ParentNode.AppendChild(_dummy);
             return _dummy;
         }
 
@@ -375,7 +375,7 @@ namespace branolix.FeedParser
             att.Value = Value;
             // SetNamedItem replaces an existing attribute with the same name, so calling it again
             // overwrites rather than duplicates.
-            XmlNode Node1 = ParentNode.Attributes.SetNamedItem(att);
+            ParentNode.Attributes.SetNamedItem(att);
                         
             return att;
         }

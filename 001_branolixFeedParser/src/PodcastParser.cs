@@ -468,27 +468,26 @@ string styleSheet;
    		XmlNode xmlStyleSheet = 
        	XMLDoc.CreateProcessingInstruction("xml-stylesheet", styleSheet); 
 		
-    		XmlNode xmlStyleNode = 
         	XMLDoc.AppendChild(xmlStyleSheet); 
 	  
 	}
    XmlNode xRoot = 
        XMLDoc.CreateElement("rss"); 
-  XmlAttribute xmlVersion = AddAttribute("version", "2.0", xRoot); 
+  AddAttribute("version", "2.0", xRoot); 
 
 	AddAttribute("xmlns:itunes", iTunesPrefix, xRoot);
 	XmlNode channel = XMLDoc.CreateElement("channel");
 
-			XmlNode xmlTitle = AddNode("title", FeedInfos.Title, channel);
-			XmlNode xmlLink = AddNode("link", Feed.Trim(FeedInfos.Link), channel);
-			XmlNode xmlDescription = AddNode("description", FeedInfos.Description, channel);
+			AddNode("title", FeedInfos.Title, channel);
+			AddNode("link", Feed.Trim(FeedInfos.Link), channel);
+			AddNode("description", FeedInfos.Description, channel);
 			AddNode("language", FeedInfos.Language, channel);
-			XmlNode xmlCopyright = AddNode("copyright", FeedInfos.Copyright, channel);
-			XmlNode xmlManagingEditor = AddNode("managingEditor", FeedInfos.managingEditor, channel);
-			XmlNode xmlWebMaster = AddNode("webMaster", FeedInfos.webMaster, channel);
-			XmlNode xmlGenerator = AddNode("generator", FeedInfos.Generator, channel);
+			AddNode("copyright", FeedInfos.Copyright, channel);
+			AddNode("managingEditor", FeedInfos.managingEditor, channel);
+			AddNode("webMaster", FeedInfos.webMaster, channel);
+			AddNode("generator", FeedInfos.Generator, channel);
 			AddNode("ttl", FeedInfos.TTL, channel);
-			XmlNode xmlRating = AddNode("rating", FeedInfos.Rating, channel);
+			AddNode("rating", FeedInfos.Rating, channel);
 			//pubDate
 			oldCulture=System.Threading.Thread.CurrentThread.CurrentCulture.ToString();
 			System.Threading.Thread.CurrentThread.CurrentCulture=new System.Globalization.CultureInfo("en-US");
@@ -504,7 +503,7 @@ string styleSheet;
 				}
 				else
 				{
-					XmlNode xmlPubDate = AddNode("pubDate", FeedInfos.pubDate.ToString("r"), channel);
+					AddNode("pubDate", FeedInfos.pubDate.ToString("r"), channel);
 				}
 			}
 			if (FeedInfos.lastBuildDate.DateTime != DateTime.MinValue)
@@ -515,7 +514,7 @@ string styleSheet;
 				}
 				else
 				{
-					XmlNode xmlLastBuildDate = AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToString("r"), channel);
+					AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToString("r"), channel);
 				}
 			}
 			System.Threading.Thread.CurrentThread.CurrentCulture=new System.Globalization.CultureInfo(oldCulture);
@@ -528,28 +527,26 @@ string styleSheet;
 				if (FeedInfos.Image.URL != ""&&FeedInfos.Image.URL!=null)
 				{
 					xmlImage = AddNode("image", channel);
-					XmlNode xmlImageURL = AddNode("url", Feed.Trim(FeedInfos.Image.URL), xmlImage);
+					AddNode("url", Feed.Trim(FeedInfos.Image.URL), xmlImage);
 					AddNode("link", Feed.Trim(FeedInfos.Image.Link), xmlImage);
-					XmlNode xmlImageTitle = AddNode("title", FeedInfos.Image.Title, xmlImage);
-					XmlNode xmlImageWidth = AddNode("width", FeedInfos.Image.Width, xmlImage);
+					AddNode("title", FeedInfos.Image.Title, xmlImage);
+					AddNode("width", FeedInfos.Image.Width, xmlImage);
 					AddNode("height", FeedInfos.Image.Height, xmlImage);
 					AddNode("description", FeedInfos.Image.Description, xmlImage);
 				}
 			}
 			
 			XmlNode xmlCategory;
-			XmlAttribute xmlCategoryAttr;
 			foreach (FeedCategory ctgy in FeedInfos.Categories)
 			{
 				xmlCategory = AddNode("category", ctgy.Name, channel);
-				xmlCategoryAttr = AddAttribute("domain", ctgy.URL, xmlCategory);
+				AddAttribute("domain", ctgy.URL, xmlCategory);
 			}
 			// Skip days are written only if at least one flag is set. An all-false list produces
 			// no element at all.
 			if (!IsSkipDaysOrHoursEmpty(FeedInfos.SkipDays))
 			{
 				XmlNode xmlSkipDays;
-				XmlNode xmlSkipDaysEntry;
 			
 				xmlSkipDays = AddNode("skipDays", channel);
 				for (int c=0;c<FeedInfos.SkipDays.Count;c++)
@@ -559,25 +556,25 @@ string styleSheet;
 						switch (c)
 						{
 							case 0:
-								xmlSkipDaysEntry = AddNode("day", "Monday", xmlSkipDays);
+								AddNode("day", "Monday", xmlSkipDays);
 								break;
 							case 1:
-								xmlSkipDaysEntry = AddNode("day", "Tuesday", xmlSkipDays);
+								AddNode("day", "Tuesday", xmlSkipDays);
 								break;
 							case 2:
-								xmlSkipDaysEntry = AddNode("day", "Wednesday", xmlSkipDays);
+								AddNode("day", "Wednesday", xmlSkipDays);
 								break;
 							case 3:
-								xmlSkipDaysEntry = AddNode("day", "Thursday", xmlSkipDays);
+								AddNode("day", "Thursday", xmlSkipDays);
 								break;
 							case 4:
-								xmlSkipDaysEntry = AddNode("day", "Friday", xmlSkipDays);
+								AddNode("day", "Friday", xmlSkipDays);
 								break;
 							case 5:
-								xmlSkipDaysEntry = AddNode("day", "Saturday", xmlSkipDays);
+								AddNode("day", "Saturday", xmlSkipDays);
 								break;
 							case 6:
-								xmlSkipDaysEntry = AddNode("day", "Sunday", xmlSkipDays);
+								AddNode("day", "Sunday", xmlSkipDays);
 								break;
 						}
 					}
@@ -587,14 +584,13 @@ string styleSheet;
 			if (!IsSkipDaysOrHoursEmpty(FeedInfos.SkipHours))
 			{
 				XmlNode xmlSkipHours;
-				XmlNode xmlSkipHoursEntry;
 
 				xmlSkipHours = AddNode("skipHours", channel);
 				for (int c = 0; c < FeedInfos.SkipHours.Count; c++)
 				{
 					if (FeedInfos.SkipHours[c] == true)
 					{
-						xmlSkipHoursEntry = AddNode("hour", c.ToString(), xmlSkipHours);
+						AddNode("hour", c.ToString(), xmlSkipHours);
 					}
 				}
 			
@@ -605,14 +601,13 @@ string styleSheet;
 				if (FeedInfos.Cloud.Domain != ""&&FeedInfos.Cloud.Domain!=null)
 				{
 					XmlNode xmlCloud;
-					XmlAttribute xmlCloudAttr;
 
 					xmlCloud = AddNode("cloud", channel);
-					xmlCloudAttr = AddAttribute("domain", FeedInfos.Cloud.Domain, xmlCloud);
-					xmlCloudAttr = AddAttribute("port", FeedInfos.Cloud.Port, xmlCloud);
-					xmlCloudAttr = AddAttribute("path", FeedInfos.Cloud.Path, xmlCloud);
-					xmlCloudAttr = AddAttribute("registerProcedure", FeedInfos.Cloud.registerProcedure, xmlCloud);
-					xmlCloudAttr = AddAttribute("protocol", FeedInfos.Cloud.Protocol, xmlCloud);
+					AddAttribute("domain", FeedInfos.Cloud.Domain, xmlCloud);
+					AddAttribute("port", FeedInfos.Cloud.Port, xmlCloud);
+					AddAttribute("path", FeedInfos.Cloud.Path, xmlCloud);
+					AddAttribute("registerProcedure", FeedInfos.Cloud.registerProcedure, xmlCloud);
+					AddAttribute("protocol", FeedInfos.Cloud.Protocol, xmlCloud);
 				}
 			}
 			// textInput is gated on Link alone. Title, description and name are dropped if Link is
@@ -631,8 +626,7 @@ string styleSheet;
 				}
 			}
 			
-			XmlNode xmlAuthor;
-			xmlAuthor = AddNode("itunes:author",FeedInfos.Podcast.Author,channel,iTunesPrefix);
+			AddNode("itunes:author",FeedInfos.Podcast.Author,channel,iTunesPrefix);
 			
 			XmlNode xmlCategoryElement;
 			if (FeedInfos.Podcast.Category != string.Empty) {
@@ -641,10 +635,10 @@ string styleSheet;
 					// This AddNode overload creates the prefixed element without attaching it. The
 					// node is attached explicitly below, after its attribute has been set.
 					xmlCategoryElement=AddNode("itunes:category",iTunesPrefix,true);
-					XmlAttribute xmlCategoryElementAttribute = AddAttribute("text",FeedInfos.Podcast.Category,xmlCategoryElement);
+					AddAttribute("text",FeedInfos.Podcast.Category,xmlCategoryElement);
 				
 					if (xmlCategoryElement != null) {
-						XmlNode tmpNode=channel.AppendChild(xmlCategoryElement);
+						channel.AppendChild(xmlCategoryElement);
 					}
 				}
 			}
@@ -655,46 +649,40 @@ string styleSheet;
 				if (FeedInfos.Podcast.Image != ""&&FeedInfos.Podcast.Image!=null)
 				{
 					xmlCoverElement=AddNode("itunes:image",iTunesPrefix,true);
-					XmlAttribute xmlCoverUrl=AddAttribute("href",Feed.Trim(FeedInfos.Podcast.Image),xmlCoverElement);
+					AddAttribute("href",Feed.Trim(FeedInfos.Podcast.Image),xmlCoverElement);
 					if (xmlCoverElement!=null) {
-						XmlNode coverNode=channel.AppendChild(xmlCoverElement);
+						channel.AppendChild(xmlCoverElement);
 					}
 
 				}
 			}
 
-			XmlNode xmlKeywordElement;
-			XmlNode xmlDurationElement;
-			XmlNode xmlSubtitleElement;
-			XmlNode xmlSummaryElement;
 			
-			XmlNode xmlBlockElement;
-			XmlNode xmlExplicitElement;
 			
-			xmlKeywordElement=AddNode("itunes:keywords",FeedInfos.Podcast.Keywords,channel,iTunesPrefix);
-			xmlDurationElement=AddNode("itunes:duration",FeedInfos.Podcast.Duration,channel,iTunesPrefix);
-			xmlSubtitleElement=AddNode("itunes:subtitle",FeedInfos.Podcast.Subtitle,channel,iTunesPrefix);
-			xmlSummaryElement=AddNode("itunes:summary",FeedInfos.Podcast.Summary,channel,iTunesPrefix);
+			AddNode("itunes:keywords",FeedInfos.Podcast.Keywords,channel,iTunesPrefix);
+			AddNode("itunes:duration",FeedInfos.Podcast.Duration,channel,iTunesPrefix);
+			AddNode("itunes:subtitle",FeedInfos.Podcast.Subtitle,channel,iTunesPrefix);
+			AddNode("itunes:summary",FeedInfos.Podcast.Summary,channel,iTunesPrefix);
 
 			// Block and explicit are written only when true, matching the load rule that anything
 			// other than "yes" means false.
 			if (FeedInfos.Podcast.Block) {
 
-				xmlBlockElement=AddNode("itunes:block","yes",channel,iTunesPrefix);
+				AddNode("itunes:block","yes",channel,iTunesPrefix);
 			}
 			
 			if (FeedInfos.Podcast.Explicit) {
-				xmlExplicitElement=AddNode("itunes:explicit","yes",channel,iTunesPrefix);
+				AddNode("itunes:explicit","yes",channel,iTunesPrefix);
 			}
 
 			//Items
 			foreach (FeedItem feeditem in FeedItems)
 			{
 				XmlNode item = XMLDoc.CreateElement("item");
-				XmlNode xmlItemTitle = AddNode("title", feeditem.Title, item);
-				XmlNode xmlItemLink = AddNode("link", Feed.Trim(feeditem.Link), item);
-				XmlNode xmlItemDescription = AddNode("description", feeditem.Description, item);
-				XmlNode xmlItemAuthor = AddNode("author", feeditem.Author, item);
+				AddNode("title", feeditem.Title, item);
+				AddNode("link", Feed.Trim(feeditem.Link), item);
+				AddNode("description", feeditem.Description, item);
+				AddNode("author", feeditem.Author, item);
 				AddNode("comments", feeditem.Comments, item);
 				// The source element is written only when it has a URL. A source name without a
 				// URL is lost on save.
@@ -703,7 +691,7 @@ string styleSheet;
 					if (feeditem.Source.URL != ""&&feeditem.Source.URL!=null)
 					{
 						XmlNode xmlItemSource = AddNode("source", feeditem.Source.Name, item);
-						XmlAttribute xmlItemSourceURL = AddAttribute("url", Feed.Trim(feeditem.Source.URL), xmlItemSource);
+						AddAttribute("url", Feed.Trim(feeditem.Source.URL), xmlItemSource);
 					}
 				}
 				if (feeditem.pubDate.DateTime != DateTime.MinValue)
@@ -712,11 +700,11 @@ string styleSheet;
 					System.Threading.Thread.CurrentThread.CurrentCulture=new System.Globalization.CultureInfo("en-US");
 					if (FeedInfos.TimeAsAbsoluteUT)
 					{
-						XmlNode xmlItemPubDate = AddNode("pubDate", feeditem.pubDate.ToUniversalTime().ToString("r"), item);
+						AddNode("pubDate", feeditem.pubDate.ToUniversalTime().ToString("r"), item);
 					}
 					else
 					{
-						XmlNode xmlItemPubDate = AddNode("pubDate", feeditem.pubDate.ToString("r"), item);
+						AddNode("pubDate", feeditem.pubDate.ToString("r"), item);
 					}
 					System.Threading.Thread.CurrentThread.CurrentCulture=new System.Globalization.CultureInfo(oldCulture);
 				}
@@ -733,7 +721,7 @@ string styleSheet;
 						}
 						else
 						{
-							XmlAttribute xmlItemGUIDISPermaLink = AddAttribute("isPermaLink", "no", xmlItemGUID);
+							AddAttribute("isPermaLink", "no", xmlItemGUID);
 						}
 					}
 				}
@@ -744,23 +732,22 @@ string styleSheet;
 					if (feeditem.Enclosure.URL != ""&&feeditem.Enclosure.URL!=null)
 					{
 						XmlNode xmlItemEnclosure = AddNode("enclosure", item);
-						XmlAttribute xmlItemEnclosureURL = AddAttribute("url", Feed.Trim(feeditem.Enclosure.URL), xmlItemEnclosure);
-						XmlAttribute xmlItemEnclosureLength = AddAttribute("length", feeditem.Enclosure.Size, xmlItemEnclosure);
-						XmlAttribute xmlItemEnclosureType = AddAttribute("type", feeditem.Enclosure.Type, xmlItemEnclosure);
+						AddAttribute("url", Feed.Trim(feeditem.Enclosure.URL), xmlItemEnclosure);
+						AddAttribute("length", feeditem.Enclosure.Size, xmlItemEnclosure);
+						AddAttribute("type", feeditem.Enclosure.Type, xmlItemEnclosure);
 					}
 				}
 				
 				foreach (FeedCategory ctgy in feeditem.Categories)
 				{
 					xmlCategory = AddNode("category", ctgy.Name, item);
-					xmlCategoryAttr = AddAttribute("domain", ctgy.URL, xmlCategory);
+					AddAttribute("domain", ctgy.URL, xmlCategory);
 				}
 				
 				XmlNode xmlCategoryElementItem;
 				XmlNode xmlCoverElementItem;
 				
-				XmlNode gpodderAuthorItem;
-				gpodderAuthorItem=AddNode("itunes:author",feeditem.Podcast.Author,item,iTunesPrefix);
+				AddNode("itunes:author",feeditem.Podcast.Author,item,iTunesPrefix);
 
 				if (feeditem.Podcast.Category != string.Empty) {
 					if (feeditem.Podcast.Category != ""&&feeditem.Podcast.Category!=null)
@@ -769,41 +756,35 @@ string styleSheet;
 						AddAttribute("text",feeditem.Podcast.Category,xmlCategoryElementItem);
 					
 						if (xmlCategoryElementItem != null) {
-							XmlNode categoryNodeItem=item.AppendChild(xmlCategoryElementItem);
+							item.AppendChild(xmlCategoryElementItem);
 						}
 					}
 				}
 				if (feeditem.Podcast.Image != string.Empty && feeditem.Podcast.Image != "" && feeditem.Podcast.Image != null)
 				{
 					xmlCoverElementItem=AddNode("itunes:image",iTunesPrefix,true);
-					XmlAttribute xmlCoverUrl=AddAttribute("href",Feed.Trim(feeditem.Podcast.Image),xmlCoverElementItem);
+					AddAttribute("href",Feed.Trim(feeditem.Podcast.Image),xmlCoverElementItem);
 					if (xmlCoverElementItem != null) {
 						item.AppendChild(xmlCoverElementItem);
 					}
 
 				}
 				
-				XmlNode xmlKeywordElementItem;
-				XmlNode xmlDurationElementItem;
-				XmlNode xmlSubtitleElementItem;
-				XmlNode xmlSummaryElementItem;
 	
-				XmlNode xmlBlockElementItem;
-				XmlNode xmlExplicitElementItem;
 			
 			
-				xmlKeywordElementItem=AddNode("itunes:keywords",feeditem.Podcast.Keywords,item,iTunesPrefix);
-				xmlDurationElementItem=AddNode("itunes:duration",feeditem.Podcast.Duration,item,iTunesPrefix);
-				xmlSubtitleElementItem=AddNode("itunes:subtitle",feeditem.Podcast.Subtitle,item,iTunesPrefix);
-				xmlSummaryElementItem=AddNode("itunes:summary",feeditem.Podcast.Summary,item,iTunesPrefix);
+				AddNode("itunes:keywords",feeditem.Podcast.Keywords,item,iTunesPrefix);
+				AddNode("itunes:duration",feeditem.Podcast.Duration,item,iTunesPrefix);
+				AddNode("itunes:subtitle",feeditem.Podcast.Subtitle,item,iTunesPrefix);
+				AddNode("itunes:summary",feeditem.Podcast.Summary,item,iTunesPrefix);
 
 				if (feeditem.Podcast.Block) {
 
-					xmlBlockElementItem=AddNode("itunes:block","yes",item,iTunesPrefix);
+					AddNode("itunes:block","yes",item,iTunesPrefix);
 				}
 			
 				if (feeditem.Podcast.Explicit) {
-					xmlExplicitElementItem=AddNode("itunes:explicit","yes",item,iTunesPrefix);
+					AddNode("itunes:explicit","yes",item,iTunesPrefix);
 				}
 			
 
@@ -816,7 +797,7 @@ string styleSheet;
 			// attached to the document last.
 			xRoot.AppendChild(channel);
 
-			XmlNode rNode = XMLDoc.AppendChild(xRoot);
+			XMLDoc.AppendChild(xRoot);
 	
 }
 }

@@ -252,18 +252,18 @@ namespace branolix.FeedParser
 
 			//Rss element
 			XmlNode xmlRoot = AddNode("rss");
-			XmlAttribute xmlAtt = AddAttribute("version","0.91", xmlRoot);
+			AddAttribute("version","0.91", xmlRoot);
 
 			// Channel element
 			XmlNode xmlChannel = AddNode("channel");
 			AddNode("title",FeedInfos.Title, xmlChannel);
 			AddNode("link",Feed.Trim(FeedInfos.Link), xmlChannel);
-			XmlNode xmlDescription = AddNode("description",FeedInfos.Description, xmlChannel);
-			XmlNode xmlLanguage = AddNode("language",FeedInfos.Language, xmlChannel);
-			XmlNode xmlCopyright = AddNode("copyright",FeedInfos.Copyright, xmlChannel);
-			XmlNode xmlManagingEditor 	= AddNode("managingEditor",FeedInfos.managingEditor, xmlChannel);
-			XmlNode xmlWebMaster = AddNode("webMaster",FeedInfos.webMaster, xmlChannel);
-			XmlNode xmlRating = AddNode("rating",FeedInfos.Rating, xmlChannel);
+			AddNode("description",FeedInfos.Description, xmlChannel);
+			AddNode("language",FeedInfos.Language, xmlChannel);
+			AddNode("copyright",FeedInfos.Copyright, xmlChannel);
+			AddNode("managingEditor",FeedInfos.managingEditor, xmlChannel);
+			AddNode("webMaster",FeedInfos.webMaster, xmlChannel);
+			AddNode("rating",FeedInfos.Rating, xmlChannel);
 
 			// Temporarily switch to the US English culture to print dates
             oldCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture.ToString();
@@ -280,7 +280,7 @@ namespace branolix.FeedParser
 				// formatting. Otherwise it is written with its own offset.
 				if (FeedInfos.TimeAsAbsoluteUT)
 				{
-					XmlNode xmlPubDate = AddNode("pubDate",FeedInfos.pubDate.ToUniversalTime().ToString(), xmlChannel);
+					AddNode("pubDate",FeedInfos.pubDate.ToUniversalTime().ToString(), xmlChannel);
 				}
 				else
 					AddNode("pubDate",FeedInfos.pubDate.ToString(), xmlChannel);
@@ -289,7 +289,7 @@ namespace branolix.FeedParser
             {
 				if (FeedInfos.TimeAsAbsoluteUT)
 				{
-					XmlNode xmlLastBuildDate = AddNode("lastBuildDate",FeedInfos.lastBuildDate.ToUniversalTime().ToString(), xmlChannel);
+					AddNode("lastBuildDate",FeedInfos.lastBuildDate.ToUniversalTime().ToString(), xmlChannel);
 				}
 				else
 					AddNode("lastBuildDate",FeedInfos.lastBuildDate.ToString(), xmlChannel);
@@ -306,12 +306,12 @@ namespace branolix.FeedParser
 					// The image block is written only when the image URL is neither empty nor
 					// null.
 					XmlNode xmlImage = AddNode("image",xmlChannel);
-					XmlNode xmlImageURL = AddNode("url",Feed.Trim(FeedInfos.Image.URL),xmlImage);
-					XmlNode xmlImageLink = AddNode("link",Feed.Trim(FeedInfos.Image.Link),xmlImage);
-					XmlNode xmlImageTitle = AddNode("title",FeedInfos.Image.Title,xmlImage);
-					XmlNode xmlImageWidth = AddNode("width",FeedInfos.Image.Width,xmlImage);
-					XmlNode xmlImageHeight = AddNode("height",FeedInfos.Image.Height,xmlImage);
-					XmlNode xmlImageDescription = AddNode("description",FeedInfos.Image.Description,xmlImage);							
+					AddNode("url",Feed.Trim(FeedInfos.Image.URL),xmlImage);
+					AddNode("link",Feed.Trim(FeedInfos.Image.Link),xmlImage);
+					AddNode("title",FeedInfos.Image.Title,xmlImage);
+					AddNode("width",FeedInfos.Image.Width,xmlImage);
+					AddNode("height",FeedInfos.Image.Height,xmlImage);
+					AddNode("description",FeedInfos.Image.Description,xmlImage);							
 				}
 			}
 				
@@ -331,22 +331,22 @@ namespace branolix.FeedParser
 								AddNode("day","Monday", xmlSkipDays);
 								break;
 							case 1 :
-								XmlNode xmlDay2 = AddNode("day","Tuesday", xmlSkipDays);
+								AddNode("day","Tuesday", xmlSkipDays);
 								break;
 							case 2:
-								XmlNode xmlDay3 = AddNode("day","Wednesday", xmlSkipDays);
+								AddNode("day","Wednesday", xmlSkipDays);
 								break;
 							case 3:
-								XmlNode xmlDay4 = AddNode("day","Thursday", xmlSkipDays);
+								AddNode("day","Thursday", xmlSkipDays);
 								break;
 							case 4:
-								XmlNode xmlDay5 = AddNode("day","Friday", xmlSkipDays);
+								AddNode("day","Friday", xmlSkipDays);
 								break;
 							case 5:
-								XmlNode xmlDay6 = AddNode("day","Saturday", xmlSkipDays);
+								AddNode("day","Saturday", xmlSkipDays);
 								break;
 							case 6:
-								XmlNode xmlDay7 = AddNode("day","Sunday", xmlSkipDays);
+								AddNode("day","Sunday", xmlSkipDays);
 								break;
 						}
 					}
@@ -363,7 +363,7 @@ namespace branolix.FeedParser
 					{
 						// The list index is the hour itself, so SkipHours[7] set to true writes
 						// <hour>7</hour>.
-						XmlNode xmlHour = AddNode("hour",i.ToString(), xmlSkipHours);	
+						AddNode("hour",i.ToString(), xmlSkipHours);	
 					}
 				}
 			}
@@ -376,10 +376,10 @@ namespace branolix.FeedParser
 					// The textinput block is written only when its link is non-empty. A title or
 					// name without a link is not saved.
 					XmlNode xmlTextInput = AddNode("textinput", xmlChannel);
-					XmlNode xmlTextInputTitle = AddNode("title",FeedInfos.textInput.Title,xmlTextInput);
-					XmlNode xmlTextInputDescription = AddNode("description",FeedInfos.textInput.Description,xmlTextInput);
-					XmlNode xmlTextInputName = AddNode("name",FeedInfos.textInput.Name,xmlTextInput);
-					XmlNode xmlTextInputLink = AddNode("link",Feed.Trim(FeedInfos.textInput.Link),xmlTextInput);
+					AddNode("title",FeedInfos.textInput.Title,xmlTextInput);
+					AddNode("description",FeedInfos.textInput.Description,xmlTextInput);
+					AddNode("name",FeedInfos.textInput.Name,xmlTextInput);
+					AddNode("link",Feed.Trim(FeedInfos.textInput.Link),xmlTextInput);
 				}
 			}
 
@@ -387,14 +387,14 @@ namespace branolix.FeedParser
 			foreach (FeedItem item in FeedItems)
 			{
 				XmlNode xmlItem = AddNode("item",xmlChannel);
-				XmlNode xmlTitle = AddNode("title",item.Title, xmlItem);
-                XmlNode xmlLink = AddNode("link", Feed.Trim(item.Link), xmlItem);
-				XmlNode xmlDescription2 = AddNode("description",item.Description, xmlItem);
+				AddNode("title",item.Title, xmlItem);
+                AddNode("link", Feed.Trim(item.Link), xmlItem);
+				AddNode("description",item.Description, xmlItem);
 			}
 
 
 			//Add all nodes to channel, then to rss node
-			XmlNode newXmlRoot = xmlRoot.AppendChild(xmlChannel);
+			xmlRoot.AppendChild(xmlChannel);
            
             // The root is added to the document last, after the channel and all its children have
             // been built.

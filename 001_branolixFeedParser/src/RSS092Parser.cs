@@ -324,24 +324,24 @@ namespace branolix.FeedParser
                 XmlNode StyleSheetProcNode = XMLDoc.CreateProcessingInstruction("xml-stylesheet", XMLStyleSheet);
                 // The instruction is appended before the rss element, which is added last, so it
                 // precedes the root as a stylesheet reference must.
-                XmlNode ar_xn_XMLStyleSheet = XMLDoc.AppendChild(StyleSheetProcNode);
+                XMLDoc.AppendChild(StyleSheetProcNode);
             }
             
             //RSS node
             XmlNode RSSNode = XMLDoc.CreateElement("rss");
             // The version attribute is always "0.92", whatever version was loaded.
-            XmlAttribute VersionAtt = AddAttribute("version", "0.92", RSSNode);
+            AddAttribute("version", "0.92", RSSNode);
                         	        
             //Channel
             XmlNode ChannelNode = XMLDoc.CreateElement("channel");
-            XmlNode ar_xmln_Title		= AddNode("title", FeedInfos.Title, ChannelNode);
-            XmlNode ar_xmln_Link		= AddNode("link", Feed.Trim(FeedInfos.Link), ChannelNode);
-            XmlNode ar_xmln_Description	= AddNode("description", FeedInfos.Description, ChannelNode);
-            XmlNode ar_xmln_Language	= AddNode("language", FeedInfos.Language, ChannelNode);
-            XmlNode ar_xmln_Copyright	= AddNode("copyright", FeedInfos.Copyright, ChannelNode);
-            XmlNode ar_xmln_ManagingEditor = AddNode("managingEditor", FeedInfos.managingEditor, ChannelNode);
-            XmlNode ar_xmln_webMaster	= AddNode("webMaster", FeedInfos.webMaster, ChannelNode);
-            XmlNode ar_xmln_Rating		= AddNode("rating", FeedInfos.Rating, ChannelNode); 
+            AddNode("title", FeedInfos.Title, ChannelNode);
+            AddNode("link", Feed.Trim(FeedInfos.Link), ChannelNode);
+            AddNode("description", FeedInfos.Description, ChannelNode);
+            AddNode("language", FeedInfos.Language, ChannelNode);
+            AddNode("copyright", FeedInfos.Copyright, ChannelNode);
+            AddNode("managingEditor", FeedInfos.managingEditor, ChannelNode);
+            AddNode("webMaster", FeedInfos.webMaster, ChannelNode);
+            AddNode("rating", FeedInfos.Rating, ChannelNode); 
 
             //dates
             string oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture.ToString();
@@ -354,18 +354,18 @@ namespace branolix.FeedParser
                 // is formatted with "r".
                 if (FeedInfos.TimeAsAbsoluteUT)
                 {
-                    XmlNode pubDate		                 = AddNode("pubDate", (FeedInfos.pubDate.ToUniversalTime()).ToString("r"), ChannelNode);
+                    AddNode("pubDate", (FeedInfos.pubDate.ToUniversalTime()).ToString("r"), ChannelNode);
                 }
                 else
                 {
-                    XmlNode pubDate		                 = AddNode("pubDate", FeedInfos.pubDate.ToString("r"), ChannelNode);
+                    AddNode("pubDate", FeedInfos.pubDate.ToString("r"), ChannelNode);
                 }
             }
             if (FeedInfos.lastBuildDate.DateTime != DateTime.MinValue) 
             {
                 if (FeedInfos.TimeAsAbsoluteUT)
                 {
-                    XmlNode ar_xmln_LastBuildDate = AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToUniversalTime().ToString("r"), ChannelNode);
+                    AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToUniversalTime().ToString("r"), ChannelNode);
                 }
                 else
                 {
@@ -385,12 +385,12 @@ namespace branolix.FeedParser
                     // channel afterwards. Cloud and textInput instead pass ChannelNode and are
                     // attached at creation.
                     XmlNode ar_xmln_Image		= AddNode("image");
-                    XmlNode ar_xmln_ImageURL	= AddNode("url", Feed.Trim(FeedInfos.Image.URL), ar_xmln_Image);
-                    XmlNode ar_xmln_ImageLink	= AddNode("link", Feed.Trim(FeedInfos.Image.Link), ar_xmln_Image);
-                    XmlNode ar_xmln_ImageTitle	= AddNode("title", FeedInfos.Image.Title, ar_xmln_Image);
-                    XmlNode ar_xmln_ImageWidth	= AddNode("width", FeedInfos.Image.Width, ar_xmln_Image);
-                    XmlNode ar_xmln_ImageHeight	= AddNode("height", FeedInfos.Image.Height, ar_xmln_Image);
-                    XmlNode ar_xmln_ImageDes	= AddNode("description", FeedInfos.Image.Description, ar_xmln_Image);
+                    AddNode("url", Feed.Trim(FeedInfos.Image.URL), ar_xmln_Image);
+                    AddNode("link", Feed.Trim(FeedInfos.Image.Link), ar_xmln_Image);
+                    AddNode("title", FeedInfos.Image.Title, ar_xmln_Image);
+                    AddNode("width", FeedInfos.Image.Width, ar_xmln_Image);
+                    AddNode("height", FeedInfos.Image.Height, ar_xmln_Image);
+                    AddNode("description", FeedInfos.Image.Description, ar_xmln_Image);
                     ChannelNode.AppendChild(ar_xmln_Image);
                 }
             }
@@ -408,7 +408,7 @@ namespace branolix.FeedParser
                         switch(i)
                         {
                             case 0:
-                                XmlNode NodeSkipDaysDay1 = NodeSkipDays.AppendChild(AddNode("day", "Monday"));
+                                NodeSkipDays.AppendChild(AddNode("day", "Monday"));
                                 break;
                             case 1:
                                 NodeSkipDays.AppendChild(AddNode("day", "Tuesday"));
@@ -420,7 +420,7 @@ namespace branolix.FeedParser
                                 NodeSkipDays.AppendChild(AddNode("day", "Thursday"));
                                 break;
                             case 4:
-                                XmlNode NodeSkipDaysDay5 = NodeSkipDays.AppendChild(AddNode("day", "Friday"));
+                                NodeSkipDays.AppendChild(AddNode("day", "Friday"));
                                 break;
                             case 5:
                                 NodeSkipDays.AppendChild(AddNode("day","Saturday"));
@@ -443,10 +443,10 @@ namespace branolix.FeedParser
                     {
                         // The index is written as the hour number, so the list must keep index
                         // equal to hour for values 0 to 23.
-                        XmlNode NodeHour = NodeSkipHours.AppendChild(AddNode("hour", i.ToString()));
+                        NodeSkipHours.AppendChild(AddNode("hour", i.ToString()));
                     }
                 }
-                XmlNode NodeSkipHourAdded = ChannelNode.AppendChild(NodeSkipHours);
+                ChannelNode.AppendChild(NodeSkipHours);
             }
 
             //Cloud
@@ -457,11 +457,11 @@ namespace branolix.FeedParser
                     // The cloud has no text content. All five attributes are written, even the
                     // empty ones.
                     XmlNode ar_xmln_Cloud = AddNode("cloud", ChannelNode);
-                    XmlAttribute ar_xmla_Domain = AddAttribute("domain", FeedInfos.Cloud.Domain, ar_xmln_Cloud);
-                    XmlAttribute ar_xmla_Port = AddAttribute("port", FeedInfos.Cloud.Port, ar_xmln_Cloud);
-                    XmlAttribute ar_xmla_Path = AddAttribute("path", FeedInfos.Cloud.Path, ar_xmln_Cloud);
-                    XmlAttribute ar_xmla_RegisterProcedure = AddAttribute("registerProcedure", FeedInfos.Cloud.registerProcedure, ar_xmln_Cloud);
-                    XmlAttribute ar_xmla_Protocol = AddAttribute("protocol", FeedInfos.Cloud.Protocol, ar_xmln_Cloud);
+                    AddAttribute("domain", FeedInfos.Cloud.Domain, ar_xmln_Cloud);
+                    AddAttribute("port", FeedInfos.Cloud.Port, ar_xmln_Cloud);
+                    AddAttribute("path", FeedInfos.Cloud.Path, ar_xmln_Cloud);
+                    AddAttribute("registerProcedure", FeedInfos.Cloud.registerProcedure, ar_xmln_Cloud);
+                    AddAttribute("protocol", FeedInfos.Cloud.Protocol, ar_xmln_Cloud);
                 }
             }
             
@@ -471,10 +471,10 @@ namespace branolix.FeedParser
                 if (FeedInfos.textInput.Link != "" && FeedInfos.textInput.Link != null)
                 {
                     XmlNode ar_xmln_TextInput			= AddNode("textInput", ChannelNode);
-                    XmlNode ar_xmln_TextInputTitle		= AddNode("title", FeedInfos.textInput.Title, ar_xmln_TextInput);
-                    XmlNode ar_xmln_TextInputDescription= AddNode("description", FeedInfos.textInput.Description, ar_xmln_TextInput);
-                    XmlNode ar_xmln_TextInputName		= AddNode("name", FeedInfos.textInput.Name, ar_xmln_TextInput);
-                    XmlNode ar_xmln_TextInputLink		= AddNode("link", Feed.Trim(FeedInfos.textInput.Link), ar_xmln_TextInput);
+                    AddNode("title", FeedInfos.textInput.Title, ar_xmln_TextInput);
+                    AddNode("description", FeedInfos.textInput.Description, ar_xmln_TextInput);
+                    AddNode("name", FeedInfos.textInput.Name, ar_xmln_TextInput);
+                    AddNode("link", Feed.Trim(FeedInfos.textInput.Link), ar_xmln_TextInput);
                 }
             }
 
@@ -483,9 +483,9 @@ namespace branolix.FeedParser
             {
                 
                 XmlNode ItemNode = XMLDoc.CreateElement("item");
-                XmlNode ar_xmln_ItemTitle	= AddNode("title", Item.Title, ItemNode);
-                XmlNode ar_xmln_ItemLink	= AddNode("link", Feed.Trim(Item.Link), ItemNode);
-                XmlNode ar_xmln_ItemDescription = AddNode("description", Item.Description, ItemNode);
+                AddNode("title", Item.Title, ItemNode);
+                AddNode("link", Feed.Trim(Item.Link), ItemNode);
+                AddNode("description", Item.Description, ItemNode);
 
                 // A source is written only when it has a URL. The enclosure below follows the same
                 // rule with its own URL.
@@ -494,7 +494,7 @@ namespace branolix.FeedParser
                     if (Item.Source.URL != "" && Item.Source.URL != null)
                     {
                         XmlNode ar_xmln_Source = AddNode("source", Item.Source.Name, ItemNode);
-                        XmlAttribute ar_xmla_Url = AddAttribute("url", Feed.Trim(Item.Source.URL), ar_xmln_Source);
+                        AddAttribute("url", Feed.Trim(Item.Source.URL), ar_xmln_Source);
                     }
                 }
                 if(Item.Enclosure.URL != string.Empty) 
@@ -502,26 +502,26 @@ namespace branolix.FeedParser
                     if (Item.Enclosure.URL != "" && Item.Enclosure.URL != null)
                     {
                         XmlNode ar_xmln_Enclosure = AddNode("enclosure", ItemNode);
-                        XmlAttribute ar_xmla_Url = AddAttribute("url", Feed.Trim(Item.Enclosure.URL), ar_xmln_Enclosure);
+                        AddAttribute("url", Feed.Trim(Item.Enclosure.URL), ar_xmln_Enclosure);
                         // Length is written as the stored string, without any numeric formatting.
-                        XmlAttribute ar_xmla_Length = AddAttribute("length", Item.Enclosure.Size, ar_xmln_Enclosure);
-                        XmlAttribute ar_xmla_Type = AddAttribute("type", Item.Enclosure.Type, ar_xmln_Enclosure);
+                        AddAttribute("length", Item.Enclosure.Size, ar_xmln_Enclosure);
+                        AddAttribute("type", Item.Enclosure.Type, ar_xmln_Enclosure);
                     }
                 }
                 foreach(FeedCategory category in Item.Categories)
                 {
                     XmlNode ar_xmln_Category		= AddNode("category", category.Name, ItemNode);
-                    XmlAttribute ar_xmla_Domain		= AddAttribute("domain", category.URL, ar_xmln_Category);
+                    AddAttribute("domain", category.URL, ar_xmln_Category);
                 }
 
                 // Each item goes after all the other channel children, so items always come last
                 // in the channel.
-                XmlNode ar_xn_ItemNodeAdd = ChannelNode.AppendChild(ItemNode);
+                ChannelNode.AppendChild(ItemNode);
             }
             
             // The channel is attached only after it is complete. The rss element goes into the
             // document last, after the optional stylesheet instruction.
-            XmlNode ChannelNodeAdd = RSSNode.AppendChild(ChannelNode);
+            RSSNode.AppendChild(ChannelNode);
             XMLDoc.AppendChild(RSSNode);
         }
     }

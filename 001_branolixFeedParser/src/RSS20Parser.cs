@@ -412,24 +412,9 @@ namespace branolix.FeedParser {
         /// </summary>
         protected override void SaveFeedContent() {
             XmlNode channelNode;
-            XmlNode titleNode;
-            XmlNode descriptionNode;
-            XmlNode linkNode;
-            XmlNode pubDateNode;
-            XmlNode lastBuildDateNode;
-            XmlNode webMasterNode;
-            XmlNode managingEditorNode;
-            XmlNode copyrightNode;
             XmlNode cloudNode;
             XmlNode textInputNode;
-            XmlNode ttlNode;
-            XmlNode ratingNode;
             XmlNode imageNode;
-            XmlNode widthNode;
-            XmlNode heightNode;
-            XmlNode descriptionImageNode;
-            XmlNode generatorNode;
-            XmlNode languageNode;
 
             string currCulture = Thread.CurrentThread.CurrentCulture.ToString();
 
@@ -440,7 +425,7 @@ namespace branolix.FeedParser {
             if (string.IsNullOrEmpty(FeedInfos.StyleSheet.URL) == false) {
                 string styleSheetCfg = String.Format("href=\"{0}\" type=\"{1}\"", FeedInfos.StyleSheet.URL, FeedInfos.StyleSheet.Type);
                 XmlNode styleSheetPINode = XMLDoc.CreateProcessingInstruction("xml-stylesheet", styleSheetCfg);
-                XmlNode styleSheetPINode2 = XMLDoc.AppendChild(styleSheetPINode);
+                XMLDoc.AppendChild(styleSheetPINode);
             }
 
 
@@ -451,18 +436,18 @@ namespace branolix.FeedParser {
             AddAttribute("version", "2.0", XMLTypeNode);
 
             channelNode = AddNode("channel");
-            titleNode = AddNode("title", FeedInfos.Title, channelNode);
+            AddNode("title", FeedInfos.Title, channelNode);
             // Link values pass through Feed.Trim before they are written. Title, description and
             // the other text fields are written unchanged.
-            linkNode = AddNode("link", Feed.Trim(FeedInfos.Link), channelNode);
-            descriptionNode = AddNode("description", FeedInfos.Description, channelNode);
-            languageNode = AddNode("language", FeedInfos.Language, channelNode);
-            copyrightNode = AddNode("copyright", FeedInfos.Copyright, channelNode);
-            managingEditorNode = AddNode("managingEditor", FeedInfos.managingEditor, channelNode);
-            webMasterNode = AddNode("webMaster", FeedInfos.webMaster, channelNode);
-            generatorNode = AddNode("generator", FeedInfos.Generator, channelNode);
-            ttlNode = AddNode("ttl", FeedInfos.TTL, channelNode);
-            ratingNode = AddNode("rating", FeedInfos.Rating, channelNode);
+            AddNode("link", Feed.Trim(FeedInfos.Link), channelNode);
+            AddNode("description", FeedInfos.Description, channelNode);
+            AddNode("language", FeedInfos.Language, channelNode);
+            AddNode("copyright", FeedInfos.Copyright, channelNode);
+            AddNode("managingEditor", FeedInfos.managingEditor, channelNode);
+            AddNode("webMaster", FeedInfos.webMaster, channelNode);
+            AddNode("generator", FeedInfos.Generator, channelNode);
+            AddNode("ttl", FeedInfos.TTL, channelNode);
+            AddNode("rating", FeedInfos.Rating, channelNode);
 
             // Switches the thread to en-US so the date ToString calls below give fixed
             // culture-independent text. The caller's culture is saved first and put back after the
@@ -475,17 +460,17 @@ namespace branolix.FeedParser {
                 // With TimeAsAbsoluteUT set, the date is converted to universal time before
                 // formatting. Otherwise it is written in its stored offset.
                 if (FeedInfos.TimeAsAbsoluteUT) {
-                    pubDateNode = AddNode("pubDate", FeedInfos.pubDate.ToUniversalTime().ToString(), channelNode);
+                    AddNode("pubDate", FeedInfos.pubDate.ToUniversalTime().ToString(), channelNode);
                 } else {
-                    pubDateNode = AddNode("pubDate", FeedInfos.pubDate.ToString(), channelNode);
+                    AddNode("pubDate", FeedInfos.pubDate.ToString(), channelNode);
                 }
             }
 
             if (FeedInfos.lastBuildDate.DateTime != DateTime.MinValue) {
                 if (FeedInfos.TimeAsAbsoluteUT) {
-                    lastBuildDateNode = AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToUniversalTime().ToString(), channelNode);
+                    AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToUniversalTime().ToString(), channelNode);
                 } else {
-                    lastBuildDateNode = AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToString(), channelNode);
+                    AddNode("lastBuildDate", FeedInfos.lastBuildDate.ToString(), channelNode);
                 }
             }
             // Puts back the culture name captured before the switch. If AddNode or a date ToString
@@ -499,10 +484,10 @@ namespace branolix.FeedParser {
                     imageNode = AddNode("image", channelNode);
                     AddNode("url", Feed.Trim(FeedInfos.Image.URL), imageNode);
                     AddNode("link", Feed.Trim(FeedInfos.Image.Link), imageNode);
-                    titleNode = AddNode("title", FeedInfos.Image.Title, imageNode);
-                    widthNode = AddNode("width", FeedInfos.Image.Width, imageNode);
-                    heightNode = AddNode("height", FeedInfos.Image.Height, imageNode);
-                    descriptionImageNode = AddNode("description", FeedInfos.Image.Description, imageNode);
+                    AddNode("title", FeedInfos.Image.Title, imageNode);
+                    AddNode("width", FeedInfos.Image.Width, imageNode);
+                    AddNode("height", FeedInfos.Image.Height, imageNode);
+                    AddNode("description", FeedInfos.Image.Description, imageNode);
                 }
             }
 
@@ -520,36 +505,36 @@ namespace branolix.FeedParser {
                     if (FeedInfos.SkipDays[index] == true) {
                         switch (index) {
                             case (int)EDays.Monday:
-                                XmlNode dayNode = AddNode("day", "Monday", skipDaysNode);
+                                AddNode("day", "Monday", skipDaysNode);
                                 break;
 
 
                             case (int)EDays.Tuesday:
-                                XmlNode dayNode1 = AddNode("day", "Tuesday", skipDaysNode);
+                                AddNode("day", "Tuesday", skipDaysNode);
                                 break;
 
 
                             case (int)EDays.Wednesday:
-                                XmlNode dayNode2 = AddNode("day", "Wednesday", skipDaysNode);
+                                AddNode("day", "Wednesday", skipDaysNode);
                                 break;
 
 
                             case (int)EDays.Thursday:
-                                XmlNode dayNode3 = AddNode("day", "Thursday", skipDaysNode);
+                                AddNode("day", "Thursday", skipDaysNode);
                                 break;
 
 
                             case (int)EDays.Friday:
-                                XmlNode dayNode4 = AddNode("day", "Friday", skipDaysNode);
+                                AddNode("day", "Friday", skipDaysNode);
                                 break;
 
 
                             case (int)EDays.Saturday:
-                                XmlNode dayNode5 = AddNode("day", "Saturday", skipDaysNode);
+                                AddNode("day", "Saturday", skipDaysNode);
                                 break;
 
                             case (int)EDays.Sunday:
-                                XmlNode dayNode6 = AddNode("day", "Sunday", skipDaysNode);
+                                AddNode("day", "Sunday", skipDaysNode);
                                 break;
                         }
                     }
@@ -564,7 +549,7 @@ namespace branolix.FeedParser {
                 // stores hour h in slot h.
                 for (int hour = 0; hour < FeedInfos.SkipHours.Count; hour++) {
                     if (FeedInfos.SkipHours[hour] == true) {
-                        XmlNode hourNode = AddNode("hour", hour.ToString(), skipHoursNode);
+                        AddNode("hour", hour.ToString(), skipHoursNode);
                     }
                 }
             }
@@ -574,11 +559,11 @@ namespace branolix.FeedParser {
             if (FeedInfos.Cloud.Domain != string.Empty) {
                 if ((FeedInfos.Cloud.Domain != "") && (FeedInfos.Cloud.Domain != null)) {
                     cloudNode = AddNode("cloud", channelNode);
-                    XmlAttribute cloud = AddAttribute("domain", FeedInfos.Cloud.Domain, cloudNode);
-                    XmlAttribute port = AddAttribute("port", FeedInfos.Cloud.Port, cloudNode);
-                    XmlAttribute path = AddAttribute("path", FeedInfos.Cloud.Path, cloudNode);
-                    XmlAttribute registerProcedure = AddAttribute("registerProcedure", FeedInfos.Cloud.registerProcedure, cloudNode);
-                    XmlAttribute protocol = AddAttribute("protocol", FeedInfos.Cloud.Protocol, cloudNode);
+                    AddAttribute("domain", FeedInfos.Cloud.Domain, cloudNode);
+                    AddAttribute("port", FeedInfos.Cloud.Port, cloudNode);
+                    AddAttribute("path", FeedInfos.Cloud.Path, cloudNode);
+                    AddAttribute("registerProcedure", FeedInfos.Cloud.registerProcedure, cloudNode);
+                    AddAttribute("protocol", FeedInfos.Cloud.Protocol, cloudNode);
                 }
             }
 
@@ -589,8 +574,8 @@ namespace branolix.FeedParser {
                     textInputNode = AddNode("textInput", channelNode);
                     AddNode("title", FeedInfos.textInput.Title, textInputNode);
                     AddNode("description", FeedInfos.textInput.Description, textInputNode);
-                    XmlNode nameNode = AddNode("name", FeedInfos.textInput.Name, textInputNode);
-                    XmlNode linkTextInputNode = AddNode("link", Feed.Trim(FeedInfos.textInput.Link), textInputNode);
+                    AddNode("name", FeedInfos.textInput.Name, textInputNode);
+                    AddNode("link", Feed.Trim(FeedInfos.textInput.Link), textInputNode);
                 }
             }
 
@@ -608,12 +593,12 @@ namespace branolix.FeedParser {
                 XmlNode itemNode = AddNode("item", channelNode);
 
                 AddNode("title", item1.Title, itemNode);
-                XmlNode linkItemNode = AddNode("link", Feed.Trim(item1.Link), itemNode);
+                AddNode("link", Feed.Trim(item1.Link), itemNode);
 
-                XmlNode descriptionItemNode = AddNode("description", item1.Description, itemNode);
+                AddNode("description", item1.Description, itemNode);
 
 
-                XmlNode authorNode = AddNode("author", item1.Author, itemNode);
+                AddNode("author", item1.Author, itemNode);
 
                 AddNode("comments", item1.Comments, itemNode);
 
@@ -622,7 +607,7 @@ namespace branolix.FeedParser {
                 if (item1.Source.URL != string.Empty) {
                     if ((item1.Source.URL != "") && (item1.Source.URL != null)) {
                         XmlNode sourceNode = AddNode("source", item1.Source.Name, itemNode);
-                        XmlAttribute source = AddAttribute("url", Feed.Trim(item1.Source.URL), sourceNode);
+                        AddAttribute("url", Feed.Trim(item1.Source.URL), sourceNode);
                     }
                 }
 
@@ -636,9 +621,9 @@ namespace branolix.FeedParser {
                     Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
                     if (FeedInfos.TimeAsAbsoluteUT) {
-                        pubDateNode = AddNode("pubDate", item1.pubDate.ToUniversalTime().ToString(), itemNode);
+                        AddNode("pubDate", item1.pubDate.ToUniversalTime().ToString(), itemNode);
                     } else {
-                        pubDateNode = AddNode("pubDate", item1.pubDate.ToString(), itemNode);
+                        AddNode("pubDate", item1.pubDate.ToString(), itemNode);
                     }
                     Thread.CurrentThread.CurrentCulture = new CultureInfo(currCulture);
                 }
@@ -650,9 +635,9 @@ namespace branolix.FeedParser {
                         XmlNode guidNode = AddNode("guid", Feed.Trim(item1.GUID.guid), itemNode);
 
                         if (item1.GUID.IsPermaLink == true) {
-                            XmlAttribute guidAttribute = AddAttribute("isPermaLink", "true", guidNode);
+                            AddAttribute("isPermaLink", "true", guidNode);
                         } else {
-                            XmlAttribute guidAttribute1 = AddAttribute("isPermaLink", "false", guidNode);
+                            AddAttribute("isPermaLink", "false", guidNode);
                         }
                     }
                 }
@@ -665,7 +650,7 @@ namespace branolix.FeedParser {
 
                         AddAttribute("url", Feed.Trim(item1.Enclosure.URL), enclosureNode);
                         AddAttribute("length", item1.Enclosure.Size, enclosureNode);
-                        XmlAttribute nameAttribute = AddAttribute("type", item1.Enclosure.Type, enclosureNode);
+                        AddAttribute("type", item1.Enclosure.Type, enclosureNode);
                     }
                 }
 
@@ -678,8 +663,8 @@ namespace branolix.FeedParser {
             // The channel is attached to the root, and the root to the document, only after every
             // child has been added. Children are therefore built on detached nodes. Any stylesheet
             // instruction appended earlier comes before the root element in the output.
-            XmlNode node =  XMLTypeNode.AppendChild(channelNode);
-            XmlNode node1 = XMLDoc.AppendChild(XMLTypeNode);
+            XMLTypeNode.AppendChild(channelNode);
+            XMLDoc.AppendChild(XMLTypeNode);
         }
     }
 }
