@@ -182,37 +182,37 @@ namespace branolix.FeedParser {
                                 // SkipDays slot indexed by its EDays value.
                                 switch (child.InnerText) {
                                     case "Monday":
-                                        FeedInfos.SkipDays[(int)EDays.Monday] = true;
+                                        FeedInfos.SkipDays[EDays.Monday] = true;
                                         break;
 
 
                                     case "Tuesday":
-                                        FeedInfos.SkipDays[(int)EDays.Tuesday] = true;
+                                        FeedInfos.SkipDays[EDays.Tuesday] = true;
                                         break;
 
 
                                     case "Wednesday":
-                                        FeedInfos.SkipDays[(int)EDays.Wednesday] = true;
+                                        FeedInfos.SkipDays[EDays.Wednesday] = true;
                                         break;
 
 
                                     case "Thursday":
-                                        FeedInfos.SkipDays[(int)EDays.Thursday] = true;
+                                        FeedInfos.SkipDays[EDays.Thursday] = true;
                                         break;
 
 
                                     case "Friday":
-                                        FeedInfos.SkipDays[(int)EDays.Friday] = true;
+                                        FeedInfos.SkipDays[EDays.Friday] = true;
                                         break;
 
 
                                     case "Saturday":
-                                        FeedInfos.SkipDays[(int)EDays.Saturday] = true;
+                                        FeedInfos.SkipDays[EDays.Saturday] = true;
                                         break;
 
 
                                     case "Sunday":
-                                        FeedInfos.SkipDays[(int)EDays.Sunday] = true;
+                                        FeedInfos.SkipDays[EDays.Sunday] = true;
                                         break;
                                 }
                             }
@@ -504,36 +504,36 @@ namespace branolix.FeedParser {
                 for (int index = 0; index < FeedInfos.SkipDays.Count; index++) {
                     if (FeedInfos.SkipDays[index] == true) {
                         switch (index) {
-                            case (int)EDays.Monday:
+                            case EDays.Monday:
                                 AddNode("day", "Monday", skipDaysNode);
                                 break;
 
 
-                            case (int)EDays.Tuesday:
+                            case EDays.Tuesday:
                                 AddNode("day", "Tuesday", skipDaysNode);
                                 break;
 
 
-                            case (int)EDays.Wednesday:
+                            case EDays.Wednesday:
                                 AddNode("day", "Wednesday", skipDaysNode);
                                 break;
 
 
-                            case (int)EDays.Thursday:
+                            case EDays.Thursday:
                                 AddNode("day", "Thursday", skipDaysNode);
                                 break;
 
 
-                            case (int)EDays.Friday:
+                            case EDays.Friday:
                                 AddNode("day", "Friday", skipDaysNode);
                                 break;
 
 
-                            case (int)EDays.Saturday:
+                            case EDays.Saturday:
                                 AddNode("day", "Saturday", skipDaysNode);
                                 break;
 
-                            case (int)EDays.Sunday:
+                            case EDays.Sunday:
                                 AddNode("day", "Sunday", skipDaysNode);
                                 break;
                         }
