@@ -227,25 +227,25 @@ protected override void LoadFeedContent()
 									switch (skipDays.InnerText)
 									{
 										case "Monday":
-											FeedInfos.SkipDays[0] = true;
+											FeedInfos.SkipDays[EDays.Monday] = true;
 											break;
 										case "Tuesday":
-											FeedInfos.SkipDays[1] = true;
+											FeedInfos.SkipDays[EDays.Tuesday] = true;
 											break;
 										case "Wednesday":
-											FeedInfos.SkipDays[2] = true;
+											FeedInfos.SkipDays[EDays.Wednesday] = true;
 											break;
 										case "Thursday":
-											FeedInfos.SkipDays[3] = true;
+											FeedInfos.SkipDays[EDays.Thursday] = true;
 											break;
 										case "Friday":
-											FeedInfos.SkipDays[4] = true;
+											FeedInfos.SkipDays[EDays.Friday] = true;
 											break;
 										case "Saturday":
-											FeedInfos.SkipDays[5] = true;
+											FeedInfos.SkipDays[EDays.Saturday] = true;
 											break;
 										case "Sunday":
-											FeedInfos.SkipDays[6] = true;
+											FeedInfos.SkipDays[EDays.Sunday] = true;
 											break;
 									}
 								}
@@ -555,25 +555,25 @@ string styleSheet;
 					{
 						switch (c)
 						{
-							case 0:
+							case EDays.Monday:
 								AddNode("day", "Monday", xmlSkipDays);
 								break;
-							case 1:
+							case EDays.Tuesday:
 								AddNode("day", "Tuesday", xmlSkipDays);
 								break;
-							case 2:
+							case EDays.Wednesday:
 								AddNode("day", "Wednesday", xmlSkipDays);
 								break;
-							case 3:
+							case EDays.Thursday:
 								AddNode("day", "Thursday", xmlSkipDays);
 								break;
-							case 4:
+							case EDays.Friday:
 								AddNode("day", "Friday", xmlSkipDays);
 								break;
-							case 5:
+							case EDays.Saturday:
 								AddNode("day", "Saturday", xmlSkipDays);
 								break;
-							case 6:
+							case EDays.Sunday:
 								AddNode("day", "Sunday", xmlSkipDays);
 								break;
 						}

@@ -150,25 +150,25 @@ namespace branolix.FeedParser
                                 switch(stringDay)
                                 {
                                     case "Monday":
-                                        FeedInfos.SkipDays[0] = true;
+                                        FeedInfos.SkipDays[EDays.Monday] = true;
                                         break;
                                     case "Tuesday":
-                                        FeedInfos.SkipDays[1] = true;
+                                        FeedInfos.SkipDays[EDays.Tuesday] = true;
                                         break;
                                     case "Wednesday":
-                                        FeedInfos.SkipDays[2] = true;
+                                        FeedInfos.SkipDays[EDays.Wednesday] = true;
                                         break;
                                     case "Thursday":
-                                        FeedInfos.SkipDays[3] = true;
+                                        FeedInfos.SkipDays[EDays.Thursday] = true;
                                         break;
                                     case "Friday":
-                                        FeedInfos.SkipDays[4] = true;
+                                        FeedInfos.SkipDays[EDays.Friday] = true;
                                         break;
                                         case "Saturday":
-                                        FeedInfos.SkipDays[5] = true;
+                                        FeedInfos.SkipDays[EDays.Saturday] = true;
                                         break;
                                     case "Sunday":
-                                        FeedInfos.SkipDays[6] = true;
+                                        FeedInfos.SkipDays[EDays.Sunday] = true;
                                         break;
                                 }
                             }
@@ -407,25 +407,25 @@ namespace branolix.FeedParser
                     {
                         switch(i)
                         {
-                            case 0:
+                            case EDays.Monday:
                                 NodeSkipDays.AppendChild(AddNode("day", "Monday"));
                                 break;
-                            case 1:
+                            case EDays.Tuesday:
                                 NodeSkipDays.AppendChild(AddNode("day", "Tuesday"));
                                 break;
-                            case 2:
+                            case EDays.Wednesday:
                                 NodeSkipDays.AppendChild(AddNode("day","Wednesday"));
                                 break;
-                            case 3:
+                            case EDays.Thursday:
                                 NodeSkipDays.AppendChild(AddNode("day", "Thursday"));
                                 break;
-                            case 4:
+                            case EDays.Friday:
                                 NodeSkipDays.AppendChild(AddNode("day", "Friday"));
                                 break;
-                            case 5:
+                            case EDays.Saturday:
                                 NodeSkipDays.AppendChild(AddNode("day","Saturday"));
                                 break;
-                            case 6:
+                            case EDays.Sunday:
                                 NodeSkipDays.AppendChild(AddNode("day","Sunday"));
                                 break;
                         }
