@@ -277,19 +277,19 @@ namespace App
             // user click. Unknown commands are ignored.
             if (command == ResourceStrings.ReadPackedString(27861))
             {
-                CloseItemButton.RaiseClick();
+                helpItem.RaiseClick();
             }
             else if (command == ResourceStrings.ReadPackedString(27888))
             {
-                OpenItemButton.RaiseClick();
+                productPageItem.RaiseClick();
             }
             else if (command == ResourceStrings.ReadPackedString(27921))
             {
-                NewItemButton.RaiseClick();
+                supportPageItem.RaiseClick();
             }
             else if (command == ResourceStrings.ReadPackedString(27954))
             {
-                ExitItemButton.RaiseClick();
+                updatePageItem.RaiseClick();
             }
         }
 

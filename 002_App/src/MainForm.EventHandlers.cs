@@ -373,15 +373,15 @@ namespace App
 				if (MenuItem == null)
 					return;
 				
-				// Only the popup owned by moveUpItem is updated, using the tab under the mouse
+				// Only the popup owned by tabContextMenu is updated, using the tab under the mouse
 				// when it opens.
-				if (MenuItem == moveUpItem)
+				if (MenuItem == tabContextMenu)
 				{
 					SelectedTab = GetTabAt(tabStrip.PointToClient(Control.MousePosition));
 					
-					// With no tab under the cursor, move down, duplicate and sort are disabled.
-					moveDownItem.Enabled = ShowItems = !(SelectedTab == null);
-					duplicateItem.Enabled = sortItem.Enabled = EnableItems = ShowItems;
+					// With no tab under the cursor, the three close items are disabled.
+					closeActiveChildItem.Enabled = ShowItems = !(SelectedTab == null);
+					closeAllChildrenItem.Enabled = closeOtherChildrenItem.Enabled = EnableItems = ShowItems;
 					
 					if (SelectedTab != null)
 					{

@@ -12,7 +12,7 @@ namespace App
 		/// objects, suspend layout and begin init, configure each object, add the top-level
 		/// controls to the form, then end init and resume layout. All objects are constructed
 		/// before any is configured because the configuration cross-references items whose own
-		/// sections come later. For example, the tab strip takes moveUpItem as its context menu,
+		/// sections come later. For example, the tab strip takes tabContextMenu as its context menu,
 		/// and tooltips are attached to items through ftpTooltip before ftpTooltip itself is
 		/// configured.
 		/// </summary>
@@ -26,46 +26,46 @@ namespace App
 			this.ribbon = new DevComponents.DotNetBar.RibbonControl();
 			this.homePanel = new DevComponents.DotNetBar.RibbonPanel();
 			this.clipboardRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.pasteItem = new DevComponents.DotNetBar.ButtonItem();
+			this.settingsRibbonItem = new DevComponents.DotNetBar.ButtonItem();
 			this.helpRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.germanItem = new DevComponents.DotNetBar.ButtonItem();
-			this.aboutItem = new DevComponents.DotNetBar.ButtonItem();
-			this.supportItem = new DevComponents.DotNetBar.ButtonItem();
-			this.checkUpdateItem = new DevComponents.DotNetBar.ButtonItem();
+			this.newFeedRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openLocalFeedRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openFeedFromServerRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openFeedFromUrlRibbonItem = new DevComponents.DotNetBar.ButtonItem();
 			this.fileRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.treeAddButton = new DevComponents.DotNetBar.ButtonItem();
-			this.treeRemoveButton = new DevComponents.DotNetBar.ButtonItem();
+			this.newProjectRibbonButton = new DevComponents.DotNetBar.ButtonItem();
+			this.openProjectRibbonButton = new DevComponents.DotNetBar.ButtonItem();
 			this.feedsPanel = new DevComponents.DotNetBar.RibbonPanel();
 			this.languageRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.copyItem = new DevComponents.DotNetBar.ButtonItem();
-			this.colorItem = new DevComponents.DotNetBar.ButtonItem();
+			this.uploadProjectRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.projectSettingsRibbonItem = new DevComponents.DotNetBar.ButtonItem();
 			this.ftpRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.ftpSaveItem = new DevComponents.DotNetBar.ButtonItem();
-			this.ftpOpenItem = new DevComponents.DotNetBar.ButtonItem();
-			this.ftpUploadItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addMusicRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addImageRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addVideoRibbonItem = new DevComponents.DotNetBar.ButtonItem();
 			this.toolsRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.zoomInItem = new DevComponents.DotNetBar.ButtonItem();
-			this.zoomOutItem = new DevComponents.DotNetBar.ButtonItem();
-			this.helpItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addNewFeedRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addExistingFeedRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.feedWizardItem = new DevComponents.DotNetBar.ButtonItem();
 			this.contextContainer = new DevComponents.DotNetBar.ItemContainer();
-			this.forumItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addStyleSheetRibbonItem = new DevComponents.DotNetBar.ButtonItem();
 			this.updatesInfoItem = new DevComponents.DotNetBar.ButtonItem();
 			this.infoRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.infoItem = new DevComponents.DotNetBar.ButtonItem();
-			this.docsItem = new DevComponents.DotNetBar.ButtonItem();
+			this.saveProjectRibbonItem = new DevComponents.DotNetBar.ButtonItem();
+			this.closeProjectRibbonItem = new DevComponents.DotNetBar.ButtonItem();
 			this.contentPanel = new DevComponents.DotNetBar.RibbonPanel();
 			this.formatRibbonBar = new DevComponents.DotNetBar.RibbonBar();
 			this.layoutContainer = new DevComponents.DotNetBar.ItemContainer();
-			this.layoutTopItem = new DevComponents.DotNetBar.ButtonItem();
-			this.ExitItemButton = new DevComponents.DotNetBar.ButtonItem();
-			this.layoutLeftItem = new DevComponents.DotNetBar.ButtonItem();
+			this.welcomePageItem = new DevComponents.DotNetBar.ButtonItem();
+			this.updatePageItem = new DevComponents.DotNetBar.ButtonItem();
+			this.licenseWizardItem = new DevComponents.DotNetBar.ButtonItem();
 			this.insertRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.NewItemButton = new DevComponents.DotNetBar.ButtonItem();
-			this.gridItem = new DevComponents.DotNetBar.ButtonItem();
-			this.OpenItemButton = new DevComponents.DotNetBar.ButtonItem();
+			this.supportPageItem = new DevComponents.DotNetBar.ButtonItem();
+			this.faqPageItem = new DevComponents.DotNetBar.ButtonItem();
+			this.productPageItem = new DevComponents.DotNetBar.ButtonItem();
 			this.viewRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-			this.CloseItemButton = new DevComponents.DotNetBar.ButtonItem();
-			this.fullScreenItem = new DevComponents.DotNetBar.ButtonItem();
+			this.helpItem = new DevComponents.DotNetBar.ButtonItem();
+			this.aboutItem = new DevComponents.DotNetBar.ButtonItem();
 			this.boldItem = new DevComponents.DotNetBar.ButtonItem();
 			this.italicItem = new DevComponents.DotNetBar.ButtonItem();
 			this.underlineItem = new DevComponents.DotNetBar.ButtonItem();
@@ -92,22 +92,22 @@ namespace App
 			this.openButton = new DevComponents.DotNetBar.ButtonItem();
 			this.saveButton = new DevComponents.DotNetBar.ButtonItem();
 			this.closeButton = new DevComponents.DotNetBar.ButtonItem();
-			this.openItem = new DevComponents.DotNetBar.ButtonItem();
-			this.editItem = new DevComponents.DotNetBar.ButtonItem();
+			this.newFeedMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addNewFeedMenuItem = new DevComponents.DotNetBar.ButtonItem();
 			this.trialItem = new DevComponents.DotNetBar.ButtonItem();
-			this.proxyItem = new DevComponents.DotNetBar.ButtonItem();
-			this.languageItem = new DevComponents.DotNetBar.ButtonItem();
-			this.englishItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openLocalFeedMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openFeedFromServerMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openFeedFromUrlMenuItem = new DevComponents.DotNetBar.ButtonItem();
 			this.ftpContainer = new DevComponents.DotNetBar.ItemContainer();
 			this.statusLabel = new DevComponents.DotNetBar.LabelItem();
 			this.recentFilesContainer = new DevComponents.DotNetBar.ItemContainer();
 			this.recentContainer = new DevComponents.DotNetBar.ItemContainer();
-			this.publishButton = new DevComponents.DotNetBar.ButtonItem();
-			this.settingsButton = new DevComponents.DotNetBar.ButtonItem();
-			this.registerItem = new DevComponents.DotNetBar.ButtonItem();
-			this.updateItem = new DevComponents.DotNetBar.ButtonItem();
-			this.licenseItem = new DevComponents.DotNetBar.ButtonItem();
-			this.browseItem = new DevComponents.DotNetBar.ButtonItem();
+			this.settingsMenuButton = new DevComponents.DotNetBar.ButtonItem();
+			this.exitMenuButton = new DevComponents.DotNetBar.ButtonItem();
+			this.newProjectQuickItem = new DevComponents.DotNetBar.ButtonItem();
+			this.openProjectQuickItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addNewFeedQuickItem = new DevComponents.DotNetBar.ButtonItem();
+			this.newFeedQuickItem = new DevComponents.DotNetBar.ButtonItem();
 			this.contextualTabGroup = new DevComponents.DotNetBar.RibbonTabItemGroup();
 			this.RibbonBar = new DevComponents.DotNetBar.Bar();
 			this.StatusLabel = new DevComponents.DotNetBar.LabelItem();
@@ -126,26 +126,26 @@ namespace App
 			this.ProjectTree = new System.Windows.Forms.TreeView();
 			this.iconList = new System.Windows.Forms.ImageList(this.components);
 			this.feedPanel2 = new DevComponents.DotNetBar.PanelEx();
-			this.purchaseButton = new DevComponents.DotNetBar.ButtonX();
-			this.cancelItem = new DevComponents.DotNetBar.ButtonItem();
-			this.okItem = new DevComponents.DotNetBar.ButtonItem();
-			this.helpButton = new DevComponents.DotNetBar.ButtonX();
-			this.actionButton = new DevComponents.DotNetBar.ButtonX();
-			this.uploadButton = new DevComponents.DotNetBar.ButtonX();
-			this.previewButton = new DevComponents.DotNetBar.ButtonX();
-			this.browseButton = new DevComponents.DotNetBar.ButtonItem();
-			this.previewMenuItem = new DevComponents.DotNetBar.ButtonItem();
-			this.uploadMenuItem = new DevComponents.DotNetBar.ButtonItem();
-			this.refreshButton = new DevComponents.DotNetBar.ButtonItem();
-			this.uploadAllItem = new DevComponents.DotNetBar.ButtonItem();
-			this.fontItem = new DevComponents.DotNetBar.ButtonItem();
+			this.uploadProjectButton = new DevComponents.DotNetBar.ButtonX();
+			this.forceUploadProjectMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.uploadProjectMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.projectSettingsButton = new DevComponents.DotNetBar.ButtonX();
+			this.removeFileButton = new DevComponents.DotNetBar.ButtonX();
+			this.refreshTreeButton = new DevComponents.DotNetBar.ButtonX();
+			this.addToProjectButton = new DevComponents.DotNetBar.ButtonX();
+			this.addNewFeedPanelItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addExistingFeedPanelItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addMusicPanelItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addImagePanelItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addVideoPanelItem = new DevComponents.DotNetBar.ButtonItem();
+			this.addStyleSheetPanelItem = new DevComponents.DotNetBar.ButtonItem();
 			this.sizeItem = new DevComponents.DotNetBar.ButtonItem();
 			this.logPanelContainer = new DevComponents.DotNetBar.PanelDockContainer();
 			this.bookmarksTree = new DevComponents.AdvTree.AdvTree();
 			this.feedNodeConnector = new DevComponents.AdvTree.NodeConnector();
 			this.feedNodeStyle = new DevComponents.DotNetBar.ElementStyle();
 			this.feedPanel = new DevComponents.DotNetBar.PanelEx();
-			this.checkUpdateButton = new DevComponents.DotNetBar.ButtonX();
+			this.openBookmarkButton = new DevComponents.DotNetBar.ButtonX();
 			this.removeBookmarkButton = new DevComponents.DotNetBar.ButtonX();
 			this.addBookmarkButton = new DevComponents.DotNetBar.ButtonX();
 			this.projectDock = new DevComponents.DotNetBar.DockContainerItem();
@@ -157,20 +157,20 @@ namespace App
 			this.dockLeft = new DevComponents.DotNetBar.DockSite();
 			this.importDialog = new System.Windows.Forms.OpenFileDialog();
 			this.TreeContextMenu = new DevComponents.DotNetBar.ContextMenuBar();
-			this.moveUpItem = new DevComponents.DotNetBar.ButtonItem();
-			this.moveDownItem = new DevComponents.DotNetBar.ButtonItem();
-			this.duplicateItem = new DevComponents.DotNetBar.ButtonItem();
-			this.sortItem = new DevComponents.DotNetBar.ButtonItem();
-			this.ftpButton = new DevComponents.DotNetBar.ButtonItem();
-			this.ftpConnectItem = new DevComponents.DotNetBar.ButtonItem();
+			this.tabContextMenu = new DevComponents.DotNetBar.ButtonItem();
+			this.closeActiveChildItem = new DevComponents.DotNetBar.ButtonItem();
+			this.closeAllChildrenItem = new DevComponents.DotNetBar.ButtonItem();
+			this.closeOtherChildrenItem = new DevComponents.DotNetBar.ButtonItem();
+			this.projectContextMenu = new DevComponents.DotNetBar.ButtonItem();
+			this.projectSettingsMenuItem = new DevComponents.DotNetBar.ButtonItem();
 			this.enclosureContextMenu = new DevComponents.DotNetBar.ButtonItem();
 			this.enclosureMenuItem = new DevComponents.DotNetBar.ButtonItem();
-			this.logFilterItem = new DevComponents.DotNetBar.ButtonItem();
-			this.copyItem2 = new DevComponents.DotNetBar.ButtonItem();
-			this.logSaveItem = new DevComponents.DotNetBar.ButtonItem();
-			this.ftpDownloadItem = new DevComponents.DotNetBar.ButtonItem();
+			this.removeEnclosureMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.renameEnclosureMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.viewEnclosureMenuItem = new DevComponents.DotNetBar.ButtonItem();
+			this.feedContextMenu = new DevComponents.DotNetBar.ButtonItem();
 			this.feedMenuItem = new DevComponents.DotNetBar.ButtonItem();
-			this.ftpDeleteItem = new DevComponents.DotNetBar.ButtonItem();
+			this.viewFeedMenuItem = new DevComponents.DotNetBar.ButtonItem();
 			this.cutItem = new DevComponents.DotNetBar.ButtonItem();
 			this.deleteItem = new DevComponents.DotNetBar.ButtonItem();
 			this.renameItem = new DevComponents.DotNetBar.ButtonItem();
@@ -229,10 +229,10 @@ namespace App
 			// counterpart: NewProject, OpenProjectClicked, AddNewFeedClicked and HandleNewDocument.
 			this.ribbon.QuickToolbarItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.startButton,
-            this.registerItem,
-            this.updateItem,
-            this.licenseItem,
-            this.browseItem});
+            this.newProjectQuickItem,
+            this.openProjectQuickItem,
+            this.addNewFeedQuickItem,
+            this.newFeedQuickItem});
 			// With StyleManagerControlled, colours follow the style manager, so a change of the
 			// global style repaints the ribbon, its panels and bars together.
 			this.ribbon.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -284,7 +284,7 @@ namespace App
 			this.clipboardRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.clipboardRibbonBar, ResourceStrings.ReadPackedString(29567));
 			this.clipboardRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.pasteItem});
+            this.settingsRibbonItem});
 			// Every DotNetBar and AdvTree component in this method is given this same license key
 			// string; keep new components on the same value.
 			this.clipboardRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
@@ -293,25 +293,25 @@ namespace App
 			this.clipboardRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.clipboardRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// pasteItem
+			// settingsRibbonItem
 			//
-			this.pasteItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			// pasteItem shares its GlobalName with publishButton in the start menu, and both run
+			this.settingsRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			// settingsRibbonItem shares its GlobalName with settingsMenuButton in the start menu, and both run
 			// ShowSettings. Neither turns GlobalItem off, so DotNetBar's global-item mechanism
 			// treats them as one command.
-			this.pasteItem.GlobalName = ResourceStrings.ReadPackedString(29606);
-			this.pasteItem.Image = AppResources.settings;
-			this.pasteItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.pasteItem.Name = ResourceStrings.ReadPackedString(29641);
-			this.pasteItem.SubItemsExpandWidth = 14;
+			this.settingsRibbonItem.GlobalName = ResourceStrings.ReadPackedString(29606);
+			this.settingsRibbonItem.Image = AppResources.settings;
+			this.settingsRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.settingsRibbonItem.Name = ResourceStrings.ReadPackedString(29641);
+			this.settingsRibbonItem.SubItemsExpandWidth = 14;
 			// The enum, the two bool and the Size arguments are unboxed straight from GetObject.
 			// If any of those resource entries is missing, unboxing the null throws here, and none
 			// of the layout after this line runs. The Image argument is a reference cast, so a
 			// missing image only gives a tooltip without one. Every SetSuperTooltip call in this
 			// method follows the same pattern.
-			this.ftpTooltip.SetSuperTooltip(this.pasteItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(29678)), resources.GetString(ResourceStrings.ReadPackedString(29741)), resources.GetString(ResourceStrings.ReadPackedString(29806)), AppResources.settings, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(29871)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(29936)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30001)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30066)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(30131))))));
-			resources.ApplyResources(this.pasteItem, ResourceStrings.ReadPackedString(29641));
-			this.pasteItem.Click += new System.EventHandler(this.ShowSettings);
+			this.ftpTooltip.SetSuperTooltip(this.settingsRibbonItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(29678)), resources.GetString(ResourceStrings.ReadPackedString(29741)), resources.GetString(ResourceStrings.ReadPackedString(29806)), AppResources.settings, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(29871)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(29936)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30001)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30066)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(30131))))));
+			resources.ApplyResources(this.settingsRibbonItem, ResourceStrings.ReadPackedString(29641));
+			this.settingsRibbonItem.Click += new System.EventHandler(this.ShowSettings);
 			//
 			// helpRibbonBar
 			//
@@ -321,10 +321,10 @@ namespace App
 			this.helpRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.helpRibbonBar, ResourceStrings.ReadPackedString(30196));
 			this.helpRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.germanItem,
-            this.aboutItem,
-            this.supportItem,
-            this.checkUpdateItem});
+            this.newFeedRibbonItem,
+            this.openLocalFeedRibbonItem,
+            this.openFeedFromServerRibbonItem,
+            this.openFeedFromUrlRibbonItem});
 			this.helpRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.helpRibbonBar.Name = ResourceStrings.ReadPackedString(30196);
 			this.helpRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -336,47 +336,47 @@ namespace App
 			this.helpRibbonBar.MouseLeave += new System.EventHandler(this.HandleIdleEventOne);
 			this.helpRibbonBar.MouseHover += new System.EventHandler(this.SpareClicked);
 			//
-			// germanItem
+			// newFeedRibbonItem
 			//
-			this.germanItem.Image = AppResources.feed_new;
-			this.germanItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.germanItem.Name = ResourceStrings.ReadPackedString(30241);
-			this.germanItem.SubItemsExpandWidth = 14;
-			this.ftpTooltip.SetSuperTooltip(this.germanItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(30288)), resources.GetString(ResourceStrings.ReadPackedString(30361)), resources.GetString(ResourceStrings.ReadPackedString(30436)), AppResources.feed_new, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(30511)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(30586)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30661)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30736)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(30811))))));
-			resources.ApplyResources(this.germanItem, ResourceStrings.ReadPackedString(30241));
-			this.germanItem.Click += new System.EventHandler(this.HandleNewDocument);
+			this.newFeedRibbonItem.Image = AppResources.feed_new;
+			this.newFeedRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.newFeedRibbonItem.Name = ResourceStrings.ReadPackedString(30241);
+			this.newFeedRibbonItem.SubItemsExpandWidth = 14;
+			this.ftpTooltip.SetSuperTooltip(this.newFeedRibbonItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(30288)), resources.GetString(ResourceStrings.ReadPackedString(30361)), resources.GetString(ResourceStrings.ReadPackedString(30436)), AppResources.feed_new, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(30511)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(30586)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30661)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(30736)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(30811))))));
+			resources.ApplyResources(this.newFeedRibbonItem, ResourceStrings.ReadPackedString(30241));
+			this.newFeedRibbonItem.Click += new System.EventHandler(this.HandleNewDocument);
 			//
-			// aboutItem
+			// openLocalFeedRibbonItem
 			//
-			this.aboutItem.BeginGroup = true;
-			this.aboutItem.Image = AppResources.open_local;
-			this.aboutItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.aboutItem.Name = ResourceStrings.ReadPackedString(30886);
-			this.aboutItem.SubItemsExpandWidth = 14;
-			this.ftpTooltip.SetSuperTooltip(this.aboutItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(30933)), resources.GetString(ResourceStrings.ReadPackedString(31006)), resources.GetString(ResourceStrings.ReadPackedString(31081)), AppResources.open_local, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(31156)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(31231)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(31306)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(31381)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(31456))))));
-			resources.ApplyResources(this.aboutItem, ResourceStrings.ReadPackedString(30886));
-			this.aboutItem.Click += new System.EventHandler(this.OpenLocalFeed);
+			this.openLocalFeedRibbonItem.BeginGroup = true;
+			this.openLocalFeedRibbonItem.Image = AppResources.open_local;
+			this.openLocalFeedRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.openLocalFeedRibbonItem.Name = ResourceStrings.ReadPackedString(30886);
+			this.openLocalFeedRibbonItem.SubItemsExpandWidth = 14;
+			this.ftpTooltip.SetSuperTooltip(this.openLocalFeedRibbonItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(30933)), resources.GetString(ResourceStrings.ReadPackedString(31006)), resources.GetString(ResourceStrings.ReadPackedString(31081)), AppResources.open_local, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(31156)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(31231)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(31306)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(31381)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(31456))))));
+			resources.ApplyResources(this.openLocalFeedRibbonItem, ResourceStrings.ReadPackedString(30886));
+			this.openLocalFeedRibbonItem.Click += new System.EventHandler(this.OpenLocalFeed);
 			//
-			// supportItem
+			// openFeedFromServerRibbonItem
 			//
-			this.supportItem.Image = AppResources.open_server;
-			this.supportItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.supportItem.Name = ResourceStrings.ReadPackedString(31531);
-			this.supportItem.SubItemsExpandWidth = 14;
-			this.ftpTooltip.SetSuperTooltip(this.supportItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(31580)), resources.GetString(ResourceStrings.ReadPackedString(31655)), resources.GetString(ResourceStrings.ReadPackedString(31732)), AppResources.open_server, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(31809)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(31886)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(31963)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32040)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(32117))))));
-			resources.ApplyResources(this.supportItem, ResourceStrings.ReadPackedString(31531));
-			this.supportItem.Click += new System.EventHandler(this.DownloadRemoteFeed);
+			this.openFeedFromServerRibbonItem.Image = AppResources.open_server;
+			this.openFeedFromServerRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.openFeedFromServerRibbonItem.Name = ResourceStrings.ReadPackedString(31531);
+			this.openFeedFromServerRibbonItem.SubItemsExpandWidth = 14;
+			this.ftpTooltip.SetSuperTooltip(this.openFeedFromServerRibbonItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(31580)), resources.GetString(ResourceStrings.ReadPackedString(31655)), resources.GetString(ResourceStrings.ReadPackedString(31732)), AppResources.open_server, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(31809)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(31886)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(31963)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32040)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(32117))))));
+			resources.ApplyResources(this.openFeedFromServerRibbonItem, ResourceStrings.ReadPackedString(31531));
+			this.openFeedFromServerRibbonItem.Click += new System.EventHandler(this.DownloadRemoteFeed);
 			//
-			// checkUpdateItem
+			// openFeedFromUrlRibbonItem
 			//
-			this.checkUpdateItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.checkUpdateItem.Image = AppResources.open_url;
-			this.checkUpdateItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.checkUpdateItem.Name = ResourceStrings.ReadPackedString(32194);
-			this.checkUpdateItem.SubItemsExpandWidth = 14;
-			this.ftpTooltip.SetSuperTooltip(this.checkUpdateItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(32245)), resources.GetString(ResourceStrings.ReadPackedString(32322)), resources.GetString(ResourceStrings.ReadPackedString(32401)), AppResources.open_url, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(32480)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(32559)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32638)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32717)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(32796))))));
-			resources.ApplyResources(this.checkUpdateItem, ResourceStrings.ReadPackedString(32194));
-			this.checkUpdateItem.Click += new System.EventHandler(this.HandleOpenFileClick);
+			this.openFeedFromUrlRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.openFeedFromUrlRibbonItem.Image = AppResources.open_url;
+			this.openFeedFromUrlRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.openFeedFromUrlRibbonItem.Name = ResourceStrings.ReadPackedString(32194);
+			this.openFeedFromUrlRibbonItem.SubItemsExpandWidth = 14;
+			this.ftpTooltip.SetSuperTooltip(this.openFeedFromUrlRibbonItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(32245)), resources.GetString(ResourceStrings.ReadPackedString(32322)), resources.GetString(ResourceStrings.ReadPackedString(32401)), AppResources.open_url, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(32480)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(32559)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32638)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32717)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(32796))))));
+			resources.ApplyResources(this.openFeedFromUrlRibbonItem, ResourceStrings.ReadPackedString(32194));
+			this.openFeedFromUrlRibbonItem.Click += new System.EventHandler(this.HandleOpenFileClick);
 			//
 			// fileRibbonBar
 			//
@@ -386,8 +386,8 @@ namespace App
 			this.fileRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.fileRibbonBar, ResourceStrings.ReadPackedString(32875));
 			this.fileRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.treeAddButton,
-            this.treeRemoveButton});
+            this.newProjectRibbonButton,
+            this.openProjectRibbonButton});
 			this.fileRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.fileRibbonBar.Name = ResourceStrings.ReadPackedString(32875);
 			this.fileRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -398,33 +398,33 @@ namespace App
 			this.fileRibbonBar.MouseLeave += new System.EventHandler(this.HandleIdleEventTwo);
 			this.fileRibbonBar.MouseHover += new System.EventHandler(this.PlaceholderClicked);
 			//
-			// treeAddButton
+			// newProjectRibbonButton
 			//
-			this.treeAddButton.GlobalItem = false;
-			this.treeAddButton.GlobalName = ResourceStrings.ReadPackedString(32908);
-			this.treeAddButton.Image = AppResources.project_new;
-			this.treeAddButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.treeAddButton.Name = ResourceStrings.ReadPackedString(32935);
-			this.treeAddButton.SubItemsExpandWidth = 14;
-			this.ftpTooltip.SetSuperTooltip(this.treeAddButton, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(32976)), resources.GetString(ResourceStrings.ReadPackedString(33043)), resources.GetString(ResourceStrings.ReadPackedString(33112)), AppResources.project_new, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(33181)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(33250)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(33319)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(33388)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(33457))))));
-			resources.ApplyResources(this.treeAddButton, ResourceStrings.ReadPackedString(32935));
-			this.treeAddButton.Click += new System.EventHandler(this.NewProject);
+			this.newProjectRibbonButton.GlobalItem = false;
+			this.newProjectRibbonButton.GlobalName = ResourceStrings.ReadPackedString(32908);
+			this.newProjectRibbonButton.Image = AppResources.project_new;
+			this.newProjectRibbonButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.newProjectRibbonButton.Name = ResourceStrings.ReadPackedString(32935);
+			this.newProjectRibbonButton.SubItemsExpandWidth = 14;
+			this.ftpTooltip.SetSuperTooltip(this.newProjectRibbonButton, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(32976)), resources.GetString(ResourceStrings.ReadPackedString(33043)), resources.GetString(ResourceStrings.ReadPackedString(33112)), AppResources.project_new, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(33181)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(33250)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(33319)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(33388)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(33457))))));
+			resources.ApplyResources(this.newProjectRibbonButton, ResourceStrings.ReadPackedString(32935));
+			this.newProjectRibbonButton.Click += new System.EventHandler(this.NewProject);
 			//
-			// treeRemoveButton
+			// openProjectRibbonButton
 			//
-			this.treeRemoveButton.BeginGroup = true;
-			this.treeRemoveButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.openProjectRibbonButton.BeginGroup = true;
+			this.openProjectRibbonButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 			// GlobalItem is off here too, so this button and openButton in the start menu, which
 			// share a GlobalName and both run OpenProjectClicked, are updated independently.
-			this.treeRemoveButton.GlobalItem = false;
-			this.treeRemoveButton.GlobalName = ResourceStrings.ReadPackedString(33526);
-			this.treeRemoveButton.Image = AppResources.project_open;
-			this.treeRemoveButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.treeRemoveButton.Name = ResourceStrings.ReadPackedString(33555);
-			this.treeRemoveButton.SubItemsExpandWidth = 14;
-			this.ftpTooltip.SetSuperTooltip(this.treeRemoveButton, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(33598)), resources.GetString(ResourceStrings.ReadPackedString(33667)), resources.GetString(ResourceStrings.ReadPackedString(33738)), AppResources.project_open, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(33809)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(33880)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(33951)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(34022)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(34093))))));
-			resources.ApplyResources(this.treeRemoveButton, ResourceStrings.ReadPackedString(33555));
-			this.treeRemoveButton.Click += new System.EventHandler(this.OpenProjectClicked);
+			this.openProjectRibbonButton.GlobalItem = false;
+			this.openProjectRibbonButton.GlobalName = ResourceStrings.ReadPackedString(33526);
+			this.openProjectRibbonButton.Image = AppResources.project_open;
+			this.openProjectRibbonButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.openProjectRibbonButton.Name = ResourceStrings.ReadPackedString(33555);
+			this.openProjectRibbonButton.SubItemsExpandWidth = 14;
+			this.ftpTooltip.SetSuperTooltip(this.openProjectRibbonButton, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(33598)), resources.GetString(ResourceStrings.ReadPackedString(33667)), resources.GetString(ResourceStrings.ReadPackedString(33738)), AppResources.project_open, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(33809)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(33880)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(33951)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(34022)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(34093))))));
+			resources.ApplyResources(this.openProjectRibbonButton, ResourceStrings.ReadPackedString(33555));
+			this.openProjectRibbonButton.Click += new System.EventHandler(this.OpenProjectClicked);
 			//
 			// feedsPanel
 			//
@@ -447,31 +447,31 @@ namespace App
 			this.languageRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.languageRibbonBar, ResourceStrings.ReadPackedString(34201));
 			this.languageRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.copyItem,
-            this.colorItem});
+            this.uploadProjectRibbonItem,
+            this.projectSettingsRibbonItem});
 			this.languageRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.languageRibbonBar.Name = ResourceStrings.ReadPackedString(34201);
 			this.languageRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.languageRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.languageRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// copyItem
+			// uploadProjectRibbonItem
 			//
-			this.copyItem.Image = AppResources.project_upload;
-			this.copyItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.copyItem.Name = ResourceStrings.ReadPackedString(34234);
-			this.copyItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.copyItem, ResourceStrings.ReadPackedString(34234));
-			this.copyItem.Click += new System.EventHandler(this.RunTertiaryAction);
+			this.uploadProjectRibbonItem.Image = AppResources.project_upload;
+			this.uploadProjectRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.uploadProjectRibbonItem.Name = ResourceStrings.ReadPackedString(34234);
+			this.uploadProjectRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.uploadProjectRibbonItem, ResourceStrings.ReadPackedString(34234));
+			this.uploadProjectRibbonItem.Click += new System.EventHandler(this.RunTertiaryAction);
 			//
-			// colorItem
+			// projectSettingsRibbonItem
 			//
-			this.colorItem.Image = AppResources.gear_preferences1;
-			this.colorItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.colorItem.Name = ResourceStrings.ReadPackedString(34269);
-			this.colorItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.colorItem, ResourceStrings.ReadPackedString(34269));
-			this.colorItem.Click += new System.EventHandler(this.ResetLayoutClicked);
+			this.projectSettingsRibbonItem.Image = AppResources.gear_preferences1;
+			this.projectSettingsRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.projectSettingsRibbonItem.Name = ResourceStrings.ReadPackedString(34269);
+			this.projectSettingsRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.projectSettingsRibbonItem, ResourceStrings.ReadPackedString(34269));
+			this.projectSettingsRibbonItem.Click += new System.EventHandler(this.ResetLayoutClicked);
 			//
 			// ftpRibbonBar
 			//
@@ -481,44 +481,44 @@ namespace App
 			this.ftpRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.ftpRibbonBar, ResourceStrings.ReadPackedString(34312));
 			this.ftpRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.ftpSaveItem,
-            this.ftpOpenItem,
-            this.ftpUploadItem});
+            this.addMusicRibbonItem,
+            this.addImageRibbonItem,
+            this.addVideoRibbonItem});
 			this.ftpRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.ftpRibbonBar.Name = ResourceStrings.ReadPackedString(34312);
 			this.ftpRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.ftpRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.ftpRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// ftpSaveItem
+			// addMusicRibbonItem
 			//
-			this.ftpSaveItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.ftpSaveItem.Image = AppResources.resource_music;
-			this.ftpSaveItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.ftpSaveItem.Name = ResourceStrings.ReadPackedString(34355);
-			this.ftpSaveItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.ftpSaveItem, ResourceStrings.ReadPackedString(34355));
-			this.ftpSaveItem.Click += new System.EventHandler(this.AddMusicClicked);
+			this.addMusicRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addMusicRibbonItem.Image = AppResources.resource_music;
+			this.addMusicRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.addMusicRibbonItem.Name = ResourceStrings.ReadPackedString(34355);
+			this.addMusicRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.addMusicRibbonItem, ResourceStrings.ReadPackedString(34355));
+			this.addMusicRibbonItem.Click += new System.EventHandler(this.AddMusicClicked);
 			//
-			// ftpOpenItem
+			// addImageRibbonItem
 			//
-			this.ftpOpenItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.ftpOpenItem.Image = AppResources.resource_picture;
-			this.ftpOpenItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.ftpOpenItem.Name = ResourceStrings.ReadPackedString(34394);
-			this.ftpOpenItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.ftpOpenItem, ResourceStrings.ReadPackedString(34394));
-			this.ftpOpenItem.Click += new System.EventHandler(this.AddEnclosureClicked);
+			this.addImageRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addImageRibbonItem.Image = AppResources.resource_picture;
+			this.addImageRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.addImageRibbonItem.Name = ResourceStrings.ReadPackedString(34394);
+			this.addImageRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.addImageRibbonItem, ResourceStrings.ReadPackedString(34394));
+			this.addImageRibbonItem.Click += new System.EventHandler(this.AddEnclosureClicked);
 			//
-			// ftpUploadItem
+			// addVideoRibbonItem
 			//
-			this.ftpUploadItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.ftpUploadItem.Image = AppResources.resource_video;
-			this.ftpUploadItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.ftpUploadItem.Name = ResourceStrings.ReadPackedString(34433);
-			this.ftpUploadItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.ftpUploadItem, ResourceStrings.ReadPackedString(34433));
-			this.ftpUploadItem.Click += new System.EventHandler(this.AddVideoClicked);
+			this.addVideoRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addVideoRibbonItem.Image = AppResources.resource_video;
+			this.addVideoRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.addVideoRibbonItem.Name = ResourceStrings.ReadPackedString(34433);
+			this.addVideoRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.addVideoRibbonItem, ResourceStrings.ReadPackedString(34433));
+			this.addVideoRibbonItem.Click += new System.EventHandler(this.AddVideoClicked);
 			//
 			// toolsRibbonBar
 			//
@@ -528,9 +528,9 @@ namespace App
 			this.toolsRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.toolsRibbonBar, ResourceStrings.ReadPackedString(16330));
 			this.toolsRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.zoomInItem,
-            this.zoomOutItem,
-            this.helpItem,
+            this.addNewFeedRibbonItem,
+            this.addExistingFeedRibbonItem,
+            this.feedWizardItem,
             this.contextContainer});
 			this.toolsRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.toolsRibbonBar.Name = ResourceStrings.ReadPackedString(16330);
@@ -538,36 +538,36 @@ namespace App
 			this.toolsRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.toolsRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// zoomInItem
+			// addNewFeedRibbonItem
 			//
-			this.zoomInItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.zoomInItem.Image = AppResources.feed_new;
-			this.zoomInItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.zoomInItem.Name = ResourceStrings.ReadPackedString(34472);
-			this.zoomInItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.zoomInItem, ResourceStrings.ReadPackedString(34472));
-			this.zoomInItem.Click += new System.EventHandler(this.AddNewFeedClicked);
+			this.addNewFeedRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addNewFeedRibbonItem.Image = AppResources.feed_new;
+			this.addNewFeedRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.addNewFeedRibbonItem.Name = ResourceStrings.ReadPackedString(34472);
+			this.addNewFeedRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.addNewFeedRibbonItem, ResourceStrings.ReadPackedString(34472));
+			this.addNewFeedRibbonItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
-			// zoomOutItem
+			// addExistingFeedRibbonItem
 			//
-			this.zoomOutItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.zoomOutItem.Image = AppResources.feed_add;
-			this.zoomOutItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.zoomOutItem.Name = ResourceStrings.ReadPackedString(34515);
-			this.zoomOutItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.zoomOutItem, ResourceStrings.ReadPackedString(34515));
-			this.zoomOutItem.Click += new System.EventHandler(this.AddExistingFeed);
+			this.addExistingFeedRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addExistingFeedRibbonItem.Image = AppResources.feed_add;
+			this.addExistingFeedRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.addExistingFeedRibbonItem.Name = ResourceStrings.ReadPackedString(34515);
+			this.addExistingFeedRibbonItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.addExistingFeedRibbonItem, ResourceStrings.ReadPackedString(34515));
+			this.addExistingFeedRibbonItem.Click += new System.EventHandler(this.AddExistingFeed);
 			//
-			// helpItem
+			// feedWizardItem
 			//
-			this.helpItem.BeginGroup = true;
-			this.helpItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.helpItem.Image = AppResources.feed_wiz;
-			this.helpItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.helpItem.Name = ResourceStrings.ReadPackedString(34552);
-			this.helpItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.helpItem, ResourceStrings.ReadPackedString(34552));
-			this.helpItem.Click += new System.EventHandler(this.CreateFeed);
+			this.feedWizardItem.BeginGroup = true;
+			this.feedWizardItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.feedWizardItem.Image = AppResources.feed_wiz;
+			this.feedWizardItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.feedWizardItem.Name = ResourceStrings.ReadPackedString(34552);
+			this.feedWizardItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.feedWizardItem, ResourceStrings.ReadPackedString(34552));
+			this.feedWizardItem.Click += new System.EventHandler(this.CreateFeed);
 			//
 			// contextContainer
 			//
@@ -576,17 +576,17 @@ namespace App
 			this.contextContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
 			this.contextContainer.Name = ResourceStrings.ReadPackedString(34593);
 			this.contextContainer.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.forumItem,
+            this.addStyleSheetRibbonItem,
             this.updatesInfoItem});
 			this.contextContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// forumItem
+			// addStyleSheetRibbonItem
 			//
-			this.forumItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.forumItem.Image = AppResources.form_yellow;
-			this.forumItem.Name = ResourceStrings.ReadPackedString(34622);
-			resources.ApplyResources(this.forumItem, ResourceStrings.ReadPackedString(34622));
-			this.forumItem.Click += new System.EventHandler(this.HandleAddStyleSheet);
+			this.addStyleSheetRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addStyleSheetRibbonItem.Image = AppResources.form_yellow;
+			this.addStyleSheetRibbonItem.Name = ResourceStrings.ReadPackedString(34622);
+			resources.ApplyResources(this.addStyleSheetRibbonItem, ResourceStrings.ReadPackedString(34622));
+			this.addStyleSheetRibbonItem.Click += new System.EventHandler(this.HandleAddStyleSheet);
 			//
 			// updatesInfoItem
 			//
@@ -606,40 +606,40 @@ namespace App
 			this.infoRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.infoRibbonBar, ResourceStrings.ReadPackedString(34720));
 			this.infoRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.infoItem,
-            this.docsItem});
+            this.saveProjectRibbonItem,
+            this.closeProjectRibbonItem});
 			this.infoRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.infoRibbonBar.Name = ResourceStrings.ReadPackedString(34720);
 			this.infoRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.infoRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.infoRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// infoItem
+			// saveProjectRibbonItem
 			//
-			this.infoItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.saveProjectRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 			// Starts disabled, like saveButton in the start menu, which runs the same SaveClicked.
 			// No GlobalName links the two, so each has to be enabled on its own.
-			this.infoItem.Enabled = false;
-			this.infoItem.Image = AppResources.project_save;
-			this.infoItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.infoItem.Name = ResourceStrings.ReadPackedString(34755);
-			resources.ApplyResources(this.infoItem, ResourceStrings.ReadPackedString(34755));
-			this.infoItem.Click += new System.EventHandler(this.SaveClicked);
+			this.saveProjectRibbonItem.Enabled = false;
+			this.saveProjectRibbonItem.Image = AppResources.project_save;
+			this.saveProjectRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.saveProjectRibbonItem.Name = ResourceStrings.ReadPackedString(34755);
+			resources.ApplyResources(this.saveProjectRibbonItem, ResourceStrings.ReadPackedString(34755));
+			this.saveProjectRibbonItem.Click += new System.EventHandler(this.SaveClicked);
 			//
-			// docsItem
+			// closeProjectRibbonItem
 			//
-			this.docsItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.closeProjectRibbonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 			// Starts disabled with GlobalItem off. closeButton in the start menu shares its
 			// GlobalName, runs the same CloseProjectClicked and also starts disabled, so both have
 			// to be enabled separately.
-			this.docsItem.Enabled = false;
-			this.docsItem.GlobalItem = false;
-			this.docsItem.GlobalName = ResourceStrings.ReadPackedString(34798);
-			this.docsItem.Image = AppResources.project_close;
-			this.docsItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.docsItem.Name = ResourceStrings.ReadPackedString(34829);
-			resources.ApplyResources(this.docsItem, ResourceStrings.ReadPackedString(34829));
-			this.docsItem.Click += new System.EventHandler(this.CloseProjectClicked);
+			this.closeProjectRibbonItem.Enabled = false;
+			this.closeProjectRibbonItem.GlobalItem = false;
+			this.closeProjectRibbonItem.GlobalName = ResourceStrings.ReadPackedString(34798);
+			this.closeProjectRibbonItem.Image = AppResources.project_close;
+			this.closeProjectRibbonItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.closeProjectRibbonItem.Name = ResourceStrings.ReadPackedString(34829);
+			resources.ApplyResources(this.closeProjectRibbonItem, ResourceStrings.ReadPackedString(34829));
+			this.closeProjectRibbonItem.Click += new System.EventHandler(this.CloseProjectClicked);
 			//
 			// contentPanel
 			//
@@ -676,35 +676,35 @@ namespace App
 			this.layoutContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
 			this.layoutContainer.Name = ResourceStrings.ReadPackedString(34936);
 			this.layoutContainer.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.layoutTopItem,
-            this.ExitItemButton,
-            this.layoutLeftItem});
+            this.welcomePageItem,
+            this.updatePageItem,
+            this.licenseWizardItem});
 			this.layoutContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.layoutContainer.VerticalItemAlignment = DevComponents.DotNetBar.eVerticalItemsAlignment.Middle;
 			//
-			// layoutTopItem
+			// welcomePageItem
 			//
-			this.layoutTopItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.layoutTopItem.Image = AppResources.HomeImage;
-			this.layoutTopItem.Name = ResourceStrings.ReadPackedString(34965);
-			resources.ApplyResources(this.layoutTopItem, ResourceStrings.ReadPackedString(34965));
-			this.layoutTopItem.Click += new System.EventHandler(this.ShowWelcomePage);
+			this.welcomePageItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.welcomePageItem.Image = AppResources.HomeImage;
+			this.welcomePageItem.Name = ResourceStrings.ReadPackedString(34965);
+			resources.ApplyResources(this.welcomePageItem, ResourceStrings.ReadPackedString(34965));
+			this.welcomePageItem.Click += new System.EventHandler(this.ShowWelcomePage);
 			//
-			// ExitItemButton
+			// updatePageItem
 			//
-			this.ExitItemButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.ExitItemButton.Image = AppResources.earth_view;
-			this.ExitItemButton.Name = ResourceStrings.ReadPackedString(35008);
-			resources.ApplyResources(this.ExitItemButton, ResourceStrings.ReadPackedString(35008));
-			this.ExitItemButton.Click += new System.EventHandler(this.ShowUpdatePage);
+			this.updatePageItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.updatePageItem.Image = AppResources.earth_view;
+			this.updatePageItem.Name = ResourceStrings.ReadPackedString(35008);
+			resources.ApplyResources(this.updatePageItem, ResourceStrings.ReadPackedString(35008));
+			this.updatePageItem.Click += new System.EventHandler(this.ShowUpdatePage);
 			//
-			// layoutLeftItem
+			// licenseWizardItem
 			//
-			this.layoutLeftItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.layoutLeftItem.Image = AppResources.KeyImage;
-			this.layoutLeftItem.Name = ResourceStrings.ReadPackedString(35053);
-			resources.ApplyResources(this.layoutLeftItem, ResourceStrings.ReadPackedString(35053));
-			this.layoutLeftItem.Click += new System.EventHandler(this.ShowLicenseWizard);
+			this.licenseWizardItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.licenseWizardItem.Image = AppResources.KeyImage;
+			this.licenseWizardItem.Name = ResourceStrings.ReadPackedString(35053);
+			resources.ApplyResources(this.licenseWizardItem, ResourceStrings.ReadPackedString(35053));
+			this.licenseWizardItem.Click += new System.EventHandler(this.ShowLicenseWizard);
 			//
 			// insertRibbonBar
 			//
@@ -714,44 +714,44 @@ namespace App
 			this.insertRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.insertRibbonBar, ResourceStrings.ReadPackedString(35088));
 			this.insertRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.NewItemButton,
-            this.gridItem,
-            this.OpenItemButton});
+            this.supportPageItem,
+            this.faqPageItem,
+            this.productPageItem});
 			this.insertRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.insertRibbonBar.Name = ResourceStrings.ReadPackedString(35088);
 			this.insertRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 			this.insertRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.insertRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// NewItemButton
+			// supportPageItem
 			//
-			this.NewItemButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.NewItemButton.Image = AppResources.lifebelt;
-			this.NewItemButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.NewItemButton.Name = ResourceStrings.ReadPackedString(35121);
-			this.NewItemButton.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.NewItemButton, ResourceStrings.ReadPackedString(35121));
-			this.NewItemButton.Click += new System.EventHandler(this.OpenSupportPage);
+			this.supportPageItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.supportPageItem.Image = AppResources.lifebelt;
+			this.supportPageItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.supportPageItem.Name = ResourceStrings.ReadPackedString(35121);
+			this.supportPageItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.supportPageItem, ResourceStrings.ReadPackedString(35121));
+			this.supportPageItem.Click += new System.EventHandler(this.OpenSupportPage);
 			//
-			// gridItem
+			// faqPageItem
 			//
-			this.gridItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.gridItem.Image = AppResources.lightbulb_on;
-			this.gridItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.gridItem.Name = ResourceStrings.ReadPackedString(35168);
-			this.gridItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.gridItem, ResourceStrings.ReadPackedString(35168));
-			this.gridItem.Click += new System.EventHandler(this.OpenFaqPage);
+			this.faqPageItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.faqPageItem.Image = AppResources.lightbulb_on;
+			this.faqPageItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.faqPageItem.Name = ResourceStrings.ReadPackedString(35168);
+			this.faqPageItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.faqPageItem, ResourceStrings.ReadPackedString(35168));
+			this.faqPageItem.Click += new System.EventHandler(this.OpenFaqPage);
 			//
-			// OpenItemButton
+			// productPageItem
 			//
-			this.OpenItemButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.OpenItemButton.Image = AppResources.earth2;
-			this.OpenItemButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.OpenItemButton.Name = ResourceStrings.ReadPackedString(35195);
-			this.OpenItemButton.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.OpenItemButton, ResourceStrings.ReadPackedString(35195));
-			this.OpenItemButton.Click += new System.EventHandler(this.OpenProductPage);
+			this.productPageItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.productPageItem.Image = AppResources.earth2;
+			this.productPageItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.productPageItem.Name = ResourceStrings.ReadPackedString(35195);
+			this.productPageItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.productPageItem, ResourceStrings.ReadPackedString(35195));
+			this.productPageItem.Click += new System.EventHandler(this.OpenProductPage);
 			//
 			// viewRibbonBar
 			//
@@ -761,8 +761,8 @@ namespace App
 			this.viewRibbonBar.ContainerControlProcessDialogKey = true;
 			resources.ApplyResources(this.viewRibbonBar, ResourceStrings.ReadPackedString(35232));
 			this.viewRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.CloseItemButton,
-            this.fullScreenItem,
+            this.helpItem,
+            this.aboutItem,
             this.boldItem});
 			this.viewRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
 			this.viewRibbonBar.Name = ResourceStrings.ReadPackedString(35232);
@@ -770,27 +770,27 @@ namespace App
 			this.viewRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.viewRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// CloseItemButton
+			// helpItem
 			//
-			this.CloseItemButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.helpItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
 			// A missing image entry gives null here, and the button then shows no image rather
 			// than failing.
-			this.CloseItemButton.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(35259))));
-			this.CloseItemButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.CloseItemButton.Name = ResourceStrings.ReadPackedString(35312);
-			this.CloseItemButton.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.CloseItemButton, ResourceStrings.ReadPackedString(35312));
-			this.CloseItemButton.Click += new System.EventHandler(this.OpenHelp);
+			this.helpItem.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(35259))));
+			this.helpItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.helpItem.Name = ResourceStrings.ReadPackedString(35312);
+			this.helpItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.helpItem, ResourceStrings.ReadPackedString(35312));
+			this.helpItem.Click += new System.EventHandler(this.OpenHelp);
 			//
-			// fullScreenItem
+			// aboutItem
 			//
-			this.fullScreenItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.fullScreenItem.Image = AppResources.about;
-			this.fullScreenItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.fullScreenItem.Name = ResourceStrings.ReadPackedString(35353);
-			this.fullScreenItem.SubItemsExpandWidth = 14;
-			resources.ApplyResources(this.fullScreenItem, ResourceStrings.ReadPackedString(35353));
-			this.fullScreenItem.Click += new System.EventHandler(this.ShowAbout);
+			this.aboutItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.aboutItem.Image = AppResources.about;
+			this.aboutItem.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+			this.aboutItem.Name = ResourceStrings.ReadPackedString(35353);
+			this.aboutItem.SubItemsExpandWidth = 14;
+			resources.ApplyResources(this.aboutItem, ResourceStrings.ReadPackedString(35353));
+			this.aboutItem.Click += new System.EventHandler(this.ShowAbout);
 			//
 			// boldItem
 			//
@@ -1007,8 +1007,8 @@ namespace App
             this.openButton,
             this.saveButton,
             this.closeButton,
-            this.openItem,
-            this.editItem,
+            this.newFeedMenuItem,
+            this.addNewFeedMenuItem,
             this.trialItem});
 			this.toolsContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
@@ -1057,23 +1057,23 @@ namespace App
 			resources.ApplyResources(this.closeButton, ResourceStrings.ReadPackedString(36368));
 			this.closeButton.Click += new System.EventHandler(this.CloseProjectClicked);
 			//
-			// openItem
+			// newFeedMenuItem
 			//
-			this.openItem.BeginGroup = true;
-			this.openItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.openItem.Image = AppResources.feed_new;
-			this.openItem.Name = ResourceStrings.ReadPackedString(36415);
-			resources.ApplyResources(this.openItem, ResourceStrings.ReadPackedString(36415));
-			this.openItem.Click += new System.EventHandler(this.HandleNewDocument);
+			this.newFeedMenuItem.BeginGroup = true;
+			this.newFeedMenuItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.newFeedMenuItem.Image = AppResources.feed_new;
+			this.newFeedMenuItem.Name = ResourceStrings.ReadPackedString(36415);
+			resources.ApplyResources(this.newFeedMenuItem, ResourceStrings.ReadPackedString(36415));
+			this.newFeedMenuItem.Click += new System.EventHandler(this.HandleNewDocument);
 			//
-			// editItem
+			// addNewFeedMenuItem
 			//
-			this.editItem.BeginGroup = true;
-			this.editItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.editItem.Image = AppResources.feed_new;
-			this.editItem.Name = ResourceStrings.ReadPackedString(36448);
-			resources.ApplyResources(this.editItem, ResourceStrings.ReadPackedString(36448));
-			this.editItem.Click += new System.EventHandler(this.AddNewFeedClicked);
+			this.addNewFeedMenuItem.BeginGroup = true;
+			this.addNewFeedMenuItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.addNewFeedMenuItem.Image = AppResources.feed_new;
+			this.addNewFeedMenuItem.Name = ResourceStrings.ReadPackedString(36448);
+			resources.ApplyResources(this.addNewFeedMenuItem, ResourceStrings.ReadPackedString(36448));
+			this.addNewFeedMenuItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
 			// trialItem
 			//
@@ -1081,37 +1081,37 @@ namespace App
 			this.trialItem.Image = AppResources.open_feed;
 			this.trialItem.Name = ResourceStrings.ReadPackedString(17596);
 			// This sub-menu holds the three open commands, local, server and URL. They are wired
-			// to the same handlers as aboutItem, supportItem and checkUpdateItem on the home tab.
+			// to the same handlers as openLocalFeedRibbonItem, openFeedFromServerRibbonItem and openFeedFromUrlRibbonItem on the home tab.
 			this.trialItem.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.proxyItem,
-            this.languageItem,
-            this.englishItem});
+            this.openLocalFeedMenuItem,
+            this.openFeedFromServerMenuItem,
+            this.openFeedFromUrlMenuItem});
 			resources.ApplyResources(this.trialItem, ResourceStrings.ReadPackedString(17596));
 			//
-			// proxyItem
+			// openLocalFeedMenuItem
 			//
-			this.proxyItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.proxyItem.Image = AppResources.open_local;
-			this.proxyItem.Name = ResourceStrings.ReadPackedString(17573);
-			resources.ApplyResources(this.proxyItem, ResourceStrings.ReadPackedString(17573));
-			this.proxyItem.Click += new System.EventHandler(this.OpenLocalFeed);
+			this.openLocalFeedMenuItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.openLocalFeedMenuItem.Image = AppResources.open_local;
+			this.openLocalFeedMenuItem.Name = ResourceStrings.ReadPackedString(17573);
+			resources.ApplyResources(this.openLocalFeedMenuItem, ResourceStrings.ReadPackedString(17573));
+			this.openLocalFeedMenuItem.Click += new System.EventHandler(this.OpenLocalFeed);
 			//
-			// languageItem
+			// openFeedFromServerMenuItem
 			//
-			this.languageItem.BeginGroup = true;
-			this.languageItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.languageItem.Image = AppResources.open_server;
-			this.languageItem.Name = ResourceStrings.ReadPackedString(16737);
-			resources.ApplyResources(this.languageItem, ResourceStrings.ReadPackedString(16737));
-			this.languageItem.Click += new System.EventHandler(this.DownloadRemoteFeed);
+			this.openFeedFromServerMenuItem.BeginGroup = true;
+			this.openFeedFromServerMenuItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.openFeedFromServerMenuItem.Image = AppResources.open_server;
+			this.openFeedFromServerMenuItem.Name = ResourceStrings.ReadPackedString(16737);
+			resources.ApplyResources(this.openFeedFromServerMenuItem, ResourceStrings.ReadPackedString(16737));
+			this.openFeedFromServerMenuItem.Click += new System.EventHandler(this.DownloadRemoteFeed);
 			//
-			// englishItem
+			// openFeedFromUrlMenuItem
 			//
-			this.englishItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.englishItem.Image = AppResources.open_url;
-			this.englishItem.Name = ResourceStrings.ReadPackedString(17619);
-			resources.ApplyResources(this.englishItem, ResourceStrings.ReadPackedString(17619));
-			this.englishItem.Click += new System.EventHandler(this.HandleOpenFileClick);
+			this.openFeedFromUrlMenuItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.openFeedFromUrlMenuItem.Image = AppResources.open_url;
+			this.openFeedFromUrlMenuItem.Name = ResourceStrings.ReadPackedString(17619);
+			resources.ApplyResources(this.openFeedFromUrlMenuItem, ResourceStrings.ReadPackedString(17619));
+			this.openFeedFromUrlMenuItem.Click += new System.EventHandler(this.HandleOpenFileClick);
 			//
 			// ftpContainer
 			//
@@ -1149,63 +1149,63 @@ namespace App
 			//
 			this.recentContainer.BackgroundStyle.Class = ResourceStrings.ReadPackedString(36645);
 			this.recentContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			// Right alignment puts publishButton and settingsButton at the right edge of the row
+			// Right alignment puts settingsMenuButton and exitMenuButton at the right edge of the row
 			// below the two menu columns.
 			this.recentContainer.HorizontalItemAlignment = DevComponents.DotNetBar.eHorizontalItemsAlignment.Right;
 			this.recentContainer.Name = ResourceStrings.ReadPackedString(16394);
 			this.recentContainer.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.publishButton,
-            this.settingsButton});
+            this.settingsMenuButton,
+            this.exitMenuButton});
 			this.recentContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			//
-			// publishButton
+			// settingsMenuButton
 			//
-			this.publishButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.publishButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.publishButton.GlobalName = ResourceStrings.ReadPackedString(29606);
-			this.publishButton.Image = AppResources.settings_small;
-			this.publishButton.Name = ResourceStrings.ReadPackedString(17713);
-			this.publishButton.SubItemsExpandWidth = 24;
-			resources.ApplyResources(this.publishButton, ResourceStrings.ReadPackedString(17713));
-			this.publishButton.Click += new System.EventHandler(this.ShowSettings);
+			this.settingsMenuButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.settingsMenuButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.settingsMenuButton.GlobalName = ResourceStrings.ReadPackedString(29606);
+			this.settingsMenuButton.Image = AppResources.settings_small;
+			this.settingsMenuButton.Name = ResourceStrings.ReadPackedString(17713);
+			this.settingsMenuButton.SubItemsExpandWidth = 24;
+			resources.ApplyResources(this.settingsMenuButton, ResourceStrings.ReadPackedString(17713));
+			this.settingsMenuButton.Click += new System.EventHandler(this.ShowSettings);
 			//
-			// settingsButton
+			// exitMenuButton
 			//
-			this.settingsButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.settingsButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.settingsButton.Image = AppResources.ExitImage;
-			this.settingsButton.Name = ResourceStrings.ReadPackedString(17738);
-			this.settingsButton.SubItemsExpandWidth = 24;
-			resources.ApplyResources(this.settingsButton, ResourceStrings.ReadPackedString(17738));
-			this.settingsButton.Click += new System.EventHandler(this.HandleCloseClick);
+			this.exitMenuButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+			this.exitMenuButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.exitMenuButton.Image = AppResources.ExitImage;
+			this.exitMenuButton.Name = ResourceStrings.ReadPackedString(17738);
+			this.exitMenuButton.SubItemsExpandWidth = 24;
+			resources.ApplyResources(this.exitMenuButton, ResourceStrings.ReadPackedString(17738));
+			this.exitMenuButton.Click += new System.EventHandler(this.HandleCloseClick);
 			//
-			// registerItem
+			// newProjectQuickItem
 			//
-			this.registerItem.Image = AppResources.project_new_small;
-			this.registerItem.Name = ResourceStrings.ReadPackedString(36704);
-			resources.ApplyResources(this.registerItem, ResourceStrings.ReadPackedString(36704));
-			this.registerItem.Click += new System.EventHandler(this.NewProject);
+			this.newProjectQuickItem.Image = AppResources.project_new_small;
+			this.newProjectQuickItem.Name = ResourceStrings.ReadPackedString(36704);
+			resources.ApplyResources(this.newProjectQuickItem, ResourceStrings.ReadPackedString(36704));
+			this.newProjectQuickItem.Click += new System.EventHandler(this.NewProject);
 			//
-			// updateItem
+			// openProjectQuickItem
 			//
-			this.updateItem.Image = AppResources.project_open_small;
-			this.updateItem.Name = ResourceStrings.ReadPackedString(36737);
-			resources.ApplyResources(this.updateItem, ResourceStrings.ReadPackedString(36737));
-			this.updateItem.Click += new System.EventHandler(this.OpenProjectClicked);
+			this.openProjectQuickItem.Image = AppResources.project_open_small;
+			this.openProjectQuickItem.Name = ResourceStrings.ReadPackedString(36737);
+			resources.ApplyResources(this.openProjectQuickItem, ResourceStrings.ReadPackedString(36737));
+			this.openProjectQuickItem.Click += new System.EventHandler(this.OpenProjectClicked);
 			//
-			// licenseItem
+			// addNewFeedQuickItem
 			//
-			this.licenseItem.Image = AppResources.feed_new_small;
-			this.licenseItem.Name = ResourceStrings.ReadPackedString(36772);
-			resources.ApplyResources(this.licenseItem, ResourceStrings.ReadPackedString(36772));
-			this.licenseItem.Click += new System.EventHandler(this.AddNewFeedClicked);
+			this.addNewFeedQuickItem.Image = AppResources.feed_new_small;
+			this.addNewFeedQuickItem.Name = ResourceStrings.ReadPackedString(36772);
+			resources.ApplyResources(this.addNewFeedQuickItem, ResourceStrings.ReadPackedString(36772));
+			this.addNewFeedQuickItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
-			// browseItem
+			// newFeedQuickItem
 			//
-			this.browseItem.Image = AppResources.feed_new_small;
-			this.browseItem.Name = ResourceStrings.ReadPackedString(36813);
-			resources.ApplyResources(this.browseItem, ResourceStrings.ReadPackedString(36813));
-			this.browseItem.Click += new System.EventHandler(this.HandleNewDocument);
+			this.newFeedQuickItem.Image = AppResources.feed_new_small;
+			this.newFeedQuickItem.Name = ResourceStrings.ReadPackedString(36813);
+			resources.ApplyResources(this.newFeedQuickItem, ResourceStrings.ReadPackedString(36813));
+			this.newFeedQuickItem.Click += new System.EventHandler(this.HandleNewDocument);
 			//
 			// contextualTabGroup
 			//
@@ -1267,7 +1267,7 @@ namespace App
 			resources.ApplyResources(this.HintLabel, ResourceStrings.ReadPackedString(36959));
 			// This line runs after ApplyResources, so the 60-pixel width overrides any width in
 			// the resources. The same code-after-resources order decides which value wins
-			// elsewhere: actionButton's image and the Visible flags of updatesInfoItem, sizeItem
+			// elsewhere: removeFileButton's image and the Visible flags of updatesInfoItem, sizeItem
 			// and documentTab also come from code.
 			this.HintLabel.Width = 60;
 			//
@@ -1313,10 +1313,10 @@ namespace App
 			this.tabStrip.CloseButtonOnTabsVisible = true;
 			this.tabStrip.CloseButtonPosition = DevComponents.DotNetBar.eTabCloseButtonPosition.Right;
 			this.tabStrip.CloseButtonVisible = false;
-			// Right-clicking the strip opens moveUpItem's sub-items, which close the active, all,
-			// or the other child windows. This works only because moveUpItem is also one of the
+			// Right-clicking the strip opens tabContextMenu's sub-items, which close the active, all,
+			// or the other child windows. This works only because tabContextMenu is also one of the
 			// root items added to TreeContextMenu.Items further down.
-			this.TreeContextMenu.SetContextMenuEx(this.tabStrip, this.moveUpItem);
+			this.TreeContextMenu.SetContextMenuEx(this.tabStrip, this.tabContextMenu);
 			resources.ApplyResources(this.tabStrip, ResourceStrings.ReadPackedString(37092));
 			// Together with MdiTabbedDocuments, the strip shows one tab per MDI child of this
 			// form. AutoSelectAttachedControl activates the child window when its tab is clicked.
@@ -1473,11 +1473,11 @@ namespace App
 			resources.ApplyResources(this.feedPanel2, ResourceStrings.ReadPackedString(37642));
 			this.feedPanel2.CanvasColor = System.Drawing.SystemColors.Control;
 			this.feedPanel2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-			this.feedPanel2.Controls.Add(this.purchaseButton);
-			this.feedPanel2.Controls.Add(this.helpButton);
-			this.feedPanel2.Controls.Add(this.actionButton);
-			this.feedPanel2.Controls.Add(this.uploadButton);
-			this.feedPanel2.Controls.Add(this.previewButton);
+			this.feedPanel2.Controls.Add(this.uploadProjectButton);
+			this.feedPanel2.Controls.Add(this.projectSettingsButton);
+			this.feedPanel2.Controls.Add(this.removeFileButton);
+			this.feedPanel2.Controls.Add(this.refreshTreeButton);
+			this.feedPanel2.Controls.Add(this.addToProjectButton);
 			this.feedPanel2.Name = ResourceStrings.ReadPackedString(37642);
 			this.feedPanel2.Style.Alignment = System.Drawing.StringAlignment.Center;
 			this.feedPanel2.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -1487,137 +1487,137 @@ namespace App
 			this.feedPanel2.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
 			this.feedPanel2.Style.GradientAngle = 90;
 			//
-			// purchaseButton
+			// uploadProjectButton
 			//
-			this.purchaseButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.purchaseButton.AntiAlias = true;
-			this.purchaseButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.uploadProjectButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.uploadProjectButton.AntiAlias = true;
+			this.uploadProjectButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
 			// Here the Image is set before ApplyResources, so an Image entry for this button in
-			// the resources would replace project_small_upload. actionButton, further down, sets
+			// the resources would replace project_small_upload. removeFileButton, further down, sets
 			// its image after ApplyResources and keeps it.
-			this.purchaseButton.Image = AppResources.project_small_upload;
-			resources.ApplyResources(this.purchaseButton, ResourceStrings.ReadPackedString(37671));
-			this.purchaseButton.Name = ResourceStrings.ReadPackedString(37671);
+			this.uploadProjectButton.Image = AppResources.project_small_upload;
+			resources.ApplyResources(this.uploadProjectButton, ResourceStrings.ReadPackedString(37671));
+			this.uploadProjectButton.Name = ResourceStrings.ReadPackedString(37671);
 			// AutoExpandOnClick is left off here, so a click on the button face runs
-			// RunTertiaryAction and the sub-items open from the drop-down part. okItem runs the
-			// same handler; cancelItem runs HandleEnableUpdates.
-			this.purchaseButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.cancelItem,
-            this.okItem});
-			this.purchaseButton.Click += new System.EventHandler(this.RunTertiaryAction);
+			// RunTertiaryAction and the sub-items open from the drop-down part. uploadProjectMenuItem runs the
+			// same handler; forceUploadProjectMenuItem runs HandleEnableUpdates.
+			this.uploadProjectButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.forceUploadProjectMenuItem,
+            this.uploadProjectMenuItem});
+			this.uploadProjectButton.Click += new System.EventHandler(this.RunTertiaryAction);
 			//
-			// cancelItem
+			// forceUploadProjectMenuItem
 			//
-			this.cancelItem.GlobalItem = false;
-			this.cancelItem.Name = ResourceStrings.ReadPackedString(37704);
-			resources.ApplyResources(this.cancelItem, ResourceStrings.ReadPackedString(37704));
-			this.cancelItem.Click += new System.EventHandler(this.HandleEnableUpdates);
+			this.forceUploadProjectMenuItem.GlobalItem = false;
+			this.forceUploadProjectMenuItem.Name = ResourceStrings.ReadPackedString(37704);
+			resources.ApplyResources(this.forceUploadProjectMenuItem, ResourceStrings.ReadPackedString(37704));
+			this.forceUploadProjectMenuItem.Click += new System.EventHandler(this.HandleEnableUpdates);
 			//
-			// okItem
+			// uploadProjectMenuItem
 			//
-			this.okItem.GlobalItem = false;
-			this.okItem.Name = ResourceStrings.ReadPackedString(37739);
-			resources.ApplyResources(this.okItem, ResourceStrings.ReadPackedString(37739));
-			this.okItem.Click += new System.EventHandler(this.RunTertiaryAction);
+			this.uploadProjectMenuItem.GlobalItem = false;
+			this.uploadProjectMenuItem.Name = ResourceStrings.ReadPackedString(37739);
+			resources.ApplyResources(this.uploadProjectMenuItem, ResourceStrings.ReadPackedString(37739));
+			this.uploadProjectMenuItem.Click += new System.EventHandler(this.RunTertiaryAction);
 			//
-			// helpButton
+			// projectSettingsButton
 			//
-			this.helpButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.helpButton.AntiAlias = true;
-			this.helpButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.helpButton.Image = AppResources.gear_preferences;
-			resources.ApplyResources(this.helpButton, ResourceStrings.ReadPackedString(37782));
-			this.helpButton.Name = ResourceStrings.ReadPackedString(37782);
-			this.helpButton.Click += new System.EventHandler(this.ResetLayoutClicked);
+			this.projectSettingsButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.projectSettingsButton.AntiAlias = true;
+			this.projectSettingsButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.projectSettingsButton.Image = AppResources.gear_preferences;
+			resources.ApplyResources(this.projectSettingsButton, ResourceStrings.ReadPackedString(37782));
+			this.projectSettingsButton.Name = ResourceStrings.ReadPackedString(37782);
+			this.projectSettingsButton.Click += new System.EventHandler(this.ResetLayoutClicked);
 			//
-			// actionButton
+			// removeFileButton
 			//
-			this.actionButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.actionButton.AntiAlias = true;
-			this.actionButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			resources.ApplyResources(this.actionButton, ResourceStrings.ReadPackedString(37825));
-			this.actionButton.Image = AppResources.delete2;
-			this.actionButton.Name = ResourceStrings.ReadPackedString(37825);
-			this.actionButton.Click += new System.EventHandler(this.ReloadClicked);
+			this.removeFileButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.removeFileButton.AntiAlias = true;
+			this.removeFileButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			resources.ApplyResources(this.removeFileButton, ResourceStrings.ReadPackedString(37825));
+			this.removeFileButton.Image = AppResources.delete2;
+			this.removeFileButton.Name = ResourceStrings.ReadPackedString(37825);
+			this.removeFileButton.Click += new System.EventHandler(this.ReloadClicked);
 			//
-			// uploadButton
+			// refreshTreeButton
 			//
-			this.uploadButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			resources.ApplyResources(this.uploadButton, ResourceStrings.ReadPackedString(37880));
-			this.uploadButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.uploadButton.Image = AppResources.refresh;
-			this.uploadButton.Name = ResourceStrings.ReadPackedString(37880);
-			this.uploadButton.Click += new System.EventHandler(this.RefreshTreeClicked);
+			this.refreshTreeButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			resources.ApplyResources(this.refreshTreeButton, ResourceStrings.ReadPackedString(37880));
+			this.refreshTreeButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.refreshTreeButton.Image = AppResources.refresh;
+			this.refreshTreeButton.Name = ResourceStrings.ReadPackedString(37880);
+			this.refreshTreeButton.Click += new System.EventHandler(this.RefreshTreeClicked);
 			//
-			// previewButton
+			// addToProjectButton
 			//
-			this.previewButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.previewButton.AntiAlias = true;
+			this.addToProjectButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.addToProjectButton.AntiAlias = true;
 			// A click anywhere on this button opens its menu, and no Click handler is attached to
 			// it, so every action goes through its sub-items.
-			this.previewButton.AutoExpandOnClick = true;
-			resources.ApplyResources(this.previewButton, ResourceStrings.ReadPackedString(37921));
-			this.previewButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.previewButton.Image = AppResources.AddImage;
-			this.previewButton.Name = ResourceStrings.ReadPackedString(37921);
+			this.addToProjectButton.AutoExpandOnClick = true;
+			resources.ApplyResources(this.addToProjectButton, ResourceStrings.ReadPackedString(37921));
+			this.addToProjectButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.addToProjectButton.Image = AppResources.AddImage;
+			this.addToProjectButton.Name = ResourceStrings.ReadPackedString(37921);
 			// The menu uses the same handlers as the feeds-tab ribbon items: AddNewFeedClicked,
 			// AddExistingFeed, AddMusicClicked, AddEnclosureClicked, AddVideoClicked and
 			// HandleAddStyleSheet. sizeItem stays hidden.
-			this.previewButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.browseButton,
-            this.previewMenuItem,
-            this.uploadMenuItem,
-            this.refreshButton,
-            this.uploadAllItem,
-            this.fontItem,
+			this.addToProjectButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.addNewFeedPanelItem,
+            this.addExistingFeedPanelItem,
+            this.addMusicPanelItem,
+            this.addImagePanelItem,
+            this.addVideoPanelItem,
+            this.addStyleSheetPanelItem,
             this.sizeItem});
 			//
-			// browseButton
+			// addNewFeedPanelItem
 			//
-			this.browseButton.Image = AppResources.feed_new_small;
-			this.browseButton.Name = ResourceStrings.ReadPackedString(37958);
-			resources.ApplyResources(this.browseButton, ResourceStrings.ReadPackedString(37958));
-			this.browseButton.Click += new System.EventHandler(this.AddNewFeedClicked);
+			this.addNewFeedPanelItem.Image = AppResources.feed_new_small;
+			this.addNewFeedPanelItem.Name = ResourceStrings.ReadPackedString(37958);
+			resources.ApplyResources(this.addNewFeedPanelItem, ResourceStrings.ReadPackedString(37958));
+			this.addNewFeedPanelItem.Click += new System.EventHandler(this.AddNewFeedClicked);
 			//
-			// previewMenuItem
+			// addExistingFeedPanelItem
 			//
-			this.previewMenuItem.Image = AppResources.feed_add_small;
-			this.previewMenuItem.Name = ResourceStrings.ReadPackedString(37999);
-			resources.ApplyResources(this.previewMenuItem, ResourceStrings.ReadPackedString(37999));
-			this.previewMenuItem.Click += new System.EventHandler(this.AddExistingFeed);
+			this.addExistingFeedPanelItem.Image = AppResources.feed_add_small;
+			this.addExistingFeedPanelItem.Name = ResourceStrings.ReadPackedString(37999);
+			resources.ApplyResources(this.addExistingFeedPanelItem, ResourceStrings.ReadPackedString(37999));
+			this.addExistingFeedPanelItem.Click += new System.EventHandler(this.AddExistingFeed);
 			//
-			// uploadMenuItem
+			// addMusicPanelItem
 			//
-			this.uploadMenuItem.BeginGroup = true;
-			this.uploadMenuItem.GlobalItem = false;
-			this.uploadMenuItem.Image = AppResources.music;
-			this.uploadMenuItem.Name = ResourceStrings.ReadPackedString(38034);
-			resources.ApplyResources(this.uploadMenuItem, ResourceStrings.ReadPackedString(38034));
-			this.uploadMenuItem.Click += new System.EventHandler(this.AddMusicClicked);
+			this.addMusicPanelItem.BeginGroup = true;
+			this.addMusicPanelItem.GlobalItem = false;
+			this.addMusicPanelItem.Image = AppResources.music;
+			this.addMusicPanelItem.Name = ResourceStrings.ReadPackedString(38034);
+			resources.ApplyResources(this.addMusicPanelItem, ResourceStrings.ReadPackedString(38034));
+			this.addMusicPanelItem.Click += new System.EventHandler(this.AddMusicClicked);
 			//
-			// refreshButton
+			// addImagePanelItem
 			//
-			this.refreshButton.Image = AppResources.photo_scenery;
-			this.refreshButton.Name = ResourceStrings.ReadPackedString(17763);
-			resources.ApplyResources(this.refreshButton, ResourceStrings.ReadPackedString(17763));
-			this.refreshButton.Click += new System.EventHandler(this.AddEnclosureClicked);
+			this.addImagePanelItem.Image = AppResources.photo_scenery;
+			this.addImagePanelItem.Name = ResourceStrings.ReadPackedString(17763);
+			resources.ApplyResources(this.addImagePanelItem, ResourceStrings.ReadPackedString(17763));
+			this.addImagePanelItem.Click += new System.EventHandler(this.AddEnclosureClicked);
 			//
-			// uploadAllItem
+			// addVideoPanelItem
 			//
-			this.uploadAllItem.GlobalItem = false;
-			this.uploadAllItem.Image = AppResources.FilmImage;
-			this.uploadAllItem.Name = ResourceStrings.ReadPackedString(38071);
-			resources.ApplyResources(this.uploadAllItem, ResourceStrings.ReadPackedString(38071));
-			this.uploadAllItem.Click += new System.EventHandler(this.AddVideoClicked);
+			this.addVideoPanelItem.GlobalItem = false;
+			this.addVideoPanelItem.Image = AppResources.FilmImage;
+			this.addVideoPanelItem.Name = ResourceStrings.ReadPackedString(38071);
+			resources.ApplyResources(this.addVideoPanelItem, ResourceStrings.ReadPackedString(38071));
+			this.addVideoPanelItem.Click += new System.EventHandler(this.AddVideoClicked);
 			//
-			// fontItem
+			// addStyleSheetPanelItem
 			//
-			this.fontItem.BeginGroup = true;
-			this.fontItem.GlobalItem = false;
-			this.fontItem.Image = AppResources.form_yellow;
-			this.fontItem.Name = ResourceStrings.ReadPackedString(38108);
-			resources.ApplyResources(this.fontItem, ResourceStrings.ReadPackedString(38108));
-			this.fontItem.Click += new System.EventHandler(this.HandleAddStyleSheet);
+			this.addStyleSheetPanelItem.BeginGroup = true;
+			this.addStyleSheetPanelItem.GlobalItem = false;
+			this.addStyleSheetPanelItem.Image = AppResources.form_yellow;
+			this.addStyleSheetPanelItem.Name = ResourceStrings.ReadPackedString(38108);
+			resources.ApplyResources(this.addStyleSheetPanelItem, ResourceStrings.ReadPackedString(38108));
+			this.addStyleSheetPanelItem.Click += new System.EventHandler(this.HandleAddStyleSheet);
 			//
 			// sizeItem
 			//
@@ -1684,7 +1684,7 @@ namespace App
 			resources.ApplyResources(this.feedPanel, ResourceStrings.ReadPackedString(10569));
 			this.feedPanel.CanvasColor = System.Drawing.SystemColors.Control;
 			this.feedPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-			this.feedPanel.Controls.Add(this.checkUpdateButton);
+			this.feedPanel.Controls.Add(this.openBookmarkButton);
 			this.feedPanel.Controls.Add(this.removeBookmarkButton);
 			this.feedPanel.Controls.Add(this.addBookmarkButton);
 			this.feedPanel.Name = ResourceStrings.ReadPackedString(10569);
@@ -1696,15 +1696,15 @@ namespace App
 			this.feedPanel.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
 			this.feedPanel.Style.GradientAngle = 90;
 			//
-			// checkUpdateButton
+			// openBookmarkButton
 			//
-			this.checkUpdateButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-			this.checkUpdateButton.AntiAlias = true;
-			resources.ApplyResources(this.checkUpdateButton, ResourceStrings.ReadPackedString(38347));
-			this.checkUpdateButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.checkUpdateButton.Image = AppResources.open_url_small;
-			this.checkUpdateButton.Name = ResourceStrings.ReadPackedString(38347);
-			this.checkUpdateButton.Click += new System.EventHandler(this.HandleRightClickSelected);
+			this.openBookmarkButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+			this.openBookmarkButton.AntiAlias = true;
+			resources.ApplyResources(this.openBookmarkButton, ResourceStrings.ReadPackedString(38347));
+			this.openBookmarkButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+			this.openBookmarkButton.Image = AppResources.open_url_small;
+			this.openBookmarkButton.Name = ResourceStrings.ReadPackedString(38347);
+			this.openBookmarkButton.Click += new System.EventHandler(this.HandleRightClickSelected);
 			//
 			// removeBookmarkButton
 			//
@@ -1782,13 +1782,13 @@ namespace App
 			// TreeContextMenu
 			//
 			resources.ApplyResources(this.TreeContextMenu, ResourceStrings.ReadPackedString(24287));
-			// Of the four root popups in this context-menu bar, only moveUpItem is attached to a
+			// Of the four root popups in this context-menu bar, only tabContextMenu is attached to a
 			// control in this method, through SetContextMenuEx on the tab strip.
 			this.TreeContextMenu.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.ftpButton,
+            this.projectContextMenu,
             this.enclosureContextMenu,
-            this.ftpDownloadItem,
-            this.moveUpItem});
+            this.feedContextMenu,
+            this.tabContextMenu});
 			this.TreeContextMenu.Name = ResourceStrings.ReadPackedString(24287);
 			this.TreeContextMenu.Stretch = true;
 			this.TreeContextMenu.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
@@ -1796,49 +1796,49 @@ namespace App
 			// HandlePopupOpen runs before a popup from this bar opens.
 			this.TreeContextMenu.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(this.HandlePopupOpen);
 			//
-			// moveUpItem
+			// tabContextMenu
 			//
-			this.moveUpItem.AutoExpandOnClick = true;
-			this.moveUpItem.Name = ResourceStrings.ReadPackedString(38544);
-			this.moveUpItem.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.moveDownItem,
-            this.duplicateItem,
-            this.sortItem});
-			resources.ApplyResources(this.moveUpItem, ResourceStrings.ReadPackedString(38544));
+			this.tabContextMenu.AutoExpandOnClick = true;
+			this.tabContextMenu.Name = ResourceStrings.ReadPackedString(38544);
+			this.tabContextMenu.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.closeActiveChildItem,
+            this.closeAllChildrenItem,
+            this.closeOtherChildrenItem});
+			resources.ApplyResources(this.tabContextMenu, ResourceStrings.ReadPackedString(38544));
 			//
-			// moveDownItem
+			// closeActiveChildItem
 			//
-			this.moveDownItem.Name = ResourceStrings.ReadPackedString(38573);
-			resources.ApplyResources(this.moveDownItem, ResourceStrings.ReadPackedString(38573));
-			this.moveDownItem.Click += new System.EventHandler(this.CloseActiveChildClicked);
+			this.closeActiveChildItem.Name = ResourceStrings.ReadPackedString(38573);
+			resources.ApplyResources(this.closeActiveChildItem, ResourceStrings.ReadPackedString(38573));
+			this.closeActiveChildItem.Click += new System.EventHandler(this.CloseActiveChildClicked);
 			//
-			// duplicateItem
+			// closeAllChildrenItem
 			//
-			this.duplicateItem.BeginGroup = true;
-			this.duplicateItem.Name = ResourceStrings.ReadPackedString(38598);
-			resources.ApplyResources(this.duplicateItem, ResourceStrings.ReadPackedString(38598));
-			this.duplicateItem.Click += new System.EventHandler(this.CloseAllChildrenClicked);
+			this.closeAllChildrenItem.BeginGroup = true;
+			this.closeAllChildrenItem.Name = ResourceStrings.ReadPackedString(38598);
+			resources.ApplyResources(this.closeAllChildrenItem, ResourceStrings.ReadPackedString(38598));
+			this.closeAllChildrenItem.Click += new System.EventHandler(this.CloseAllChildrenClicked);
 			//
-			// sortItem
+			// closeOtherChildrenItem
 			//
-			this.sortItem.Name = ResourceStrings.ReadPackedString(38621);
-			resources.ApplyResources(this.sortItem, ResourceStrings.ReadPackedString(38621));
-			this.sortItem.Click += new System.EventHandler(this.CloseOtherChildrenClicked);
+			this.closeOtherChildrenItem.Name = ResourceStrings.ReadPackedString(38621);
+			resources.ApplyResources(this.closeOtherChildrenItem, ResourceStrings.ReadPackedString(38621));
+			this.closeOtherChildrenItem.Click += new System.EventHandler(this.CloseOtherChildrenClicked);
 			//
-			// ftpButton
+			// projectContextMenu
 			//
-			this.ftpButton.AutoExpandOnClick = true;
-			this.ftpButton.Name = ResourceStrings.ReadPackedString(38664);
-			this.ftpButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.ftpConnectItem});
-			resources.ApplyResources(this.ftpButton, ResourceStrings.ReadPackedString(38664));
+			this.projectContextMenu.AutoExpandOnClick = true;
+			this.projectContextMenu.Name = ResourceStrings.ReadPackedString(38664);
+			this.projectContextMenu.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.projectSettingsMenuItem});
+			resources.ApplyResources(this.projectContextMenu, ResourceStrings.ReadPackedString(38664));
 			//
-			// ftpConnectItem
+			// projectSettingsMenuItem
 			//
-			this.ftpConnectItem.Image = AppResources.gear_preferences;
-			this.ftpConnectItem.Name = ResourceStrings.ReadPackedString(38701);
-			resources.ApplyResources(this.ftpConnectItem, ResourceStrings.ReadPackedString(38701));
-			this.ftpConnectItem.Click += new System.EventHandler(this.ResetLayoutClicked);
+			this.projectSettingsMenuItem.Image = AppResources.gear_preferences;
+			this.projectSettingsMenuItem.Name = ResourceStrings.ReadPackedString(38701);
+			resources.ApplyResources(this.projectSettingsMenuItem, ResourceStrings.ReadPackedString(38701));
+			this.projectSettingsMenuItem.Click += new System.EventHandler(this.ResetLayoutClicked);
 			//
 			// enclosureContextMenu
 			//
@@ -1846,9 +1846,9 @@ namespace App
 			this.enclosureContextMenu.Name = ResourceStrings.ReadPackedString(38750);
 			this.enclosureContextMenu.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.enclosureMenuItem,
-            this.logFilterItem,
-            this.copyItem2,
-            this.logSaveItem});
+            this.removeEnclosureMenuItem,
+            this.renameEnclosureMenuItem,
+            this.viewEnclosureMenuItem});
 			resources.ApplyResources(this.enclosureContextMenu, ResourceStrings.ReadPackedString(38750));
 			//
 			// enclosureMenuItem
@@ -1858,39 +1858,39 @@ namespace App
 			resources.ApplyResources(this.enclosureMenuItem, ResourceStrings.ReadPackedString(38789));
 			this.enclosureMenuItem.Click += new System.EventHandler(this.ConvertSelectedImage);
 			//
-			// logFilterItem
+			// removeEnclosureMenuItem
 			//
-			this.logFilterItem.BeginGroup = true;
-			this.logFilterItem.Image = AppResources.delete2;
-			this.logFilterItem.Name = ResourceStrings.ReadPackedString(38828);
-			resources.ApplyResources(this.logFilterItem, ResourceStrings.ReadPackedString(38828));
-			this.logFilterItem.Click += new System.EventHandler(this.ReloadAltClicked);
+			this.removeEnclosureMenuItem.BeginGroup = true;
+			this.removeEnclosureMenuItem.Image = AppResources.delete2;
+			this.removeEnclosureMenuItem.Name = ResourceStrings.ReadPackedString(38828);
+			resources.ApplyResources(this.removeEnclosureMenuItem, ResourceStrings.ReadPackedString(38828));
+			this.removeEnclosureMenuItem.Click += new System.EventHandler(this.ReloadAltClicked);
 			//
-			// copyItem2
+			// renameEnclosureMenuItem
 			//
-			this.copyItem2.Name = ResourceStrings.ReadPackedString(38893);
-			resources.ApplyResources(this.copyItem2, ResourceStrings.ReadPackedString(38893));
-			this.copyItem2.Click += new System.EventHandler(this.RunPrimaryAction);
+			this.renameEnclosureMenuItem.Name = ResourceStrings.ReadPackedString(38893);
+			resources.ApplyResources(this.renameEnclosureMenuItem, ResourceStrings.ReadPackedString(38893));
+			this.renameEnclosureMenuItem.Click += new System.EventHandler(this.RunPrimaryAction);
 			//
-			// logSaveItem
+			// viewEnclosureMenuItem
 			//
-			this.logSaveItem.BeginGroup = true;
-			this.logSaveItem.Image = AppResources.preferences;
-			this.logSaveItem.Name = ResourceStrings.ReadPackedString(38926);
-			resources.ApplyResources(this.logSaveItem, ResourceStrings.ReadPackedString(38926));
-			this.logSaveItem.Click += new System.EventHandler(this.ViewEnclosureClicked);
+			this.viewEnclosureMenuItem.BeginGroup = true;
+			this.viewEnclosureMenuItem.Image = AppResources.preferences;
+			this.viewEnclosureMenuItem.Name = ResourceStrings.ReadPackedString(38926);
+			resources.ApplyResources(this.viewEnclosureMenuItem, ResourceStrings.ReadPackedString(38926));
+			this.viewEnclosureMenuItem.Click += new System.EventHandler(this.ViewEnclosureClicked);
 			//
-			// ftpDownloadItem
+			// feedContextMenu
 			//
-			this.ftpDownloadItem.AutoExpandOnClick = true;
-			this.ftpDownloadItem.Name = ResourceStrings.ReadPackedString(38983);
-			this.ftpDownloadItem.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.feedContextMenu.AutoExpandOnClick = true;
+			this.feedContextMenu.Name = ResourceStrings.ReadPackedString(38983);
+			this.feedContextMenu.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.feedMenuItem,
-            this.ftpDeleteItem,
+            this.viewFeedMenuItem,
             this.cutItem,
             this.deleteItem,
             this.renameItem});
-			resources.ApplyResources(this.ftpDownloadItem, ResourceStrings.ReadPackedString(38983));
+			resources.ApplyResources(this.feedContextMenu, ResourceStrings.ReadPackedString(38983));
 			//
 			// feedMenuItem
 			//
@@ -1899,12 +1899,12 @@ namespace App
 			resources.ApplyResources(this.feedMenuItem, ResourceStrings.ReadPackedString(39014));
 			this.feedMenuItem.Click += new System.EventHandler(this.EditSelectedFeed);
 			//
-			// ftpDeleteItem
+			// viewFeedMenuItem
 			//
-			this.ftpDeleteItem.Image = AppResources.feed_properties_small;
-			this.ftpDeleteItem.Name = ResourceStrings.ReadPackedString(39061);
-			resources.ApplyResources(this.ftpDeleteItem, ResourceStrings.ReadPackedString(39061));
-			this.ftpDeleteItem.Click += new System.EventHandler(this.ViewSelectedFeed);
+			this.viewFeedMenuItem.Image = AppResources.feed_properties_small;
+			this.viewFeedMenuItem.Name = ResourceStrings.ReadPackedString(39061);
+			resources.ApplyResources(this.viewFeedMenuItem, ResourceStrings.ReadPackedString(39061));
+			this.viewFeedMenuItem.Click += new System.EventHandler(this.ViewSelectedFeed);
 			//
 			// cutItem
 			//

@@ -280,7 +280,7 @@ namespace App
                             }
                         }
 
-                        actionButton.Enabled = false;    //as soon as something is removed, disable the button.
+                        removeFileButton.Enabled = false;    //as soon as something is removed, disable the button.
                         // The tree is rebuilt even when the lookup returned -1 and nothing was
                         // removed.
                         CurrentProject.BuildTree(ref ProjectTree, ref tooltip);

@@ -184,15 +184,15 @@ namespace App
             try
             {
                 // The root and the three group headings cannot take the action, and every other
-                // node enables actionButton. The single | evaluates all four tests.
+                // node enables removeFileButton. The single | evaluates all four tests.
                 if ((e.Node.Level == 0) | (e.Node.Text == AppResources.strEnclosuresPathSegment) | (e.Node.Text == AppResources.strStylesSheets)
                      | (e.Node.Text == AppResources.strAggregators))
                 {
-                    actionButton.Enabled = false;
+                    removeFileButton.Enabled = false;
                 }
                 else
                 {
-                    actionButton.Enabled = true;
+                    removeFileButton.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace App
 
                     if (e.Node.Level == 0)
                     {
-                        ftpButton.Popup(ProjectTree.PointToScreen(new Point(e.X, e.Y)));
+                        projectContextMenu.Popup(ProjectTree.PointToScreen(new Point(e.X, e.Y)));
                     }
 
                     if (e.Node.Level == 1)
@@ -441,7 +441,7 @@ namespace App
                         if ((e.Node.Text != AppResources.strEnclosuresPathSegment) & (e.Node.Text != AppResources.strAggregators)
                      & (e.Node.Text != AppResources.strStylesSheets))
                         {
-                            ftpDownloadItem.Popup(ProjectTree.PointToScreen(new Point(e.X, e.Y)));
+                            feedContextMenu.Popup(ProjectTree.PointToScreen(new Point(e.X, e.Y)));
                         }
                     }
 

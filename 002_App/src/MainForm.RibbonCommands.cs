@@ -373,7 +373,7 @@ namespace App
             try
             {
                 // fVal holds the value being applied so the catch can log it.
-                checkUpdateButton.Enabled = fVal = true;
+                openBookmarkButton.Enabled = fVal = true;
                 removeBookmarkButton.Enabled = fVal;
             }
             catch (Exception ex)
@@ -390,7 +390,7 @@ namespace App
             bool fVal = false;
             try
             {
-                checkUpdateButton.Enabled = fVal = false;
+                openBookmarkButton.Enabled = fVal = false;
                 removeBookmarkButton.Enabled = fVal;
             }
             catch (Exception ex)

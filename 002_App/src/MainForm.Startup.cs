@@ -231,43 +231,43 @@ namespace App
             {
                 if (CurrentProject != null)
                 {
-                    // bChanged is set only when docsItem flips state, so the ribbon is refreshed
+                    // bChanged is set only when closeProjectRibbonItem flips state, so the ribbon is refreshed
                     // just when a project appears or goes away, not on every call.
-                    if (docsItem.Enabled == false)
+                    if (closeProjectRibbonItem.Enabled == false)
                         bChanged = true;
 
                     documentTab.Visible = true;
-                    colorItem.Enabled = true;
-                    copyItem.Enabled = true;
-                    editItem.Visible = true;
-                    licenseItem.Visible = true;
+                    projectSettingsRibbonItem.Enabled = true;
+                    uploadProjectRibbonItem.Enabled = true;
+                    addNewFeedMenuItem.Visible = true;
+                    addNewFeedQuickItem.Visible = true;
                     saveButton.Enabled = true;
                     closeButton.Enabled = true;
-                    docsItem.Enabled = true;
-                    infoItem.Enabled = true;
+                    closeProjectRibbonItem.Enabled = true;
+                    saveProjectRibbonItem.Enabled = true;
                     feedPanel2.Enabled = true;
-                    germanItem.Enabled = false;
-                    openItem.Visible = false;
-                    browseItem.Visible = false;
+                    newFeedRibbonItem.Enabled = false;
+                    newFeedMenuItem.Visible = false;
+                    newFeedQuickItem.Visible = false;
                 }
                 else
                 {
-                    if (docsItem.Enabled == true)
+                    if (closeProjectRibbonItem.Enabled == true)
                         bChanged = true;
 
                     documentTab.Visible = false;
-                    colorItem.Enabled = false;
-                    copyItem.Enabled = false;
-                    editItem.Visible = false;
-                    licenseItem.Visible = false;
+                    projectSettingsRibbonItem.Enabled = false;
+                    uploadProjectRibbonItem.Enabled = false;
+                    addNewFeedMenuItem.Visible = false;
+                    addNewFeedQuickItem.Visible = false;
                     saveButton.Enabled = false;
                     closeButton.Enabled = false;
-                    docsItem.Enabled = false;
-                    infoItem.Enabled = false;
+                    closeProjectRibbonItem.Enabled = false;
+                    saveProjectRibbonItem.Enabled = false;
                     feedPanel2.Enabled = false;
-                    germanItem.Enabled = true;
-                    openItem.Visible = true;
-                    browseItem.Visible = true;
+                    newFeedRibbonItem.Enabled = true;
+                    newFeedMenuItem.Visible = true;
+                    newFeedQuickItem.Visible = true;
                 }
 
                 if (bChanged)

@@ -24,7 +24,7 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow())
             {
                 Project p = w.NewProject(MainWindow.TempFolder());
-                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), feed).Click("zoomOutItem");
+                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), feed).Click("addExistingFeedRibbonItem");
                 Assert.Equal(new[] { "feed.xml", "local.xml" }, p.Pages.Select(x => x.Name));
                 // This command joins the project folder and the name with a backslash.
                 Assert.True(File.Exists(p.ProjectFolder + "\\local.xml"));
@@ -48,7 +48,7 @@ namespace Tests.App4
                     MainWindow.Field<Control>(f, "txtTitle").Text = "Wizard News";
                     f.GetType().GetMethod("wizardPage2_FinishButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
-                }).Click("helpItem");
+                }).Click("feedWizardItem");
                 ItemRecord page = p.Pages.Last();
                 Assert.StartsWith("wizard news", page.Name);
                 string path = p.ProjectFolder + "\\" + page.Name;
@@ -63,7 +63,7 @@ namespace Tests.App4
             string feed = LocalFeed();
             using (MainWindow w = new MainWindow())
             {
-                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), feed).Click("aboutItem");
+                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), feed).Click("openLocalFeedRibbonItem");
                 FeedEditorForm editor = w.Editors.Single();
                 Assert.Equal(feed, editor.FilePath);
                 Assert.Equal("Local News", editor.CurrentFeed.FeedInfos.Title);
@@ -80,13 +80,13 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow())
             {
                 // The well-formed page leaves an empty slot in the shared parser list.
-                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), page).Then(DialogResult.OK).Click("aboutItem");
+                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "importDialog"), page).Then(DialogResult.OK).Click("openLocalFeedRibbonItem");
                 Assert.Empty(w.Editors);
                 w.Then(f =>
                 {
                     ((branolix.Common.Gui.UrlInputForm)f).Url = server.Url;
                     f.DialogResult = DialogResult.OK;
-                }).Click("checkUpdateItem");
+                }).Click("openFeedFromUrlRibbonItem");
                 FeedEditorForm editor = w.Editors.Single();
                 Assert.Equal(server.Url, editor.FilePath);
                 Assert.Equal("Served News", editor.CurrentFeed.FeedInfos.Title);

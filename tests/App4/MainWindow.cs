@@ -127,7 +127,7 @@ namespace Tests.App4
         /// <summary>Makes a new project through the ribbon's new-project button.</summary>
         public Project NewProject(string root, string name = "Proj", string feed = "feed.xml")
         {
-            ThenProject(root, name, feed).Click("treeAddButton");
+            ThenProject(root, name, feed).Click("newProjectRibbonButton");
             return Form.CurrentProject;
         }
 

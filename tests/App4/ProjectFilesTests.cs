@@ -38,7 +38,7 @@ namespace Tests.App4
                     MainWindow.Field<Control>(f, "_textBoxLocalImage").Text = png;
                     MainWindow.Field<Control>(f, "_textBoxFileName").Text = "pic.png";
                     MainWindow.Press(f, "_buttonConvert");
-                }).Click("ftpOpenItem");
+                }).Click("addImageRibbonItem");
                 Assert.Equal("pic.png", p.Enclosures.Single().Name);
                 Assert.True(File.Exists(p.EnclosureFolder + "315pic.png"));
                 Assert.Contains(Tree(w).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "pic.png");
@@ -52,22 +52,22 @@ namespace Tests.App4
             {
                 Project p = w.NewProject(MainWindow.TempFolder());
                 string page = p.ProjectFolder + "315feed.xml";
-                foreach (string item in new[] { "feedMenuItem", "ftpDeleteItem", "cutItem" })
+                foreach (string item in new[] { "feedMenuItem", "viewFeedMenuItem", "cutItem" })
                 {
-                    w.Click("duplicateItem");
+                    w.Click("closeAllChildrenItem");
                     Assert.Empty(w.Editors);
                     Tree(w).SelectedNode = Tree(w).Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "feed.xml");
                     w.Click(item);
                     Assert.Equal(page, w.Editors.Single().FilePath);
                 }
-                w.Click("duplicateItem");
+                w.Click("closeAllChildrenItem");
                 // The click opens the page clicked, also while another node is still selected.
                 TreeNode pageNode = Tree(w).SelectedNode;
                 Tree(w).SelectedNode = Tree(w).Nodes[0];
                 w.Call("TreeNodeMouseClick", Tree(w), new TreeNodeMouseClickEventArgs(pageNode, MouseButtons.Left, 2, 0, 0));
                 Assert.Equal(page, w.Editors.Single().FilePath);
                 p.Pages.Add(new ItemRecord { Name = "more.xml" });
-                w.Click("uploadButton");
+                w.Click("refreshTreeButton");
                 Assert.Contains(Tree(w).Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "more.xml");
             }
         }
@@ -78,9 +78,9 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow())
             {
                 w.NewProject(MainWindow.TempFolder());
-                w.Click("duplicateItem");
+                w.Click("closeAllChildrenItem");
                 Assert.Empty(w.Form.MdiChildren);
-                w.Click("colorItem");
+                w.Click("projectSettingsRibbonItem");
                 Assert.IsType<FtpProfileForm>(w.Form.MdiChildren.Single());
             }
         }
@@ -109,7 +109,7 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow())
             {
                 NewProjectUploadingTo(w, FolderProfile("upload"));
-                w.Click("copyItem");
+                w.Click("uploadProjectRibbonItem");
                 Assert.Single(Directory.GetFiles(server.ServerPath("upload")), f => f.EndsWith("315feed.xml"));
             }
         }
@@ -128,7 +128,7 @@ namespace Tests.App4
                 profile.Port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
                 NewProjectUploadingTo(w, profile);
-                w.Click("copyItem");
+                w.Click("uploadProjectRibbonItem");
                 Assert.Equal(AppResources.strProjectUploadError, BalloonMessage());
             }
         }
@@ -139,7 +139,7 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow())
             {
                 NewProjectUploadingTo(w, FolderProfile("forced"));
-                DevComponents.DotNetBar.ButtonX button = MainWindow.Field<DevComponents.DotNetBar.ButtonX>(w.Form, "purchaseButton");
+                DevComponents.DotNetBar.ButtonX button = MainWindow.Field<DevComponents.DotNetBar.ButtonX>(w.Form, "uploadProjectButton");
                 MouseEventArgs arrow = new MouseEventArgs(MouseButtons.Left, 1, button.Width - 4, button.Height / 2, 0);
                 // As a press on the button: the mouse is captured until it is let go.
                 button.Capture = true;
@@ -170,7 +170,7 @@ namespace Tests.App4
                  {
                      MainWindow.Field<Control>(f, "txtPath").Text = "remote.xml";
                      MainWindow.Press(f, "btnOK");
-                 }).Click("supportItem");
+                 }).Click("openFeedFromServerRibbonItem");
                 Assert.Equal("Remote News", w.Editors.Single().CurrentFeed.FeedInfos.Title);
             }
         }

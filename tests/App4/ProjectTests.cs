@@ -37,7 +37,7 @@ namespace Tests.App4
             }
             using (MainWindow w = new MainWindow())
             {
-                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "openProjectDialog"), file).Click("treeRemoveButton");
+                w.ThenFile(MainWindow.Field<OpenFileDialog>(w.Form, "openProjectDialog"), file).Click("openProjectRibbonButton");
                 Assert.Equal(file, w.Form.CurrentProject.FilePath);
                 Assert.Equal(new[] { "feed.xml" }, w.Form.CurrentProject.Pages.Select(x => x.Name));
                 Assert.NotEmpty(MainWindow.Field<TreeView>(w.Form, "ProjectTree").Nodes);
@@ -52,9 +52,9 @@ namespace Tests.App4
             {
                 Project p = w.NewProject(MainWindow.TempFolder());
                 File.Delete(p.FilePath);
-                w.Click("infoItem");
+                w.Click("saveProjectRibbonItem");
                 Assert.True(File.Exists(p.FilePath));
-                w.Click("docsItem");
+                w.Click("closeProjectRibbonItem");
                 Assert.Null(w.Form.CurrentProject);
                 Assert.Empty(MainWindow.Field<TreeView>(w.Form, "ProjectTree").Nodes);
             }
@@ -66,7 +66,7 @@ namespace Tests.App4
             using (MainWindow w = new MainWindow())
             {
                 Project p = w.NewProject(MainWindow.TempFolder());
-                w.ThenProject(null, null, "second.xml").Click("zoomInItem");
+                w.ThenProject(null, null, "second.xml").Click("addNewFeedRibbonItem");
                 Assert.Equal(new[] { "feed.xml", "second.xml" }, p.Pages.Select(x => x.Name));
                 Assert.True(File.Exists(p.ProjectFolder + "315second.xml"));
                 Assert.Contains(w.Editors, e => e.FilePath == p.ProjectFolder + "315second.xml");
@@ -79,7 +79,7 @@ namespace Tests.App4
             string folder = MainWindow.TempFolder();
             using (MainWindow w = new MainWindow())
             {
-                w.ThenProject(folder, null, "alone.xml").Click("germanItem");
+                w.ThenProject(folder, null, "alone.xml").Click("newFeedRibbonItem");
                 string path = folder + "315alone.xml";
                 Assert.True(File.Exists(path));
                 Assert.Contains(w.Editors, e => e.FilePath == path);

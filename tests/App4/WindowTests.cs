@@ -62,9 +62,9 @@ namespace Tests.App4
                 {
                     MainWindow.Field<CheckBox>(f, "checkBoxShowWelcomePage").Checked = true;
                     MainWindow.Press(f, "buttonX1");
-                }).Click("pasteItem");
+                }).Click("settingsRibbonItem");
                 Assert.True((bool)MainWindow.Setting("ShowWelcomePageOnStartup"));
-                w.Then(DialogResult.Cancel).Click("fullScreenItem");
+                w.Then(DialogResult.Cancel).Click("aboutItem");
                 string status = null;
                 w.Then(f =>
                 {
@@ -73,7 +73,7 @@ namespace Tests.App4
                     MainWindow.Press(f, "btnRegister");
                     status = MainWindow.Field<Control>(f, "lblStatus").Text;
                     f.DialogResult = DialogResult.Cancel;
-                }).Click("layoutLeftItem");
+                }).Click("licenseWizardItem");
                 Assert.Equal(new[] { "SettingsForm", "AboutForm", "LicenseWizardForm" }, w.Seen.Select(s => s.Split(':')[0]));
                 Assert.Contains("refused", status);
             }
@@ -84,9 +84,9 @@ namespace Tests.App4
         {
             using (MainWindow w = new MainWindow())
             {
-                w.Click("layoutTopItem");
+                w.Click("welcomePageItem");
                 branolix.Common.Gui.DocumentForm page = w.Form.MdiChildren.OfType<branolix.Common.Gui.DocumentForm>().Single();
-                w.Click("ExitItemButton");
+                w.Click("updatePageItem");
                 Assert.Same(page, w.Form.MdiChildren.OfType<branolix.Common.Gui.DocumentForm>().Single());
             }
         }
@@ -104,13 +104,13 @@ namespace Tests.App4
                 changed.Close();
                 Assert.Contains(changed, w.Editors);
                 changed.IsDirty = false;
-                w.Click("moveDownItem");
+                w.Click("closeActiveChildItem");
                 Assert.Equal(2, w.Form.MdiChildren.Length);
                 DevComponents.DotNetBar.TabStrip tabs = MainWindow.Field<DevComponents.DotNetBar.TabStrip>(w.Form, "tabStrip");
                 tabs.SelectedTab = tabs.Tabs[0];
-                w.Click("sortItem");
+                w.Click("closeOtherChildrenItem");
                 Assert.Single(w.Form.MdiChildren);
-                w.Click("duplicateItem");
+                w.Click("closeAllChildrenItem");
                 Assert.Empty(w.Form.MdiChildren);
             }
         }
@@ -141,7 +141,7 @@ namespace Tests.App4
             w.Form.WindowState = FormWindowState.Normal;
             w.Form.Size = new System.Drawing.Size(700, 500);
             w.Click("StyleOption3");
-            w.Click("settingsButton");
+            w.Click("exitMenuButton");
             Assert.True(w.Form.IsDisposed || !w.Form.Visible);
             Assert.Equal(new System.Drawing.Size(700, 500), (System.Drawing.Size)MainWindow.Setting("FormSize"));
             Assert.Equal(2, (int)MainWindow.Setting("WindowStyle"));
