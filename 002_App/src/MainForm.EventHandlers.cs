@@ -14,7 +14,7 @@ namespace App
 	public partial class MainForm : Office2007RibbonForm, ISingleInstanceForm
 	{
 		#region Event Handlers
-		void HandleNodeMouseDown(object sender, DevComponents.AdvTree.TreeNodeMouseEventArgs e)
+		void OpenBookmark(object sender, DevComponents.AdvTree.TreeNodeMouseEventArgs e)
 		{
 			string strFile = string.Empty;
 			
@@ -255,14 +255,14 @@ namespace App
 
 		}
 
-		void HandleRightClickSelected(object sender, EventArgs e)
+		void OpenSelectedBookmark(object sender, EventArgs e)
 		{
 			try
 			{
 				// Replays a two-click right-button mouse down on the selected bookmark, so it
 				// opens through the same path as a click; with no selection, e.Node is null and
 				// nothing opens.
-				HandleNodeMouseDown(sender, new DevComponents.AdvTree.TreeNodeMouseEventArgs(bookmarksTree.SelectedNode, MouseButtons.Right, 2, 0, 0, 0));
+				OpenBookmark(sender, new DevComponents.AdvTree.TreeNodeMouseEventArgs(bookmarksTree.SelectedNode, MouseButtons.Right, 2, 0, 0, 0));
 			}
 			catch (Exception ex)
 			{
@@ -271,7 +271,7 @@ namespace App
 			}
 		}
 
-		void HandleOpenFileClick(object sender, EventArgs e)
+		void OpenFeedFromUrl(object sender, EventArgs e)
 		{
 			UrlInputForm UrlDialog = null;
 			string strFullFileName = null;
@@ -494,7 +494,7 @@ namespace App
 			}
 		}
 
-		void HandleTreeMouseLeave(object sender, System.Windows.Forms.MouseEventArgs e)
+		void ProjectTreeMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			try
 			{
@@ -606,7 +606,7 @@ namespace App
 			}
 		}
 
-		void HandleEnableUpdates(object sender, EventArgs e)
+		void ForceUploadProjectClicked(object sender, EventArgs e)
 		{
 			try
 			{

@@ -376,7 +376,7 @@ namespace App
 			this.openFeedFromUrlRibbonItem.SubItemsExpandWidth = 14;
 			this.ftpTooltip.SetSuperTooltip(this.openFeedFromUrlRibbonItem, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString(ResourceStrings.ReadPackedString(32245)), resources.GetString(ResourceStrings.ReadPackedString(32322)), resources.GetString(ResourceStrings.ReadPackedString(32401)), AppResources.open_url, ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ReadPackedString(32480)))), ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject(ResourceStrings.ReadPackedString(32559)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32638)))), ((bool)(resources.GetObject(ResourceStrings.ReadPackedString(32717)))), ((System.Drawing.Size)(resources.GetObject(ResourceStrings.ReadPackedString(32796))))));
 			resources.ApplyResources(this.openFeedFromUrlRibbonItem, ResourceStrings.ReadPackedString(32194));
-			this.openFeedFromUrlRibbonItem.Click += new System.EventHandler(this.HandleOpenFileClick);
+			this.openFeedFromUrlRibbonItem.Click += new System.EventHandler(this.OpenFeedFromUrl);
 			//
 			// fileRibbonBar
 			//
@@ -462,7 +462,7 @@ namespace App
 			this.uploadProjectRibbonItem.Name = ResourceStrings.ReadPackedString(34234);
 			this.uploadProjectRibbonItem.SubItemsExpandWidth = 14;
 			resources.ApplyResources(this.uploadProjectRibbonItem, ResourceStrings.ReadPackedString(34234));
-			this.uploadProjectRibbonItem.Click += new System.EventHandler(this.RunTertiaryAction);
+			this.uploadProjectRibbonItem.Click += new System.EventHandler(this.UploadProjectClicked);
 			//
 			// projectSettingsRibbonItem
 			//
@@ -471,7 +471,7 @@ namespace App
 			this.projectSettingsRibbonItem.Name = ResourceStrings.ReadPackedString(34269);
 			this.projectSettingsRibbonItem.SubItemsExpandWidth = 14;
 			resources.ApplyResources(this.projectSettingsRibbonItem, ResourceStrings.ReadPackedString(34269));
-			this.projectSettingsRibbonItem.Click += new System.EventHandler(this.ResetLayoutClicked);
+			this.projectSettingsRibbonItem.Click += new System.EventHandler(this.OpenProjectSettingsClicked);
 			//
 			// ftpRibbonBar
 			//
@@ -1111,7 +1111,7 @@ namespace App
 			this.openFeedFromUrlMenuItem.Image = AppResources.open_url;
 			this.openFeedFromUrlMenuItem.Name = ResourceStrings.ReadPackedString(17619);
 			resources.ApplyResources(this.openFeedFromUrlMenuItem, ResourceStrings.ReadPackedString(17619));
-			this.openFeedFromUrlMenuItem.Click += new System.EventHandler(this.HandleOpenFileClick);
+			this.openFeedFromUrlMenuItem.Click += new System.EventHandler(this.OpenFeedFromUrl);
 			//
 			// ftpContainer
 			//
@@ -1448,8 +1448,8 @@ namespace App
 			// TreeView's SelectedNode. The handler therefore has to take the node from the event
 			// arguments, not from the selection.
 			this.ProjectTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TreeNodeRightClick);
-			this.ProjectTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TreeNodeMouseClick);
-			this.ProjectTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleTreeMouseLeave);
+			this.ProjectTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.ProjectNodeDoubleClicked);
+			this.ProjectTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ProjectTreeMouseDown);
 			this.ProjectTree.MouseLeave += new System.EventHandler(this.HandleHoverStop);
 			this.ProjectTree.MouseMove += new System.Windows.Forms.MouseEventHandler(this.HandleTreeMouseMove);
 			//
@@ -1499,26 +1499,26 @@ namespace App
 			resources.ApplyResources(this.uploadProjectButton, ResourceStrings.ReadPackedString(37671));
 			this.uploadProjectButton.Name = ResourceStrings.ReadPackedString(37671);
 			// AutoExpandOnClick is left off here, so a click on the button face runs
-			// RunTertiaryAction and the sub-items open from the drop-down part. uploadProjectMenuItem runs the
-			// same handler; forceUploadProjectMenuItem runs HandleEnableUpdates.
+			// UploadProjectClicked and the sub-items open from the drop-down part. uploadProjectMenuItem runs the
+			// same handler; forceUploadProjectMenuItem runs ForceUploadProjectClicked.
 			this.uploadProjectButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.forceUploadProjectMenuItem,
             this.uploadProjectMenuItem});
-			this.uploadProjectButton.Click += new System.EventHandler(this.RunTertiaryAction);
+			this.uploadProjectButton.Click += new System.EventHandler(this.UploadProjectClicked);
 			//
 			// forceUploadProjectMenuItem
 			//
 			this.forceUploadProjectMenuItem.GlobalItem = false;
 			this.forceUploadProjectMenuItem.Name = ResourceStrings.ReadPackedString(37704);
 			resources.ApplyResources(this.forceUploadProjectMenuItem, ResourceStrings.ReadPackedString(37704));
-			this.forceUploadProjectMenuItem.Click += new System.EventHandler(this.HandleEnableUpdates);
+			this.forceUploadProjectMenuItem.Click += new System.EventHandler(this.ForceUploadProjectClicked);
 			//
 			// uploadProjectMenuItem
 			//
 			this.uploadProjectMenuItem.GlobalItem = false;
 			this.uploadProjectMenuItem.Name = ResourceStrings.ReadPackedString(37739);
 			resources.ApplyResources(this.uploadProjectMenuItem, ResourceStrings.ReadPackedString(37739));
-			this.uploadProjectMenuItem.Click += new System.EventHandler(this.RunTertiaryAction);
+			this.uploadProjectMenuItem.Click += new System.EventHandler(this.UploadProjectClicked);
 			//
 			// projectSettingsButton
 			//
@@ -1528,7 +1528,7 @@ namespace App
 			this.projectSettingsButton.Image = AppResources.gear_preferences;
 			resources.ApplyResources(this.projectSettingsButton, ResourceStrings.ReadPackedString(37782));
 			this.projectSettingsButton.Name = ResourceStrings.ReadPackedString(37782);
-			this.projectSettingsButton.Click += new System.EventHandler(this.ResetLayoutClicked);
+			this.projectSettingsButton.Click += new System.EventHandler(this.OpenProjectSettingsClicked);
 			//
 			// removeFileButton
 			//
@@ -1538,7 +1538,7 @@ namespace App
 			resources.ApplyResources(this.removeFileButton, ResourceStrings.ReadPackedString(37825));
 			this.removeFileButton.Image = AppResources.delete2;
 			this.removeFileButton.Name = ResourceStrings.ReadPackedString(37825);
-			this.removeFileButton.Click += new System.EventHandler(this.ReloadClicked);
+			this.removeFileButton.Click += new System.EventHandler(this.RemoveSelectedFileClicked);
 			//
 			// refreshTreeButton
 			//
@@ -1667,7 +1667,7 @@ namespace App
 			// handlers must stay paired, or the buttons are left in the wrong state.
 			this.bookmarksTree.AfterNodeSelect += new DevComponents.AdvTree.AdvTreeNodeEventHandler(this.EnableFeedButtons);
 			this.bookmarksTree.AfterNodeDeselect += new DevComponents.AdvTree.AdvTreeNodeEventHandler(this.DisableFeedButtons);
-			this.bookmarksTree.NodeDoubleClick += new DevComponents.AdvTree.TreeNodeMouseEventHandler(this.HandleNodeMouseDown);
+			this.bookmarksTree.NodeDoubleClick += new DevComponents.AdvTree.TreeNodeMouseEventHandler(this.OpenBookmark);
 			//
 			// feedNodeConnector
 			//
@@ -1704,7 +1704,7 @@ namespace App
 			this.openBookmarkButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
 			this.openBookmarkButton.Image = AppResources.open_url_small;
 			this.openBookmarkButton.Name = ResourceStrings.ReadPackedString(38347);
-			this.openBookmarkButton.Click += new System.EventHandler(this.HandleRightClickSelected);
+			this.openBookmarkButton.Click += new System.EventHandler(this.OpenSelectedBookmark);
 			//
 			// removeBookmarkButton
 			//
@@ -1838,7 +1838,7 @@ namespace App
 			this.projectSettingsMenuItem.Image = AppResources.gear_preferences;
 			this.projectSettingsMenuItem.Name = ResourceStrings.ReadPackedString(38701);
 			resources.ApplyResources(this.projectSettingsMenuItem, ResourceStrings.ReadPackedString(38701));
-			this.projectSettingsMenuItem.Click += new System.EventHandler(this.ResetLayoutClicked);
+			this.projectSettingsMenuItem.Click += new System.EventHandler(this.OpenProjectSettingsClicked);
 			//
 			// enclosureContextMenu
 			//
@@ -1864,13 +1864,13 @@ namespace App
 			this.removeEnclosureMenuItem.Image = AppResources.delete2;
 			this.removeEnclosureMenuItem.Name = ResourceStrings.ReadPackedString(38828);
 			resources.ApplyResources(this.removeEnclosureMenuItem, ResourceStrings.ReadPackedString(38828));
-			this.removeEnclosureMenuItem.Click += new System.EventHandler(this.ReloadAltClicked);
+			this.removeEnclosureMenuItem.Click += new System.EventHandler(this.RemoveEnclosureMenuClicked);
 			//
 			// renameEnclosureMenuItem
 			//
 			this.renameEnclosureMenuItem.Name = ResourceStrings.ReadPackedString(38893);
 			resources.ApplyResources(this.renameEnclosureMenuItem, ResourceStrings.ReadPackedString(38893));
-			this.renameEnclosureMenuItem.Click += new System.EventHandler(this.RunPrimaryAction);
+			this.renameEnclosureMenuItem.Click += new System.EventHandler(this.RenameSelectedNodeClicked);
 			//
 			// viewEnclosureMenuItem
 			//
@@ -1919,13 +1919,13 @@ namespace App
 			this.deleteItem.Image = AppResources.delete2;
 			this.deleteItem.Name = ResourceStrings.ReadPackedString(39167);
 			resources.ApplyResources(this.deleteItem, ResourceStrings.ReadPackedString(39167));
-			this.deleteItem.Click += new System.EventHandler(this.RunSecondaryAction);
+			this.deleteItem.Click += new System.EventHandler(this.RemoveFeedMenuClicked);
 			//
 			// renameItem
 			//
 			this.renameItem.Name = ResourceStrings.ReadPackedString(39202);
 			resources.ApplyResources(this.renameItem, ResourceStrings.ReadPackedString(39202));
-			this.renameItem.Click += new System.EventHandler(this.RunPrimaryAction);
+			this.renameItem.Click += new System.EventHandler(this.RenameSelectedNodeClicked);
 			//
 			// hoverTimer
 			//

@@ -297,11 +297,11 @@ namespace App
         /// <summary>
         /// This overload always saves the feeds as well.
         /// </summary>
-        private void RefreshTabs()
+        private void SaveProject()
         {
             try
             {
-                RefreshTabs(true);
+                SaveProject(true);
             }
             catch (Exception ex)
             {
@@ -315,7 +315,7 @@ namespace App
         /// editor tab shows it. The project file is saved after that and after new FTP profiles are
         /// saved, and feeds are saved last.
         /// </summary>
-        private void RefreshTabs(bool saveFeeds)
+        private void SaveProject(bool saveFeeds)
         {
             try
             {
@@ -369,14 +369,14 @@ namespace App
             }
         }
 
-        private void OpenFtpBrowser()
+        private void OpenProjectSettings()
         {
             FtpProfileForm homeTab = default(FtpProfileForm);
 
             try
             {
-                // When SelectPreviewTab reports true, no second profile form is created.
-                if (SelectPreviewTab() == true)
+                // When SelectProjectSettingsTab reports true, no second profile form is created.
+                if (SelectProjectSettingsTab() == true)
                 {
                     return;
                 }

@@ -202,7 +202,7 @@ namespace App
             }
         }
 
-        private void ReloadClicked(object sender, EventArgs e)
+        private void RemoveSelectedFileClicked(object sender, EventArgs e)
         {
             try
             {
@@ -215,11 +215,11 @@ namespace App
             }
         }
 
-        private void ResetLayoutClicked(object sender, EventArgs e)
+        private void OpenProjectSettingsClicked(object sender, EventArgs e)
         {
             try
             {
-                OpenFtpBrowser();
+                OpenProjectSettings();
             }
             catch (Exception ex)
             {
@@ -300,7 +300,7 @@ namespace App
         {
             try
             {
-                RefreshTabs();
+                SaveProject();
             }
             catch (Exception ex)
             {
@@ -309,7 +309,7 @@ namespace App
             }
         }
 
-        private void TreeNodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void ProjectNodeDoubleClicked(object sender, TreeNodeMouseClickEventArgs e)
         {
             int i = 0;
             ItemRecord feed = null;
@@ -573,7 +573,7 @@ namespace App
             }
         }
 
-        private void ReloadAltClicked(object sender, EventArgs e)
+        private void RemoveEnclosureMenuClicked(object sender, EventArgs e)
         {
             try
             {

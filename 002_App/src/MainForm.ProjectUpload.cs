@@ -28,7 +28,7 @@ namespace App {
             return false;
         }
 
-        private bool SelectPreviewTab() {
+        private bool SelectProjectSettingsTab() {
             foreach (TabItem tabItem in tabStrip.Tabs) {
                 if (tabItem.AttachedControl is FtpProfileForm) {
                     tabStrip.SelectedTab = tabItem;
@@ -78,9 +78,9 @@ namespace App {
                 TaskDialog.ShowTaskDialogBox(this, AppResources.strSaveChanges, AppResources.strUnsavedFilesInstruction, AppResources.strQueryOnClosing, string.Empty, string.Empty, string.Empty, string.Empty, AppResources.strExitsOptions, eTaskDialogButtons.None, eSysIcons.Warning, eSysIcons.Warning);
                 int choice = TaskDialog.CommandButtonResult;
                 if (choice == 0) {
-                    RefreshTabs();
+                    SaveProject();
                 } else if (choice == 1) {
-                    RefreshTabs(false);
+                    SaveProject(false);
                 } else if (choice == 2) {
                     SaveFeeds();
                 } else if (choice == 4) {
@@ -98,7 +98,7 @@ namespace App {
                 TaskDialog.ShowTaskDialogBox(this, AppResources.strSaveChanges, AppResources.strUnsavedProjectInstructions, AppResources.strQueryOnClosing, string.Empty, string.Empty, string.Empty, string.Empty, AppResources.strSaveProjectOptions, eTaskDialogButtons.None, eSysIcons.Warning, eSysIcons.Warning);
                 int choice = TaskDialog.CommandButtonResult;
                 if (choice == 0) {
-                    RefreshTabs(false);
+                    SaveProject(false);
                 } else if (choice == 2) {
                     return false;
                 }
@@ -178,7 +178,7 @@ namespace App {
                 TaskDialog.ShowTaskDialogBox(this, AppResources.strSaveProject, AppResources.strSaveProjectBeforeUploading, AppResources.strChooseAnOption, string.Empty, string.Empty, string.Empty, string.Empty, AppResources.strUploadProjectOptions, eTaskDialogButtons.None, eSysIcons.Question, eSysIcons.Question);
                 int choice = TaskDialog.CommandButtonResult;
                 if (choice == 0) {
-                    RefreshTabs();
+                    SaveProject();
                 } else {
                     return;
                 }
@@ -205,7 +205,7 @@ namespace App {
                 }
                 if (!profileFound) {
                     MessageBoxEx.Show(AppResources.strFtpProfile, AppResources.strFTPProfileRequired, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    OpenFtpBrowser();
+                    OpenProjectSettings();
                     return;
                 }
                 List<string> pageFiles = new List<string>();
@@ -254,7 +254,7 @@ namespace App {
                 }
                 if (!enclosureProfileFound) {
                     MessageBoxEx.Show(AppResources.strFtpProfileEnc, AppResources.strFTPProfileRequired, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    OpenFtpBrowser();
+                    OpenProjectSettings();
                     return;
                 }
                 List<string> enclosureFiles = new List<string>();

@@ -272,7 +272,7 @@ namespace App
 
  //**********************************************************
 
-		private void RunPrimaryAction(object sender, EventArgs e)
+		private void RenameSelectedNodeClicked(object sender, EventArgs e)
 		{
             try
             {
@@ -287,7 +287,7 @@ namespace App
 
  //**********************************************************
 
-		private void RunSecondaryAction(object sender, EventArgs e)
+		private void RemoveFeedMenuClicked(object sender, EventArgs e)
 		{
             try
             {
@@ -650,7 +650,7 @@ namespace App
 
  //**********************************************************
 
-		private void RunTertiaryAction(object sender, EventArgs e)
+		private void UploadProjectClicked(object sender, EventArgs e)
 		{
             try
             {

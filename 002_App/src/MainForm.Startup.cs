@@ -327,8 +327,8 @@ namespace App
                     fp.Feeds[0].Save(CurrentProject.ProjectFolder + strSeparator + tfi.Name);
 
                     OpenDocument(CurrentProject.ProjectFolder + strSeparator + tfi.Name, false, true, FeedEditorForm.EditorMode.Create);
-                    OpenFtpBrowser();
-                    RefreshTabs();
+                    OpenProjectSettings();
+                    SaveProject();
                 }
                 catch (Exception ex)
                 {

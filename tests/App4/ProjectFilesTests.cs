@@ -64,7 +64,7 @@ namespace Tests.App4
                 // The click opens the page clicked, also while another node is still selected.
                 TreeNode pageNode = Tree(w).SelectedNode;
                 Tree(w).SelectedNode = Tree(w).Nodes[0];
-                w.Call("TreeNodeMouseClick", Tree(w), new TreeNodeMouseClickEventArgs(pageNode, MouseButtons.Left, 2, 0, 0));
+                w.Call("ProjectNodeDoubleClicked", Tree(w), new TreeNodeMouseClickEventArgs(pageNode, MouseButtons.Left, 2, 0, 0));
                 Assert.Equal(page, w.Editors.Single().FilePath);
                 p.Pages.Add(new ItemRecord { Name = "more.xml" });
                 w.Click("refreshTreeButton");

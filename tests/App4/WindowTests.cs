@@ -33,7 +33,7 @@ namespace Tests.App4
                 {
                     Node node = Bookmarks(w).Nodes.Cast<Node>().Single();
                     Assert.Equal("Served", node.Text);
-                    w.Call("HandleNodeMouseDown", Bookmarks(w), new TreeNodeMouseEventArgs(node, MouseButtons.Left, 2, 0, 0, 0));
+                    w.Call("OpenBookmark", Bookmarks(w), new TreeNodeMouseEventArgs(node, MouseButtons.Left, 2, 0, 0, 0));
                     Assert.Equal("Served News", w.Editors.Single().CurrentFeed.FeedInfos.Title);
                     node.Text = "Renamed";
                     w.Call("HandleCellEdit", Bookmarks(w), new CellEditEventArgs(node, "Renamed"));
