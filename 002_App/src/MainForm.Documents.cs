@@ -169,7 +169,7 @@ namespace App
             {
                 // The editor joins OpenDocuments before Show, so it is already listed while its
                 // tab is created.
-                editor = new FeedEditorForm(filePath, isRemote, isLocked, StatusLabel, HintLabel, RibbonBar, mode, this, initialItems);
+                editor = new FeedEditorForm(filePath, isRemote, isLocked, StatusLabel, HintLabel, statusBar, mode, this, initialItems);
                 editor.MdiParent = this;
                 OpenDocuments.Add(editor);
                 editor.Show();

@@ -414,7 +414,7 @@ namespace App
 					NodeData.Data.OnDisplayTooltip();
 				}
 				
-				draggedNode = Node;
+				hoveredNode = Node;
 			}
 			catch (Exception ex)
 			{
@@ -431,16 +431,16 @@ namespace App
 			{
 				NodeUnderCursor = ProjectTree.GetNodeAt(e.X, e.Y);
 				
-				// draggedNode holds both the node waiting for the timer and the node currently
+				// hoveredNode holds both the node waiting for the timer and the node currently
 				// highlighted.
-				if (NodeUnderCursor != draggedNode)
+				if (NodeUnderCursor != hoveredNode)
 				{
-					// Removes the old highlight and clears draggedNode before the new node is
+					// Removes the old highlight and clears hoveredNode before the new node is
 					// stored.
 					ClearHoveredNode();
 					if (NodeUnderCursor != null)
 					{
-						draggedNode = NodeUnderCursor;
+						hoveredNode = NodeUnderCursor;
 						// The highlight is delayed until the timer ticks, so a node merely crossed
 						// by the mouse is not highlighted.
 						hoverTimer.Start();
@@ -474,17 +474,17 @@ namespace App
 			
 			try
 			{
-				// Once draggedNode is null, further calls do nothing.
-				if (draggedNode != null)
+				// Once hoveredNode is null, further calls do nothing.
+				if (hoveredNode != null)
 				{
-					NodeData = draggedNode.Tag as LabeledData;
+					NodeData = hoveredNode.Tag as LabeledData;
 					
 					if (NodeData != null && NodeData.Data != null)
 					{
 						NodeData.Data.OnHideTooltip();
 					}
 					
-					draggedNode = null;
+					hoveredNode = null;
 				}
 			}
 			catch (Exception ex)
@@ -513,9 +513,9 @@ namespace App
 			{
 				// Stopped first so each hovered node is highlighted once per tick at most.
 				hoverTimer.Stop();
-				if (draggedNode != null)
+				if (hoveredNode != null)
 				{
-					SetHoveredNode(draggedNode);
+					SetHoveredNode(hoveredNode);
 				}
 			}
 			catch (Exception ex)

@@ -370,9 +370,9 @@ namespace App
 		public static void CopyFile(string source, string target)
 		{
 			// The paths go through static fields, which DoCopyFile reads on the worker.
-			// BackupFolder holds the full target file path.
+			// CopyTarget holds the full target file path.
 			CopySource = source;
-			BackupFolder = target;
+			CopyTarget = target;
 			WorkerDialog.ShowDialog(AppResources.strCopyFile, AppResources.strPleaseWait, false, false, new DoWorkEventHandler(DoCopyFile));
 		} // CopyFile
 
@@ -382,11 +382,11 @@ namespace App
 		/// </summary>
 		public static void DoCopyFile(object sender, DoWorkEventArgs e)
 		{
-			if (CopySource == string.Empty || BackupFolder == string.Empty)
+			if (CopySource == string.Empty || CopyTarget == string.Empty)
 				return;
 
 			// An existing target file is overwritten.
-			File.Copy(CopySource, BackupFolder, true);
+			File.Copy(CopySource, CopyTarget, true);
 		} // DoCopyFile
 		#endregion // File Operations
 

@@ -109,7 +109,7 @@ namespace App
 			this.addNewFeedQuickItem = new DevComponents.DotNetBar.ButtonItem();
 			this.newFeedQuickItem = new DevComponents.DotNetBar.ButtonItem();
 			this.contextualTabGroup = new DevComponents.DotNetBar.RibbonTabItemGroup();
-			this.RibbonBar = new DevComponents.DotNetBar.Bar();
+			this.statusBar = new DevComponents.DotNetBar.Bar();
 			this.StatusLabel = new DevComponents.DotNetBar.LabelItem();
 			this.HintLabel = new DevComponents.DotNetBar.LabelItem();
 			this.infoLabel = new DevComponents.DotNetBar.LabelItem();
@@ -188,7 +188,7 @@ namespace App
 			this.homePanel.SuspendLayout();
 			this.feedsPanel.SuspendLayout();
 			this.contentPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.RibbonBar)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.statusBar)).BeginInit();
 			this.dockTop.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.sidePanelBar)).BeginInit();
 			this.sidePanelBar.SuspendLayout();
@@ -1234,27 +1234,27 @@ namespace App
 			this.contextualTabGroup.Style.TextShadowColor = System.Drawing.Color.Black;
 			this.contextualTabGroup.Style.TextShadowOffset = new System.Drawing.Point(1, 1);
 			//
-			// RibbonBar
+			// statusBar
 			//
-			resources.ApplyResources(this.RibbonBar, ResourceStrings.ReadPackedString(36897));
+			resources.ApplyResources(this.statusBar, ResourceStrings.ReadPackedString(36897));
 			// BarType StatusBar makes this bar the window's status bar, and the resize-handle grip
 			// gives the form a sizing corner on it.
-			this.RibbonBar.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
-			this.RibbonBar.AntiAlias = true;
-			this.RibbonBar.BarType = DevComponents.DotNetBar.eBarType.StatusBar;
-			this.RibbonBar.GrabHandleStyle = DevComponents.DotNetBar.eGrabHandleStyle.ResizeHandle;
-			this.RibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.statusBar.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+			this.statusBar.AntiAlias = true;
+			this.statusBar.BarType = DevComponents.DotNetBar.eBarType.StatusBar;
+			this.statusBar.GrabHandleStyle = DevComponents.DotNetBar.eGrabHandleStyle.ResizeHandle;
+			this.statusBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.StatusLabel,
             this.HintLabel,
             this.infoLabel,
             this.versionLabel,
             this.nodeContainer});
-			this.RibbonBar.Name = ResourceStrings.ReadPackedString(36897);
-			this.RibbonBar.PaddingLeft = 4;
-			this.RibbonBar.PaddingTop = 6;
-			this.RibbonBar.Stretch = true;
-			this.RibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-			this.RibbonBar.TabStop = false;
+			this.statusBar.Name = ResourceStrings.ReadPackedString(36897);
+			this.statusBar.PaddingLeft = 4;
+			this.statusBar.PaddingTop = 6;
+			this.statusBar.Stretch = true;
+			this.statusBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+			this.statusBar.TabStop = false;
 			//
 			// StatusLabel
 			//
@@ -1966,7 +1966,7 @@ namespace App
 			this.Controls.Add(this.tabStrip);
 			this.Controls.Add(this.dockTop);
 			this.Controls.Add(this.dockBottom);
-			this.Controls.Add(this.RibbonBar);
+			this.Controls.Add(this.statusBar);
 			this.Controls.Add(this.ribbon);
 			this.Controls.Add(this.dockLeft);
 			this.Controls.Add(this.dockRight);
@@ -1998,7 +1998,7 @@ namespace App
 			this.homePanel.ResumeLayout(false);
 			this.feedsPanel.ResumeLayout(false);
 			this.contentPanel.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.RibbonBar)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.statusBar)).EndInit();
 			this.dockTop.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.sidePanelBar)).EndInit();
 			this.sidePanelBar.ResumeLayout(false);

@@ -371,7 +371,7 @@ namespace App
 
         private void OpenProjectSettings()
         {
-            FtpProfileForm homeTab = default(FtpProfileForm);
+            FtpProfileForm settingsForm = default(FtpProfileForm);
 
             try
             {
@@ -381,10 +381,10 @@ namespace App
                     return;
                 }
 
-                homeTab = new FtpProfileForm(ref CurrentProject, ref ProjectTree, ref tooltip, true, ref FtpSession);
+                settingsForm = new FtpProfileForm(ref CurrentProject, ref ProjectTree, ref tooltip, true, ref FtpSession);
 
-                homeTab.MdiParent = this;  
-                homeTab.Show();
+                settingsForm.MdiParent = this;  
+                settingsForm.Show();
 
                 // The colour is set after Show, because SelectedTab is read to reach the tab of
                 // the form just shown.
@@ -392,7 +392,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                ErrorReporter.LogDisposeError(ex, this, homeTab);
+                ErrorReporter.LogDisposeError(ex, this, settingsForm);
                 throw;
             }
         }

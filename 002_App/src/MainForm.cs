@@ -27,8 +27,8 @@ namespace App
 		public Project CurrentProject;
 		public MruFilesManager RecentFiles;
 		public static string CopySource;
-		public static string BackupFolder;
-		private TreeNode draggedNode;
+		public static string CopyTarget;
+		private TreeNode hoveredNode;
 		private IContainer components;
 		private RibbonControl ribbon;
 		private RibbonPanel homePanel;
@@ -47,7 +47,7 @@ namespace App
 		private ItemContainer recentContainer;
 		private ButtonItem settingsMenuButton;
 		private ButtonItem exitMenuButton;
-		private Bar RibbonBar;
+		private Bar statusBar;
 		private TabStrip tabStrip;
 		private DockSite dockTop;
 		private DockSite dockBottom;
