@@ -498,17 +498,17 @@ namespace App
 			{
 				// Each menu entry is checked when it matches the current type and disabled at the
 				// same time, so the current type cannot be chosen again.
-				browseButton.Checked    =(currentFeed.FeedInfos.Type==FeedType.xtRSS20);
-				selectAllButton.Checked =(currentFeed.FeedInfos.Type==FeedType.xtRSS092);
-				filterButton.Checked    =(currentFeed.FeedInfos.Type==FeedType.xtRSS091);
-				sortButton.Checked      =(currentFeed.FeedInfos.Type==FeedType.xtPodcast);
-				groupButton.Checked     =(currentFeed.FeedInfos.Type==FeedType.xtAtom);
+				rss20Button.Checked    =(currentFeed.FeedInfos.Type==FeedType.xtRSS20);
+				rss092Button.Checked =(currentFeed.FeedInfos.Type==FeedType.xtRSS092);
+				rss091Button.Checked    =(currentFeed.FeedInfos.Type==FeedType.xtRSS091);
+				podcastButton.Checked      =(currentFeed.FeedInfos.Type==FeedType.xtPodcast);
+				atomButton.Checked     =(currentFeed.FeedInfos.Type==FeedType.xtAtom);
 
-				browseButton.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.xtRSS20);
-				selectAllButton.Enabled=(currentFeed.FeedInfos.Type!=FeedType.xtRSS092);
-				filterButton.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.xtRSS091);
-				sortButton.Enabled     =(currentFeed.FeedInfos.Type!=FeedType.xtPodcast);
-				groupButton.Enabled    =(currentFeed.FeedInfos.Type!=FeedType.xtAtom);
+				rss20Button.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.xtRSS20);
+				rss092Button.Enabled=(currentFeed.FeedInfos.Type!=FeedType.xtRSS092);
+				rss091Button.Enabled   =(currentFeed.FeedInfos.Type!=FeedType.xtRSS091);
+				podcastButton.Enabled     =(currentFeed.FeedInfos.Type!=FeedType.xtPodcast);
+				atomButton.Enabled    =(currentFeed.FeedInfos.Type!=FeedType.xtAtom);
 				return;
 			}
 			catch(Exception ex)

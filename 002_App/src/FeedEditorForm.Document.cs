@@ -132,22 +132,22 @@ namespace App {
 				// A feed that is not persisted updates just these two buttons.
 				if (!this.IsPersisted)
 				{
-					this.moveLastButton.Enabled = (this.feedItemsView.GetTree().SelectedNodes.Count > 0);
+					this.copyToFeedButton.Enabled = (this.feedItemsView.GetTree().SelectedNodes.Count > 0);
 					this.editItemButton.Enabled = (this.feedItemsView.GetTree().SelectedNodes.Count == 1);
 					return;
 				}
 
-				ButtonItem moveLastNode = this.moveLastButton;
+				ButtonItem copyToFeedNode = this.copyToFeedButton;
 				ButtonItem moveDownNode = this.moveDownButton;
 				ButtonItem moveUpNode = this.moveUpButton;
-				ButtonItem editNode = this.editItemButton2;
+				ButtonItem deleteItemsNode = this.deleteItemsButton;
 				// Duplicate, edit and move buttons all follow one "anything selected" flag. The
 				// flags are kept in locals so the error log can report them.
 				this.duplicateButton.Enabled = doSelected = (this.feedItemsView.GetTree().SelectedNodes.Count > 0);
-				editNode.Enabled = isSelected = doSelected;
+				deleteItemsNode.Enabled = isSelected = doSelected;
 				moveUpNode.Enabled = isShown = isSelected;
 				moveDownNode.Enabled = isHidden = isShown;
-				moveLastNode.Enabled = isHidden;
+				copyToFeedNode.Enabled = isHidden;
 				// Needs exactly one selected node. Zero or several disable it.
 				this.editItemButton.Enabled = (this.feedItemsView.GetTree().SelectedNodes.Count == 1);
             }

@@ -12,33 +12,33 @@ namespace App
             actionRibbonBar = new DevComponents.DotNetBar.RibbonBar();
             exportButton = new DevComponents.DotNetBar.ButtonItem();
             contextContainer = new DevComponents.DotNetBar.ItemContainer();
-            publishButton = new DevComponents.DotNetBar.ButtonItem();
-            exitButton = new DevComponents.DotNetBar.ButtonItem();
-            exportAllButton = new DevComponents.DotNetBar.ButtonItem();
+            saveAsButton = new DevComponents.DotNetBar.ButtonItem();
+            uploadButton = new DevComponents.DotNetBar.ButtonItem();
+            saveAsTemplateButton = new DevComponents.DotNetBar.ButtonItem();
             exportContainer = new DevComponents.DotNetBar.ItemContainer();
-            removeButton = new DevComponents.DotNetBar.ButtonItem();
+            reloadButton = new DevComponents.DotNetBar.ButtonItem();
             exportItemButton = new DevComponents.DotNetBar.ButtonItem();
             contextRibbonBar = new DevComponents.DotNetBar.RibbonBar();
             contextGroup = new DevComponents.DotNetBar.ItemContainer();
-            contextButton = new DevComponents.DotNetBar.ButtonItem();
-            importButton = new DevComponents.DotNetBar.ButtonItem();
+            previewButton = new DevComponents.DotNetBar.ButtonItem();
             validateButton = new DevComponents.DotNetBar.ButtonItem();
-            browseButton = new DevComponents.DotNetBar.ButtonItem();
-            selectAllButton = new DevComponents.DotNetBar.ButtonItem();
-            filterButton = new DevComponents.DotNetBar.ButtonItem();
-            sortButton = new DevComponents.DotNetBar.ButtonItem();
-            groupButton = new DevComponents.DotNetBar.ButtonItem();
+            feedTypeButton = new DevComponents.DotNetBar.ButtonItem();
+            rss20Button = new DevComponents.DotNetBar.ButtonItem();
+            rss092Button = new DevComponents.DotNetBar.ButtonItem();
+            rss091Button = new DevComponents.DotNetBar.ButtonItem();
+            podcastButton = new DevComponents.DotNetBar.ButtonItem();
+            atomButton = new DevComponents.DotNetBar.ButtonItem();
             fileRibbonBar = new DevComponents.DotNetBar.RibbonBar();
-            feedModeButton = new DevComponents.DotNetBar.ButtonItem();
-            urlModeButton = new DevComponents.DotNetBar.ButtonItem();
-            downloadModeButton = new DevComponents.DotNetBar.ButtonItem();
+            itemsModeButton = new DevComponents.DotNetBar.ButtonItem();
+            channelModeButton = new DevComponents.DotNetBar.ButtonItem();
+            sourceModeButton = new DevComponents.DotNetBar.ButtonItem();
             editRibbonBar = new DevComponents.DotNetBar.RibbonBar();
             newItemButton = new DevComponents.DotNetBar.ButtonItem();
             editItemButton = new DevComponents.DotNetBar.ButtonItem();
             toolsContainer = new DevComponents.DotNetBar.ItemContainer();
-            editItemButton2 = new DevComponents.DotNetBar.ButtonItem();
-            moveLastButton = new DevComponents.DotNetBar.ButtonItem();
-            refreshButton = new DevComponents.DotNetBar.ButtonItem();
+            deleteItemsButton = new DevComponents.DotNetBar.ButtonItem();
+            copyToFeedButton = new DevComponents.DotNetBar.ButtonItem();
+            copyToNewFeedButton = new DevComponents.DotNetBar.ButtonItem();
             duplicateButton = new DevComponents.DotNetBar.ButtonItem();
             groupContainer = new DevComponents.DotNetBar.ItemContainer();
             moveUpButton = new DevComponents.DotNetBar.ButtonItem();
@@ -140,39 +140,39 @@ namespace App
             contextContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             contextContainer.Name = ResourceStrings.ReadPackedString(16394);
             contextContainer.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                publishButton,
-                exitButton,
-                exportAllButton});
+                saveAsButton,
+                uploadButton,
+                saveAsTemplateButton});
             contextContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            publishButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            publishButton.Image = AppResources.save_as;
-            publishButton.Name = ResourceStrings.ReadPackedString(16423);
-            publishButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(publishButton, ResourceStrings.ReadPackedString(16423));
-            publishButton.Click += new System.EventHandler(SaveFileAs);
-            exitButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            exitButton.Image = AppResources.save_to_server;
-            exitButton.Name = ResourceStrings.ReadPackedString(16464);
-            exitButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(exitButton, ResourceStrings.ReadPackedString(16464));
-            exitButton.Click += new System.EventHandler(UploadToServer);
-            exportAllButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            exportAllButton.Image = AppResources.feed_template_small;
-            exportAllButton.Name = ResourceStrings.ReadPackedString(16511);
-            resources.ApplyResources(exportAllButton, ResourceStrings.ReadPackedString(16511));
-            exportAllButton.Click += new System.EventHandler(OnSaveFeedAsClick);
+            saveAsButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            saveAsButton.Image = AppResources.save_as;
+            saveAsButton.Name = ResourceStrings.ReadPackedString(16423);
+            saveAsButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(saveAsButton, ResourceStrings.ReadPackedString(16423));
+            saveAsButton.Click += new System.EventHandler(SaveFileAs);
+            uploadButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            uploadButton.Image = AppResources.save_to_server;
+            uploadButton.Name = ResourceStrings.ReadPackedString(16464);
+            uploadButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(uploadButton, ResourceStrings.ReadPackedString(16464));
+            uploadButton.Click += new System.EventHandler(UploadToServer);
+            saveAsTemplateButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            saveAsTemplateButton.Image = AppResources.feed_template_small;
+            saveAsTemplateButton.Name = ResourceStrings.ReadPackedString(16511);
+            resources.ApplyResources(saveAsTemplateButton, ResourceStrings.ReadPackedString(16511));
+            saveAsTemplateButton.Click += new System.EventHandler(OnSaveFeedAsClick);
             exportContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             exportContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             exportContainer.Name = ResourceStrings.ReadPackedString(16560);
             exportContainer.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                removeButton});
+                reloadButton});
             exportContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            removeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            removeButton.Image = AppResources.refresh;
-            removeButton.Name = ResourceStrings.ReadPackedString(16589);
-            removeButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(removeButton, ResourceStrings.ReadPackedString(16589));
-            removeButton.Click += new System.EventHandler(OnReloadClicked);
+            reloadButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            reloadButton.Image = AppResources.refresh;
+            reloadButton.Name = ResourceStrings.ReadPackedString(16589);
+            reloadButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(reloadButton, ResourceStrings.ReadPackedString(16589));
+            reloadButton.Click += new System.EventHandler(OnReloadClicked);
             exportItemButton.BeginGroup = true;
             exportItemButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             exportItemButton.Image = AppResources.link_edit;
@@ -197,97 +197,97 @@ namespace App
             contextGroup.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             contextGroup.Name = ResourceStrings.ReadPackedString(16708);
             contextGroup.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                contextButton,
-                importButton,
-                validateButton});
+                previewButton,
+                validateButton,
+                feedTypeButton});
             contextGroup.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            contextButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            contextButton.Image = AppResources.feed_preview_small;
-            contextButton.Name = ResourceStrings.ReadPackedString(16737);
-            contextButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(contextButton, ResourceStrings.ReadPackedString(16737));
-            contextButton.Click += new System.EventHandler(OnPreviewFeedInBrowser);
-            importButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            importButton.Image = AppResources.feed_validate_small;
-            importButton.Name = ResourceStrings.ReadPackedString(16760);
-            importButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(importButton, ResourceStrings.ReadPackedString(16760));
-            importButton.Click += new System.EventHandler(RunValidation);
-            validateButton.AutoExpandOnClick = true;
+            previewButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            previewButton.Image = AppResources.feed_preview_small;
+            previewButton.Name = ResourceStrings.ReadPackedString(16737);
+            previewButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(previewButton, ResourceStrings.ReadPackedString(16737));
+            previewButton.Click += new System.EventHandler(OnPreviewFeedInBrowser);
             validateButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            validateButton.Image = AppResources.feed_base_small_type;
-            validateButton.Name = ResourceStrings.ReadPackedString(16783);
-            validateButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                browseButton,
-                selectAllButton,
-                filterButton,
-                sortButton,
-                groupButton});
-            resources.ApplyResources(validateButton, ResourceStrings.ReadPackedString(16783));
-            validateButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(UpdateFeedTypeMenuChecks);
-            browseButton.Name = ResourceStrings.ReadPackedString(16832);
-            browseButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            resources.ApplyResources(browseButton, ResourceStrings.ReadPackedString(16832));
-            browseButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
-            selectAllButton.Name = ResourceStrings.ReadPackedString(16866);
-            selectAllButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            resources.ApplyResources(selectAllButton, ResourceStrings.ReadPackedString(16866));
-            selectAllButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
-            filterButton.Name = ResourceStrings.ReadPackedString(16899);
-            filterButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            resources.ApplyResources(filterButton, ResourceStrings.ReadPackedString(16899));
-            filterButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
-            sortButton.BeginGroup = true;
-            sortButton.Name = ResourceStrings.ReadPackedString(16932);
-            sortButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            resources.ApplyResources(sortButton, ResourceStrings.ReadPackedString(16932));
-            sortButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
-            groupButton.Name = ResourceStrings.ReadPackedString(16967);
-            groupButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            resources.ApplyResources(groupButton, ResourceStrings.ReadPackedString(16967));
-            groupButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
+            validateButton.Image = AppResources.feed_validate_small;
+            validateButton.Name = ResourceStrings.ReadPackedString(16760);
+            validateButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(validateButton, ResourceStrings.ReadPackedString(16760));
+            validateButton.Click += new System.EventHandler(RunValidation);
+            feedTypeButton.AutoExpandOnClick = true;
+            feedTypeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            feedTypeButton.Image = AppResources.feed_base_small_type;
+            feedTypeButton.Name = ResourceStrings.ReadPackedString(16783);
+            feedTypeButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+                rss20Button,
+                rss092Button,
+                rss091Button,
+                podcastButton,
+                atomButton});
+            resources.ApplyResources(feedTypeButton, ResourceStrings.ReadPackedString(16783));
+            feedTypeButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(UpdateFeedTypeMenuChecks);
+            rss20Button.Name = ResourceStrings.ReadPackedString(16832);
+            rss20Button.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            resources.ApplyResources(rss20Button, ResourceStrings.ReadPackedString(16832));
+            rss20Button.Click += new System.EventHandler(OnFeedTypeMenuClick);
+            rss092Button.Name = ResourceStrings.ReadPackedString(16866);
+            rss092Button.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            resources.ApplyResources(rss092Button, ResourceStrings.ReadPackedString(16866));
+            rss092Button.Click += new System.EventHandler(OnFeedTypeMenuClick);
+            rss091Button.Name = ResourceStrings.ReadPackedString(16899);
+            rss091Button.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            resources.ApplyResources(rss091Button, ResourceStrings.ReadPackedString(16899));
+            rss091Button.Click += new System.EventHandler(OnFeedTypeMenuClick);
+            podcastButton.BeginGroup = true;
+            podcastButton.Name = ResourceStrings.ReadPackedString(16932);
+            podcastButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            resources.ApplyResources(podcastButton, ResourceStrings.ReadPackedString(16932));
+            podcastButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
+            atomButton.Name = ResourceStrings.ReadPackedString(16967);
+            atomButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            resources.ApplyResources(atomButton, ResourceStrings.ReadPackedString(16967));
+            atomButton.Click += new System.EventHandler(OnFeedTypeMenuClick);
             fileRibbonBar.AutoOverflowEnabled = true;
             fileRibbonBar.BackgroundMouseOverStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             fileRibbonBar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             fileRibbonBar.ContainerControlProcessDialogKey = true;
             fileRibbonBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                feedModeButton,
-                urlModeButton,
-                downloadModeButton});
+                itemsModeButton,
+                channelModeButton,
+                sourceModeButton});
             fileRibbonBar.LicenseKey = ResourceStrings.ReadPackedString(397);
             resources.ApplyResources(fileRibbonBar, ResourceStrings.ReadPackedString(16996));
             fileRibbonBar.Name = ResourceStrings.ReadPackedString(16996);
             fileRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             fileRibbonBar.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             fileRibbonBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            feedModeButton.AutoCheckOnClick = true;
-            feedModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            feedModeButton.Checked = true;
-            feedModeButton.Image = AppResources.feed_items;
-            feedModeButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            feedModeButton.Name = ResourceStrings.ReadPackedString(17023);
-            feedModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            feedModeButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(feedModeButton, ResourceStrings.ReadPackedString(17023));
-            feedModeButton.Click += new System.EventHandler(OnViewShown);
-            urlModeButton.AutoCheckOnClick = true;
-            urlModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            urlModeButton.Image = AppResources.feed_properties;
-            urlModeButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            urlModeButton.Name = ResourceStrings.ReadPackedString(17066);
-            urlModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            urlModeButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(urlModeButton, ResourceStrings.ReadPackedString(17066));
-            urlModeButton.Click += new System.EventHandler(OnEditShown);
-            downloadModeButton.AutoCheckOnClick = true;
-            downloadModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            downloadModeButton.Image = AppResources.feed_source;
-            downloadModeButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            downloadModeButton.Name = ResourceStrings.ReadPackedString(17115);
-            downloadModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
-            downloadModeButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(downloadModeButton, ResourceStrings.ReadPackedString(17115));
-            downloadModeButton.Click += new System.EventHandler(HandleViewModeChanged);
+            itemsModeButton.AutoCheckOnClick = true;
+            itemsModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            itemsModeButton.Checked = true;
+            itemsModeButton.Image = AppResources.feed_items;
+            itemsModeButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            itemsModeButton.Name = ResourceStrings.ReadPackedString(17023);
+            itemsModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            itemsModeButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(itemsModeButton, ResourceStrings.ReadPackedString(17023));
+            itemsModeButton.Click += new System.EventHandler(OnViewShown);
+            channelModeButton.AutoCheckOnClick = true;
+            channelModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            channelModeButton.Image = AppResources.feed_properties;
+            channelModeButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            channelModeButton.Name = ResourceStrings.ReadPackedString(17066);
+            channelModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            channelModeButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(channelModeButton, ResourceStrings.ReadPackedString(17066));
+            channelModeButton.Click += new System.EventHandler(OnEditShown);
+            sourceModeButton.AutoCheckOnClick = true;
+            sourceModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            sourceModeButton.Image = AppResources.feed_source;
+            sourceModeButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            sourceModeButton.Name = ResourceStrings.ReadPackedString(17115);
+            sourceModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
+            sourceModeButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(sourceModeButton, ResourceStrings.ReadPackedString(17115));
+            sourceModeButton.Click += new System.EventHandler(HandleViewModeChanged);
             editRibbonBar.AutoOverflowEnabled = true;
             editRibbonBar.BackgroundMouseOverStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             editRibbonBar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -323,29 +323,29 @@ namespace App
             toolsContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             toolsContainer.Name = ResourceStrings.ReadPackedString(17277);
             toolsContainer.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                editItemButton2,
-                moveLastButton,
+                deleteItemsButton,
+                copyToFeedButton,
                 duplicateButton});
             toolsContainer.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            editItemButton2.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            editItemButton2.Enabled = false;
-            editItemButton2.Image = AppResources.delete2;
-            editItemButton2.Name = ResourceStrings.ReadPackedString(17306);
-            editItemButton2.SubItemsExpandWidth = 14;
-            resources.ApplyResources(editItemButton2, ResourceStrings.ReadPackedString(17306));
-            editItemButton2.Click += new System.EventHandler(OnPanelRefresh);
-            moveLastButton.AutoExpandOnClick = true;
-            moveLastButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-            moveLastButton.Image = AppResources.clipboard_next;
-            moveLastButton.Name = ResourceStrings.ReadPackedString(17355);
-            moveLastButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                refreshButton});
-            moveLastButton.SubItemsExpandWidth = 14;
-            resources.ApplyResources(moveLastButton, ResourceStrings.ReadPackedString(17355));
-            moveLastButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(BuildRecentFilesMenu);
-            refreshButton.Name = ResourceStrings.ReadPackedString(17388);
-            resources.ApplyResources(refreshButton, ResourceStrings.ReadPackedString(17388));
-            refreshButton.Click += new System.EventHandler(OnCreateNewFeedClick);
+            deleteItemsButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            deleteItemsButton.Enabled = false;
+            deleteItemsButton.Image = AppResources.delete2;
+            deleteItemsButton.Name = ResourceStrings.ReadPackedString(17306);
+            deleteItemsButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(deleteItemsButton, ResourceStrings.ReadPackedString(17306));
+            deleteItemsButton.Click += new System.EventHandler(OnPanelRefresh);
+            copyToFeedButton.AutoExpandOnClick = true;
+            copyToFeedButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            copyToFeedButton.Image = AppResources.clipboard_next;
+            copyToFeedButton.Name = ResourceStrings.ReadPackedString(17355);
+            copyToFeedButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+                copyToNewFeedButton});
+            copyToFeedButton.SubItemsExpandWidth = 14;
+            resources.ApplyResources(copyToFeedButton, ResourceStrings.ReadPackedString(17355));
+            copyToFeedButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(BuildRecentFilesMenu);
+            copyToNewFeedButton.Name = ResourceStrings.ReadPackedString(17388);
+            resources.ApplyResources(copyToNewFeedButton, ResourceStrings.ReadPackedString(17388));
+            copyToNewFeedButton.Click += new System.EventHandler(OnCreateNewFeedClick);
             duplicateButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             duplicateButton.Enabled = false;
             duplicateButton.Image = AppResources.copy1;

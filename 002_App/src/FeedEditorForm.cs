@@ -43,19 +43,19 @@ namespace App
         private System.Windows.Forms.Panel      contentPanel;
         private RibbonBarMergeContainer         ribbonMergeContainer;
         private RibbonBar                       fileRibbonBar;
-        private ButtonItem                      feedModeButton;
-        private ButtonItem                      urlModeButton;
+        private ButtonItem                      itemsModeButton;
+        private ButtonItem                      channelModeButton;
         private RibbonBar                       editRibbonBar;
         private ButtonItem                      newItemButton;
-        private ButtonItem                      editItemButton2;
+        private ButtonItem                      deleteItemsButton;
         private RibbonBar                       actionRibbonBar;
         private ButtonItem                      exportButton;
-        private ButtonItem                      importButton;
+        private ButtonItem                      validateButton;
         private ButtonItem                      moveUpButton;
         private ButtonItem                      moveDownButton;
         private ItemContainer                   groupContainer;
         private ItemContainer                   toolsContainer;
-        private ButtonItem                      downloadModeButton;
+        private ButtonItem                      sourceModeButton;
         private ButtonItem                      deleteButton;
         private ButtonItem                      copyButton;
         private ButtonItem                      pasteButton;
@@ -67,9 +67,9 @@ namespace App
         private ButtonItem                      printButton;
         private ButtonItem                      helpButton;
         private ButtonItem                      aboutButton;
-        private ButtonItem                      publishButton;
+        private ButtonItem                      saveAsButton;
         private SaveFileDialog                  exportDialog;
-        private ButtonItem                      exitButton;
+        private ButtonItem                      uploadButton;
         private DotNetBarManager                barManager;
         private DockSite                        topDockSite;
         private DockSite                        bottomDockSite;
@@ -97,10 +97,10 @@ namespace App
         private System.Windows.Forms.ColumnHeader sizeColumn;
         private System.Windows.Forms.ColumnHeader typeColumn;
         private System.Windows.Forms.ColumnHeader lengthColumn;
-        private ButtonItem                      moveLastButton;
-        private ButtonItem                      refreshButton;
+        private ButtonItem                      copyToFeedButton;
+        private ButtonItem                      copyToNewFeedButton;
         private ItemContainer                   contextContainer;
-        private ButtonItem                      contextButton;
+        private ButtonItem                      previewButton;
         private ItemContainer                   contextGroup;
         private WarningBox                      feedWarningBox;
         private WarningBox                      downloadWarningBox;
@@ -109,17 +109,17 @@ namespace App
         private ButtonItem                      contextEditButton;
         private ButtonItem                      contextDeleteButton;
         private ButtonItem                      duplicateButton;
-        private ButtonItem                      validateButton;
-        private ButtonItem                      browseButton;
-        private ButtonItem                      selectAllButton;
-        private ButtonItem                      filterButton;
-        private ButtonItem                      sortButton;
-        private ButtonItem                      groupButton;
+        private ButtonItem                      feedTypeButton;
+        private ButtonItem                      rss20Button;
+        private ButtonItem                      rss092Button;
+        private ButtonItem                      rss091Button;
+        private ButtonItem                      podcastButton;
+        private ButtonItem                      atomButton;
         private ButtonItem                      addItemMenu;
-        private ButtonItem                      removeButton;
+        private ButtonItem                      reloadButton;
         private ButtonItem                      editItemButton;
         private RibbonBar                       contextRibbonBar;
-        private ButtonItem                      exportAllButton;
+        private ButtonItem                      saveAsTemplateButton;
         private ItemContainer                   exportContainer;
         private ButtonItem                      exportItemButton;
 
@@ -143,7 +143,7 @@ namespace App
         /// <summary>
         /// Builds an editor for one feed file. Throws if the feed cannot be loaded, so the caller
         /// never gets a half-built form. A new file is treated as not yet persisted, which limits
-        /// validation and entry editing until it is saved.
+        /// feed type changes and entry editing until it is saved.
         /// </summary>
         public FeedEditorForm(string file, bool bNewFile, bool bReadOnly, LabelItem lblInfo, LabelItem lblModified, Bar barFileOptions, EditorMode EditView, MainForm ParentWindow, List<FeedItem> lstSaveTempFeedItems)
         {
@@ -191,8 +191,8 @@ namespace App
                 editItemButton.Text = AppResources.strViewFeedItem;
             }
 
-            // A read-only document can be edited in the form but never published from it.
-            publishButton.Enabled = !bReadOnly;
+            // A read-only document can be edited in the form but never saved under a new name from it.
+            saveAsButton.Enabled = !bReadOnly;
 
             // Needs feedItemsView, created by InitializeComponent, because the menu is bound to
             // its tree.
@@ -251,13 +251,13 @@ namespace App
 
                 int AddedItemIndex = addItemMenu.SubItems.Add(item);
 
-                item = editItemButton2.Copy() as ButtonItem;
+                item = deleteItemsButton.Copy() as ButtonItem;
 
                 item.BeginGroup = true;
 
                 AddedItemIndex = addItemMenu.SubItems.Add(item);
 
-                item = moveLastButton.Copy() as ButtonItem;
+                item = copyToFeedButton.Copy() as ButtonItem;
 
                 // The recent-files handler is attached to the copy itself, so each rebuilt copy
                 // gets its own handler.
@@ -328,8 +328,8 @@ namespace App
 
             try
             {
-                // Validation is offered only for a document that has been saved.
-                validateButton.Enabled = IsPersisted;
+                // Changing the feed type is offered only for a document that has been saved.
+                feedTypeButton.Enabled = IsPersisted;
 
                 nullEditView = EditView;
                 switch (nullEditView)
@@ -339,9 +339,9 @@ namespace App
                         feedSourceView.Visible      = false;
                         downloadPanel.Visible       = false;
 
-                        feedModeButton.Checked      = true;
+                        itemsModeButton.Checked      = true;
 
-                        moveLastButton.Enabled      = true;
+                        copyToFeedButton.Enabled      = true;
                         editItemButton.Enabled      = true;
 
                         // Entry editing is enabled only for a persisted document. Here these
@@ -350,7 +350,7 @@ namespace App
                         if (IsPersisted)
                         {
                             newItemButton.Enabled   = true;
-                            editItemButton2.Enabled = true;
+                            deleteItemsButton.Enabled = true;
                             moveDownButton.Enabled  = true;
                             moveUpButton.Enabled    = true;
                             duplicateButton.Enabled = true;
@@ -365,13 +365,13 @@ namespace App
                         UpdateButtonStates();
                         break;
                     case EditorMode.Feed:
-                        urlModeButton.Checked       = true;
+                        channelModeButton.Checked       = true;
 
                         feedItemsView.Visible       = false;
                         downloadPanel.Visible       = false;
                         feedSourceView.Visible      = true;
 
-                        editItemButton2.Enabled     = false;
+                        deleteItemsButton.Enabled     = false;
                         newItemButton.Enabled       = false;
                         moveDownButton.Enabled      = false;
                         moveUpButton.Enabled        = false;
@@ -389,26 +389,26 @@ namespace App
                             feedWarningBox.Visible  = false;
                         }
 
-                        moveLastButton.Enabled      = false;
+                        copyToFeedButton.Enabled      = false;
                         downloadWarningBox.Visible  = false;
 
                         feedSourceView.LoadFeed(currentFeed);
                         break;
                     case EditorMode.XmlViewerWindow:
-                        downloadModeButton.Checked  = true;
+                        sourceModeButton.Checked  = true;
 
                         downloadPanel.Visible       = true;
                         feedItemsView.Visible       = false;
                         feedSourceView.Visible      = false;
 
-                        editItemButton2.Enabled     = false;
+                        deleteItemsButton.Enabled     = false;
                         newItemButton.Enabled       = false;
                         moveDownButton.Enabled      = false;
                         moveUpButton.Enabled        = false;
                         duplicateButton.Enabled     = false;
 
                         feedWarningBox.Visible      = false;
-                        moveLastButton.Enabled      = false;
+                        copyToFeedButton.Enabled      = false;
                         editItemButton.Enabled      = false;
                         // The download warning appears only for a saved document.
                         downloadWarningBox.Visible  = IsPersisted;

@@ -277,7 +277,7 @@ namespace Tests.App2
             FeedEditorForm editor = Open();
             string path = editor.FilePath;
 
-            DevComponents.DotNetBar.ButtonItem atom = Dialogs.Get<DevComponents.DotNetBar.ButtonItem>(editor, "groupButton");
+            DevComponents.DotNetBar.ButtonItem atom = Dialogs.Get<DevComponents.DotNetBar.ButtonItem>(editor, "atomButton");
             Assert.Equal("Atom", atom.Text);
             atom.RaiseClick();
 
