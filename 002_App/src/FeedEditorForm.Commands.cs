@@ -58,14 +58,14 @@ namespace App
 				SetViewState(EditorMode.Source);
 
 				// Go to the Line
-				if(intLine>=1 && intLine<=downloadPanel.SourceEditor.Document.Lines.Count)
+				if(intLine>=1 && intLine<=sourcePanel.SourceEditor.Document.Lines.Count)
 				{
-					downloadPanel.SourceEditor.SelectedView.GoToLine(intLine-1);
+					sourcePanel.SourceEditor.SelectedView.GoToLine(intLine-1);
 				}
 
 				// Set the cursor to the exact Position
-				downloadPanel.SourceEditor.Caret.Offset += intCol;
-                bool bln = downloadPanel.SourceEditor.Focus();
+				sourcePanel.SourceEditor.Caret.Offset += intCol;
+                bool bln = sourcePanel.SourceEditor.Focus();
 			}
 			catch(Exception ex)
 			{
@@ -219,26 +219,26 @@ namespace App
 		{
 			try
 			{
-				// ShowPrompts true means the source is locked. Each branch sets the caption, color
+				// IsSourceLocked true means the source is locked. Each branch sets the caption, color
 				// and ReadOnly together so the box always matches whether the source can be
 				// edited.
-				if(ShowPrompts)
+				if(IsSourceLocked)
 				{
-					ShowPrompts=false;
-					downloadWarningBox.OptionsText = AppResources.strFeedSourceCodeLock;
-					downloadWarningBox.Text		= AppResources.strFeedSourceCodeEditMode;
-					downloadWarningBox.ColorScheme = eWarningBoxColorScheme.Green;
+					IsSourceLocked=false;
+					sourceWarningBox.OptionsText = AppResources.strFeedSourceCodeLock;
+					sourceWarningBox.Text		= AppResources.strFeedSourceCodeEditMode;
+					sourceWarningBox.ColorScheme = eWarningBoxColorScheme.Green;
 					// Make the Source Code editable
-					downloadPanel.SourceEditor.Document.ReadOnly= false;
+					sourcePanel.SourceEditor.Document.ReadOnly= false;
 				}
 				else
 				{
-					ShowPrompts=true;
-					downloadWarningBox.OptionsText = AppResources.strFeedSourceCodeUnlock;
-					downloadWarningBox.Text		= AppResources.strFeedSourceCodeProtected;
-					downloadWarningBox.ColorScheme = eWarningBoxColorScheme.Red;
+					IsSourceLocked=true;
+					sourceWarningBox.OptionsText = AppResources.strFeedSourceCodeUnlock;
+					sourceWarningBox.Text		= AppResources.strFeedSourceCodeProtected;
+					sourceWarningBox.ColorScheme = eWarningBoxColorScheme.Red;
 					// Reset the Source Code Mode to read only
-					downloadPanel.SourceEditor.Document.ReadOnly = true;
+					sourcePanel.SourceEditor.Document.ReadOnly = true;
 				}
 			}
 			catch(Exception ex)
@@ -257,7 +257,7 @@ namespace App
 			try
 			{
 				// If errorview pop is selected check if user has selected something
-				if(mainTabs.SelectedTab==detailTab)
+				if(mainTabs.SelectedTab==errorsTab)
 				{
 					// The menu opens only with exactly one selected row. This keeps the copy and
 					// jump handlers from indexing an empty selection.
@@ -267,9 +267,9 @@ namespace App
 						return;
 					}
 				}
-				else if(mainTabs.SelectedTab==listTab)
+				else if(mainTabs.SelectedTab==warningsTab)
 				{
-					if(attachmentListView.SelectedItems.Count!=1)
+					if(warningsListView.SelectedItems.Count!=1)
 					{
 						e.Cancel=true;
 						return;
@@ -298,15 +298,15 @@ namespace App
 				lstErrorItem=null;
 
 				// If errorview pop is selected check if user has selected something
-				if(mainTabs.SelectedTab==detailTab)
+				if(mainTabs.SelectedTab==errorsTab)
 				{
 					if(errorsListView.SelectedItems.Count==1)
                         lstErrorItem = errorsListView.SelectedItems[0];
 				}
-				else if(mainTabs.SelectedTab==listTab)
+				else if(mainTabs.SelectedTab==warningsTab)
 				{
-					if(attachmentListView.SelectedItems.Count==1)
-						lstErrorItem = attachmentListView.SelectedItems[0];
+					if(warningsListView.SelectedItems.Count==1)
+						lstErrorItem = warningsListView.SelectedItems[0];
 				}
 
                 if (lstErrorItem == null)
@@ -342,7 +342,7 @@ namespace App
 		{
 			try
 			{
-				GoToSelectedItemLocation(attachmentListView);
+				GoToSelectedItemLocation(warningsListView);
 			}
 			catch(Exception ex)
 			{
@@ -359,13 +359,13 @@ namespace App
 		{
 			try
 			{
-				if(mainTabs.SelectedTab==detailTab)
+				if(mainTabs.SelectedTab==errorsTab)
 				{
 					GoToSelectedItemLocation(errorsListView);
 				}
-				else if(mainTabs.SelectedTab==listTab)
+				else if(mainTabs.SelectedTab==warningsTab)
 				{
-					GoToSelectedItemLocation(attachmentListView);
+					GoToSelectedItemLocation(warningsListView);
 				}
 			}
 			catch(Exception ex)
@@ -479,7 +479,7 @@ namespace App
         {
             try
             {
-                feedSourceView.ApplyTreeChecks();
+                channelView.ApplyTreeChecks();
             }
             catch (Exception ex)
             {

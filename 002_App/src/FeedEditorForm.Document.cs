@@ -20,12 +20,12 @@ namespace App {
 						this.feedItemsView.Dispose();
 					}
 
-					if (this.feedSourceView != null) {
-						this.feedSourceView.Dispose();
+					if (this.channelView != null) {
+						this.channelView.Dispose();
 					}
 
-					if (this.downloadPanel != null) {
-						this.downloadPanel.Dispose();
+					if (this.sourcePanel != null) {
+						this.sourcePanel.Dispose();
 					}
 
 				//Reload
@@ -40,11 +40,11 @@ namespace App {
 					}
 
 				//Create new wrappers
-					this.feedSourceView = new FeedEditorPanel(ref this.currentFeed, !this.IsPersisted, this.dataSource.CurrentProject);
-					this.feedSourceView.Dock = DockStyle.Fill;
-					this.feedSourceView.Changed += new FeedEditorPanel.ChangeHandler(this.OnFeedSourceUpdated);
-					this.contentPanel.Controls.Add(this.feedSourceView);
-					this.feedSourceView.LoadFeed(this.currentFeed);
+					this.channelView = new FeedEditorPanel(ref this.currentFeed, !this.IsPersisted, this.dataSource.CurrentProject);
+					this.channelView.Dock = DockStyle.Fill;
+					this.channelView.Changed += new FeedEditorPanel.ChangeHandler(this.OnFeedSourceUpdated);
+					this.contentPanel.Controls.Add(this.channelView);
+					this.channelView.LoadFeed(this.currentFeed);
 
 				feedItemsView = new FeedItemsPanel(ref this.currentFeed, this.IsPersisted, this.feedItems);
 				feedItemsView.Dock = DockStyle.Fill;
@@ -70,11 +70,11 @@ namespace App {
 				this.contentPanel.Controls.Add(feedItemsView);
 				feedItemsView.LoadFeed(this.currentFeed);
 
-				downloadPanel = new FeedXmlEditor(ref this.currentFeed, this.IsPersisted, this.FilePath);
-				downloadPanel.Dock = DockStyle.Fill;
-				downloadPanel.ContentChanged += new FeedXmlEditor.ContentChangedHandler(this.OnEntriesChanged);
-				contentPanel.Controls.Add(downloadPanel);
-				downloadPanel.ShowParser(this.currentFeed);
+				sourcePanel = new FeedXmlEditor(ref this.currentFeed, this.IsPersisted, this.FilePath);
+				sourcePanel.Dock = DockStyle.Fill;
+				sourcePanel.ContentChanged += new FeedXmlEditor.ContentChangedHandler(this.OnEntriesChanged);
+				contentPanel.Controls.Add(sourcePanel);
+				sourcePanel.ShowParser(this.currentFeed);
 
 				this.SetViewState(this.editorMode, false);
 
@@ -167,7 +167,7 @@ namespace App {
 				if (this.IsActive) {
 					this.SetModified(true);
 
-					newParser = this.downloadPanel.CommitFeed();
+					newParser = this.sourcePanel.CommitFeed();
 
 					// A null commit leaves currentFeed unchanged.
 					if (newParser != null) {
@@ -232,7 +232,7 @@ namespace App {
                 if (this.IsActive)
                 {
                     this.SetModified(true);
-					feedSourceView.UpdateFeedInfoForm(this.currentFeed);
+					channelView.UpdateFeedInfoForm(this.currentFeed);
                 }
             } catch (Exception ex) {
                 ErrorReporter.LogDisposeError(ex, this, sender);
@@ -330,13 +330,13 @@ namespace App {
 				// In XML mode the editor text becomes the parser. A null commit keeps the current
 				// feed. In other modes both panels are given the current parser instead.
 				if (this.editorMode == EditorMode.Xml) {
-					newParser = this.downloadPanel.CommitFeed();
+					newParser = this.sourcePanel.CommitFeed();
 
 					if (newParser != null) {
 						currentFeed = newParser;
 					}
 				} else {
-					this.feedSourceView.UpdateFeedInfoForm(this.currentFeed);
+					this.channelView.UpdateFeedInfoForm(this.currentFeed);
 					this.feedItemsView.SetParser(this.currentFeed);
 				}
 

@@ -23,16 +23,16 @@ namespace App
                 if (WorkerDialog.ShowDialog(AppResources.strFeedValidation, AppResources.strPleaseWait, false, false, new DoWorkEventHandler(this.DoValidationWork)))
                 {
                     this.errorsListView.Items.Clear();
-                    this.attachmentListView.Items.Clear();
+                    this.warningsListView.Items.Clear();
                     this.resultsBar.Visible = false;
                     str = string.Empty;
                     this.errorsListView.Items.Clear();
-                    this.attachmentListView.Items.Clear();
-                    // Errors go to errorsListView and warnings go to attachmentListView. Infos are
+                    this.warningsListView.Items.Clear();
+                    // Errors go to errorsListView and warnings go to warningsListView. Infos are
                     // only gathered into a string, which is not displayed here.
-                    if (this.itemFilter.Errors.Count > 0)
+                    if (this.validator.Errors.Count > 0)
                     {
-                        foreach (ValidationMessage c in this.itemFilter.Errors)
+                        foreach (ValidationMessage c in this.validator.Errors)
                         {
                             ListViewItem item = new ListViewItem();
                             item.Text = c.Kind.ToString();
@@ -42,32 +42,32 @@ namespace App
                             this.errorsListView.Items.Add(item);
                         }
                     }
-                    if (this.itemFilter.Warnings.Count > 0)
+                    if (this.validator.Warnings.Count > 0)
                     {
-                        foreach (ValidationMessage c2 in this.itemFilter.Warnings)
+                        foreach (ValidationMessage c2 in this.validator.Warnings)
                         {
                             ListViewItem item2 = new ListViewItem();
                             item2.Text = c2.Kind.ToString();
                             item2.SubItems.Add(c2.Text);
                             item2.SubItems.Add(c2.Line.ToString());
                             item2.SubItems.Add(c2.Column.ToString());
-                            this.attachmentListView.Items.Add(item2);
+                            this.warningsListView.Items.Add(item2);
                         }
                     }
-                    if (this.itemFilter.Infos.Count > 0)
+                    if (this.validator.Infos.Count > 0)
                     {
-                        foreach (ValidationMessage c3 in this.itemFilter.Infos)
+                        foreach (ValidationMessage c3 in this.validator.Infos)
                         {
                             str = str + c3.Kind.ToString() + ResourceStrings.ReadPackedString(307) + c3.Line.ToString() + ResourceStrings.ReadPackedString(16006) + c3.Column.ToString() + ResourceStrings.ReadPackedString(15682) + c3.Text + ResourceStrings.ReadPackedString(16009);
                         }
                     }
                     // The tab captions carry the error and warning counts from this run.
-                    this.detailTab.Text = AppResources.strErrors + ResourceStrings.ReadPackedString(307) + this.itemFilter.Errors.Count.ToString() + ResourceStrings.ReadPackedString(312);
-                    this.listTab.Text = AppResources.strWarnings + ResourceStrings.ReadPackedString(307) + this.itemFilter.Warnings.Count.ToString() + ResourceStrings.ReadPackedString(312);
+                    this.errorsTab.Text = AppResources.strErrors + ResourceStrings.ReadPackedString(307) + this.validator.Errors.Count.ToString() + ResourceStrings.ReadPackedString(312);
+                    this.warningsTab.Text = AppResources.strWarnings + ResourceStrings.ReadPackedString(307) + this.validator.Warnings.Count.ToString() + ResourceStrings.ReadPackedString(312);
                 }
                 // This is also evaluated when the worker dialog returned false. In that case the
                 // lists were not cleared and still hold earlier results.
-                this.resultsBar.Visible = (this.errorsListView.Items.Count > 0) || (this.attachmentListView.Items.Count > 0);
+                this.resultsBar.Visible = (this.errorsListView.Items.Count > 0) || (this.warningsListView.Items.Count > 0);
                 // The success box needs both lists empty and no recorded error. Infos never count
                 // toward this.
                 if (!this.resultsBar.Visible && (this.lastError == string.Empty))
@@ -103,11 +103,11 @@ namespace App
                 {
                     // A new validator is created on every run, so Errors, Warnings and Infos hold
                     // only this run's messages.
-                    this.itemFilter = new FeedValidator();
-                    this.itemFilter.ValidatorUrl = Settings.Default.FeedValidatorUrl;
+                    this.validator = new FeedValidator();
+                    this.validator.ValidatorUrl = Settings.Default.FeedValidatorUrl;
                     this.currentFeed.SaveToString(out str);
-                    this.itemFilter.SetFeedContent(str);
-                    this.itemFilter.Validate();
+                    this.validator.SetFeedContent(str);
+                    this.validator.Validate();
                 }
                 catch (Exception exception2)
                 {

@@ -31,13 +31,13 @@ namespace App
 
         private EditorMode                      editorMode;
 
-        private FeedEditorPanel                 feedSourceView;
+        private FeedEditorPanel                 channelView;
         private FeedItemsPanel                  feedItemsView;
-        private FeedXmlEditor                   downloadPanel;
+        private FeedXmlEditor                   sourcePanel;
         private MainForm                        dataSource;
 
         private List<FeedItem>                  feedItems;
-        private FeedValidator                   itemFilter;
+        private FeedValidator                   validator;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel      contentPanel;
@@ -83,16 +83,16 @@ namespace App
         private PanelDockContainer              dockPanel;
         private DockContainerItem               dockItem;
         private DevComponents.DotNetBar.TabControl mainTabs;
-        private TabControlPanel                 listTabPanel;
-        private TabItem                         listTab;
-        private TabControlPanel                 detailTabPanel;
-        private TabItem                         detailTab;
+        private TabControlPanel                 warningsTabPanel;
+        private TabItem                         warningsTab;
+        private TabControlPanel                 errorsTabPanel;
+        private TabItem                         errorsTab;
         private ListViewEx                      errorsListView;
         private System.Windows.Forms.ColumnHeader titleColumn;
         private System.Windows.Forms.ColumnHeader urlColumn;
         private System.Windows.Forms.ColumnHeader dateColumn;
         private System.Windows.Forms.ColumnHeader statusColumn;
-        private ListViewEx                      attachmentListView;
+        private ListViewEx                      warningsListView;
         private System.Windows.Forms.ColumnHeader nameColumn;
         private System.Windows.Forms.ColumnHeader sizeColumn;
         private System.Windows.Forms.ColumnHeader typeColumn;
@@ -103,7 +103,7 @@ namespace App
         private ButtonItem                      previewButton;
         private ItemContainer                   contextGroup;
         private WarningBox                      feedWarningBox;
-        private WarningBox                      downloadWarningBox;
+        private WarningBox                      sourceWarningBox;
         private ContextMenuBar                  contextMenuBar;
         private ButtonItem                      contextOpenButton;
         private ButtonItem                      contextEditButton;
@@ -129,7 +129,7 @@ namespace App
       
         private Feed                            currentFeed2 = new Feed();
 
-        public bool                             ShowPrompts = true;                  
+        public bool                             IsSourceLocked = true;                  
         public bool                             IsActive = true;
 
         private string                          lastError = string.Empty;
@@ -336,8 +336,8 @@ namespace App
                 {
                     case EditorMode.XmlViewerAlignWithText:
                         feedItemsView.Visible       = true;
-                        feedSourceView.Visible      = false;
-                        downloadPanel.Visible       = false;
+                        channelView.Visible      = false;
+                        sourcePanel.Visible       = false;
 
                         itemsModeButton.Checked      = true;
 
@@ -357,7 +357,7 @@ namespace App
                         }
 
                         feedWarningBox.Visible      = false;
-                        downloadWarningBox.Visible  = false;
+                        sourceWarningBox.Visible  = false;
 
                         // Reloads the list from the current feed on every switch into this mode.
                         feedItemsView.LoadFeed(currentFeed);
@@ -368,8 +368,8 @@ namespace App
                         channelModeButton.Checked       = true;
 
                         feedItemsView.Visible       = false;
-                        downloadPanel.Visible       = false;
-                        feedSourceView.Visible      = true;
+                        sourcePanel.Visible       = false;
+                        channelView.Visible      = true;
 
                         deleteItemsButton.Enabled     = false;
                         newItemButton.Enabled       = false;
@@ -390,16 +390,16 @@ namespace App
                         }
 
                         copyToFeedButton.Enabled      = false;
-                        downloadWarningBox.Visible  = false;
+                        sourceWarningBox.Visible  = false;
 
-                        feedSourceView.LoadFeed(currentFeed);
+                        channelView.LoadFeed(currentFeed);
                         break;
                     case EditorMode.XmlViewerWindow:
                         sourceModeButton.Checked  = true;
 
-                        downloadPanel.Visible       = true;
+                        sourcePanel.Visible       = true;
                         feedItemsView.Visible       = false;
-                        feedSourceView.Visible      = false;
+                        channelView.Visible      = false;
 
                         deleteItemsButton.Enabled     = false;
                         newItemButton.Enabled       = false;
@@ -410,10 +410,10 @@ namespace App
                         feedWarningBox.Visible      = false;
                         copyToFeedButton.Enabled      = false;
                         editItemButton.Enabled      = false;
-                        // The download warning appears only for a saved document.
-                        downloadWarningBox.Visible  = IsPersisted;
+                        // The source warning appears only for a saved document.
+                        sourceWarningBox.Visible  = IsPersisted;
 
-                        downloadPanel.ShowParser(currentFeed);
+                        sourcePanel.ShowParser(currentFeed);
                         break;
                 }
 

@@ -172,7 +172,7 @@ namespace Tests.App2
         {
             FeedEditorForm editor = Open();
             editor.SetViewState(FeedEditorForm.EditorMode.Feed);
-            Dialogs.Get<TextBox>(Dialogs.Get<FeedEditorPanel>(editor, "feedSourceView"), "titleTextBox").Text = "Changed title";
+            Dialogs.Get<TextBox>(Dialogs.Get<FeedEditorPanel>(editor, "channelView"), "titleTextBox").Text = "Changed title";
 
             Dialogs.Call(editor, "OnSaveClicked");
 
@@ -259,7 +259,7 @@ namespace Tests.App2
         {
             FeedEditorForm editor = Open();
             Dialogs.Call(editor, "HandleViewModeChanged");
-            ActiproSoftware.SyntaxEditor.SyntaxEditor source = Dialogs.Get<FeedXmlEditor>(editor, "downloadPanel").SourceEditor;
+            ActiproSoftware.SyntaxEditor.SyntaxEditor source = Dialogs.Get<FeedXmlEditor>(editor, "sourcePanel").SourceEditor;
             Assert.Contains("<title>Test feed</title>", source.Document.Text);
             Assert.True(source.Document.ReadOnly);
 
@@ -310,7 +310,7 @@ namespace Tests.App2
                     Assert.Contains(Resource("strValidationSuccess"), dialogs.Seen.Single());
                 }
                 Assert.Empty(Dialogs.Get<ListView>(editor, "errorsListView").Items);
-                Assert.Empty(Dialogs.Get<ListView>(editor, "attachmentListView").Items);
+                Assert.Empty(Dialogs.Get<ListView>(editor, "warningsListView").Items);
                 editor.IsDirty = false;
                 editor.Close();
 
@@ -326,11 +326,11 @@ namespace Tests.App2
                 int channelLine = Array.FindIndex(source.Split('\n'), l => l.Contains("<channel>")) + 1;
                 ListViewItem error = Assert.Single(Dialogs.Get<ListView>(editor, "errorsListView").Items.Cast<ListViewItem>());
                 Assert.Equal(new[] { "MissingElement", "channel must contain a description element", channelLine.ToString() }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
-                ListViewItem warning = Assert.Single(Dialogs.Get<ListView>(editor, "attachmentListView").Items.Cast<ListViewItem>());
+                ListViewItem warning = Assert.Single(Dialogs.Get<ListView>(editor, "warningsListView").Items.Cast<ListViewItem>());
                 Assert.Equal("MissingGuid", warning.Text);
 
                 // Each list shows in the results bar on its own tab.
-                foreach (string list in new[] { "errorsListView", "attachmentListView" })
+                foreach (string list in new[] { "errorsListView", "warningsListView" })
                 {
                     ListView view = Dialogs.Get<ListView>(editor, list);
                     Dialogs.Get<DevComponents.DotNetBar.TabControl>(editor, "mainTabs").SelectedTab = ((DevComponents.DotNetBar.TabControlPanel)view.Parent).TabItem;
@@ -443,7 +443,7 @@ namespace Tests.App2
             FeedEditorForm editor = Open();
             Dialogs.Call(editor, "HandleViewModeChanged");
             Dialogs.Call(editor, "ToggleSourceCodeLock");
-            Dialogs.Get<FeedXmlEditor>(editor, "downloadPanel").SourceEditor.Document.Text = "<rss version=\"2.0\"><channel><title>Broken";
+            Dialogs.Get<FeedXmlEditor>(editor, "sourcePanel").SourceEditor.Document.Text = "<rss version=\"2.0\"><channel><title>Broken";
             Dialogs.Call(editor, "OnSaveClicked");
 
             Assert.Equal("Test feed", Saved(editor.FilePath).SelectSingleNode("/rss/channel/title").InnerText);
