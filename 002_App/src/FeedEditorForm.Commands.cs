@@ -24,7 +24,7 @@ namespace App
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void OnFirstListViewActivate(object sender, System.EventArgs e)
+		private void OnErrorsListActivate(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -114,11 +114,11 @@ namespace App
 			}
 		}
 		/// <summary>
-		/// Takes over items from a new or an already open feed.
+		/// Copies the selected items to a new or an already open feed.
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void OnCreateNewFeedClick(object sender, System.EventArgs e)
+		private void OnCopyItemsToFeedClick(object sender, System.EventArgs e)
 		{
 			int i = 0;
 			FeedEditorForm tempFeed = null;
@@ -338,7 +338,7 @@ namespace App
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void OnSecondListViewActivate(object sender, System.EventArgs e)
+		private void OnWarningsListActivate(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -355,7 +355,7 @@ namespace App
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void OnActivateSelectedListView(object sender, System.EventArgs e)
+		private void OnGoToMessageClick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -394,11 +394,11 @@ namespace App
 			}
 		}
 		/// <summary>
-		/// Refreshes the feed items.
+		/// Duplicates the selected items.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-		private void OnRefreshFeedsClick(object sender, System.EventArgs e)
+		private void OnDuplicateItemsClick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -654,11 +654,11 @@ namespace App
 			}
 		}
 		/// <summary>
-		/// Publishes the feed.
+		/// Opens the selected item in the item editor.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-		private void OnPublishFeedClick(object sender, System.EventArgs e)
+		private void OnEditItemClick(object sender, System.EventArgs e)
 		{
 			try
 			{

@@ -42,7 +42,7 @@ namespace App {
 				//Create new wrappers
 					this.channelView = new FeedEditorPanel(ref this.currentFeed, !this.IsPersisted, this.dataSource.CurrentProject);
 					this.channelView.Dock = DockStyle.Fill;
-					this.channelView.Changed += new FeedEditorPanel.ChangeHandler(this.OnFeedSourceUpdated);
+					this.channelView.Changed += new FeedEditorPanel.ChangeHandler(this.OnChannelViewUpdated);
 					this.contentPanel.Controls.Add(this.channelView);
 					this.channelView.LoadFeed(this.currentFeed);
 
@@ -72,7 +72,7 @@ namespace App {
 
 				sourcePanel = new FeedXmlEditor(ref this.currentFeed, this.IsPersisted, this.FilePath);
 				sourcePanel.Dock = DockStyle.Fill;
-				sourcePanel.ContentChanged += new FeedXmlEditor.ContentChangedHandler(this.OnEntriesChanged);
+				sourcePanel.ContentChanged += new FeedXmlEditor.ContentChangedHandler(this.OnSourceChanged);
 				contentPanel.Controls.Add(sourcePanel);
 				sourcePanel.ShowParser(this.currentFeed);
 
@@ -158,7 +158,7 @@ namespace App {
             }
         }
 
-		private void OnEntriesChanged(object sender) {
+		private void OnSourceChanged(object sender) {
 			Parser newParser = null;
 
 			try {
@@ -227,7 +227,7 @@ namespace App {
 			}
 		}
 
-        private void OnFeedSourceUpdated(object sender) {
+        private void OnChannelViewUpdated(object sender) {
             try {
                 if (this.IsActive)
                 {

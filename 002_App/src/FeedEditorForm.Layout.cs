@@ -269,7 +269,7 @@ namespace App
             itemsModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
             itemsModeButton.SubItemsExpandWidth = 14;
             resources.ApplyResources(itemsModeButton, ResourceStrings.ReadPackedString(17023));
-            itemsModeButton.Click += new System.EventHandler(OnViewShown);
+            itemsModeButton.Click += new System.EventHandler(OnItemsModeClick);
             channelModeButton.AutoCheckOnClick = true;
             channelModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             channelModeButton.Image = AppResources.feed_properties;
@@ -278,7 +278,7 @@ namespace App
             channelModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
             channelModeButton.SubItemsExpandWidth = 14;
             resources.ApplyResources(channelModeButton, ResourceStrings.ReadPackedString(17066));
-            channelModeButton.Click += new System.EventHandler(OnEditShown);
+            channelModeButton.Click += new System.EventHandler(OnChannelModeClick);
             sourceModeButton.AutoCheckOnClick = true;
             sourceModeButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             sourceModeButton.Image = AppResources.feed_source;
@@ -287,7 +287,7 @@ namespace App
             sourceModeButton.OptionGroup = ResourceStrings.ReadPackedString(16863);
             sourceModeButton.SubItemsExpandWidth = 14;
             resources.ApplyResources(sourceModeButton, ResourceStrings.ReadPackedString(17115));
-            sourceModeButton.Click += new System.EventHandler(HandleViewModeChanged);
+            sourceModeButton.Click += new System.EventHandler(OnSourceModeClick);
             editRibbonBar.AutoOverflowEnabled = true;
             editRibbonBar.BackgroundMouseOverStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             editRibbonBar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -311,14 +311,14 @@ namespace App
             newItemButton.Name = ResourceStrings.ReadPackedString(17189);
             newItemButton.SubItemsExpandWidth = 14;
             resources.ApplyResources(newItemButton, ResourceStrings.ReadPackedString(17189));
-            newItemButton.Click += new System.EventHandler(OnPanelActivated);
+            newItemButton.Click += new System.EventHandler(OnNewItemClick);
             editItemButton.Enabled = false;
             editItemButton.Image = AppResources.pencil21;
             editItemButton.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             editItemButton.Name = ResourceStrings.ReadPackedString(17232);
             editItemButton.SubItemsExpandWidth = 14;
             resources.ApplyResources(editItemButton, ResourceStrings.ReadPackedString(17232));
-            editItemButton.Click += new System.EventHandler(OnPublishFeedClick);
+            editItemButton.Click += new System.EventHandler(OnEditItemClick);
             toolsContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             toolsContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             toolsContainer.Name = ResourceStrings.ReadPackedString(17277);
@@ -333,7 +333,7 @@ namespace App
             deleteItemsButton.Name = ResourceStrings.ReadPackedString(17306);
             deleteItemsButton.SubItemsExpandWidth = 14;
             resources.ApplyResources(deleteItemsButton, ResourceStrings.ReadPackedString(17306));
-            deleteItemsButton.Click += new System.EventHandler(OnPanelRefresh);
+            deleteItemsButton.Click += new System.EventHandler(OnDeleteItemsClick);
             copyToFeedButton.AutoExpandOnClick = true;
             copyToFeedButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             copyToFeedButton.Image = AppResources.clipboard_next;
@@ -345,13 +345,13 @@ namespace App
             copyToFeedButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(BuildRecentFilesMenu);
             copyToNewFeedButton.Name = ResourceStrings.ReadPackedString(17388);
             resources.ApplyResources(copyToNewFeedButton, ResourceStrings.ReadPackedString(17388));
-            copyToNewFeedButton.Click += new System.EventHandler(OnCreateNewFeedClick);
+            copyToNewFeedButton.Click += new System.EventHandler(OnCopyItemsToFeedClick);
             duplicateButton.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             duplicateButton.Enabled = false;
             duplicateButton.Image = AppResources.copy1;
             duplicateButton.Name = ResourceStrings.ReadPackedString(17411);
             resources.ApplyResources(duplicateButton, ResourceStrings.ReadPackedString(17411));
-            duplicateButton.Click += new System.EventHandler(OnRefreshFeedsClick);
+            duplicateButton.Click += new System.EventHandler(OnDuplicateItemsClick);
             groupContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             groupContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             groupContainer.Name = ResourceStrings.ReadPackedString(17442);
@@ -503,7 +503,7 @@ namespace App
             contextDeleteButton.Image = AppResources.feed_base_small_scroll;
             contextDeleteButton.Name = ResourceStrings.ReadPackedString(18168);
             resources.ApplyResources(contextDeleteButton, ResourceStrings.ReadPackedString(18168));
-            contextDeleteButton.Click += new System.EventHandler(OnActivateSelectedListView);
+            contextDeleteButton.Click += new System.EventHandler(OnGoToMessageClick);
             addItemMenu.AutoExpandOnClick = true;
             addItemMenu.Name = ResourceStrings.ReadPackedString(18205);
             resources.ApplyResources(addItemMenu, ResourceStrings.ReadPackedString(18205));
@@ -522,7 +522,7 @@ namespace App
             errorsListView.Name = ResourceStrings.ReadPackedString(18266);
             errorsListView.UseCompatibleStateImageBehavior = false;
             errorsListView.View = System.Windows.Forms.View.Details;
-            errorsListView.DoubleClick += new System.EventHandler(OnFirstListViewActivate);
+            errorsListView.DoubleClick += new System.EventHandler(OnErrorsListActivate);
             resources.ApplyResources(urlColumn, ResourceStrings.ReadPackedString(685));
             resources.ApplyResources(titleColumn, ResourceStrings.ReadPackedString(658));
             resources.ApplyResources(dateColumn, ResourceStrings.ReadPackedString(18295));
@@ -542,7 +542,7 @@ namespace App
             warningsListView.Name = ResourceStrings.ReadPackedString(18349);
             warningsListView.UseCompatibleStateImageBehavior = false;
             warningsListView.View = System.Windows.Forms.View.Details;
-            warningsListView.DoubleClick += new System.EventHandler(OnSecondListViewActivate);
+            warningsListView.DoubleClick += new System.EventHandler(OnWarningsListActivate);
             resources.ApplyResources(nameColumn, ResourceStrings.ReadPackedString(18382));
             resources.ApplyResources(sizeColumn, ResourceStrings.ReadPackedString(18409));
             resources.ApplyResources(typeColumn, ResourceStrings.ReadPackedString(18436));

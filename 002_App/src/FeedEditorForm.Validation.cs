@@ -216,7 +216,7 @@ namespace App
             }
         }
 
-        private void HandleViewModeChanged(object sender, EventArgs e)
+        private void OnSourceModeClick(object sender, EventArgs e)
         {
             try
             {

@@ -434,7 +434,7 @@ namespace App
 
         #region ToolstripEventHandlers
 
-        private void OnViewShown(object s0, EventArgs e1)
+        private void OnItemsModeClick(object s0, EventArgs e1)
         {
             try
             {
@@ -454,7 +454,7 @@ namespace App
             }
         }
 
-        private void OnEditShown(object s0, EventArgs e1)
+        private void OnChannelModeClick(object s0, EventArgs e1)
         {
             try
             {
@@ -473,7 +473,7 @@ namespace App
             }
         }
 
-        private void OnPanelActivated(object s0, EventArgs e1)
+        private void OnNewItemClick(object s0, EventArgs e1)
         {
             try
             {
@@ -487,7 +487,7 @@ namespace App
             }
         }
 
-        private void OnPanelRefresh(object s0, EventArgs e1)
+        private void OnDeleteItemsClick(object s0, EventArgs e1)
         {
             try
             {

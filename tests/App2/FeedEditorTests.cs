@@ -204,7 +204,7 @@ namespace Tests.App2
         {
             FeedEditorForm editor = Open();
 
-            Dialogs.Call(editor, "OnPanelActivated");
+            Dialogs.Call(editor, "OnNewItemClick");
             Select(editor, "Third");
             Dialogs.Call(editor, "OnMoveUpClicked");
             Select(editor, "First");
@@ -212,7 +212,7 @@ namespace Tests.App2
             Assert.Equal(new[] { Resource("strNewEntry"), "Third", "First", "Second" }, editor.CurrentFeed.FeedItems.Select(i => i.Title));
             Assert.True(editor.IsDirty);
             Select(editor, Resource("strNewEntry"));
-            Dialogs.Call(editor, "OnPanelRefresh");
+            Dialogs.Call(editor, "OnDeleteItemsClick");
             Select(editor, "Third");
             Dialogs.Call(editor, "OnMoveUpClicked");
             editor.SaveFeed();
@@ -240,7 +240,7 @@ namespace Tests.App2
                     Dialogs.Call(d, "FeedEditor_Closing");
                     d.DialogResult = DialogResult.OK;
                 });
-                Dialogs.Call(editor, "OnPublishFeedClick");
+                Dialogs.Call(editor, "OnEditItemClick");
                 Assert.Equal(0, dialogs.Pending);
             }
             editor.SaveFeed();
@@ -258,7 +258,7 @@ namespace Tests.App2
         public void TheXmlSourceViewShowsTheFeedAndItsEditIsSaved()
         {
             FeedEditorForm editor = Open();
-            Dialogs.Call(editor, "HandleViewModeChanged");
+            Dialogs.Call(editor, "OnSourceModeClick");
             ActiproSoftware.SyntaxEditor.SyntaxEditor source = Dialogs.Get<FeedXmlEditor>(editor, "sourcePanel").SourceEditor;
             Assert.Contains("<title>Test feed</title>", source.Document.Text);
             Assert.True(source.Document.ReadOnly);
@@ -339,7 +339,7 @@ namespace Tests.App2
 
                 // Jumping to the error shows the source view.
                 error.Selected = true;
-                Dialogs.Call(editor, "OnFirstListViewActivate");
+                Dialogs.Call(editor, "OnErrorsListActivate");
                 Assert.Equal(FeedEditorForm.EditorMode.Source, Dialogs.Get<FeedEditorForm.EditorMode>(editor, "editorMode"));
             }
             finally
@@ -441,7 +441,7 @@ namespace Tests.App2
         public void BrokenXmlSourceIsNotSaved()
         {
             FeedEditorForm editor = Open();
-            Dialogs.Call(editor, "HandleViewModeChanged");
+            Dialogs.Call(editor, "OnSourceModeClick");
             Dialogs.Call(editor, "ToggleSourceCodeLock");
             Dialogs.Get<FeedXmlEditor>(editor, "sourcePanel").SourceEditor.Document.Text = "<rss version=\"2.0\"><channel><title>Broken";
             Dialogs.Call(editor, "OnSaveClicked");
