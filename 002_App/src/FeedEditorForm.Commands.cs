@@ -402,7 +402,7 @@ namespace App
 		{
 			try
 			{
-				feedItemsView.RefreshFeeds();
+				feedItemsView.DuplicateSelected();
 			}
 			catch(Exception ex)
 			{
@@ -662,7 +662,7 @@ namespace App
 		{
 			try
 			{
-				feedItemsView.PublishFeed();
+				feedItemsView.EditSelected();
 			}
 			catch(Exception ex)
 			{

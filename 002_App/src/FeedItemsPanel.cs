@@ -116,7 +116,7 @@ namespace App
         /// <summary>
         /// Puts a copy of each selected item right after it (the duplicate button).
         /// </summary>
-        public void RefreshFeeds()
+        public void DuplicateSelected()
         {
             FeedItem copy = null;
             foreach (FeedItem item in GetSelectedItems())
@@ -134,7 +134,7 @@ namespace App
         /// Opens the selected item in the item editor; on OK the edited items replace the feed's
         /// items. A panel that is not editable opens the editor read-only.
         /// </summary>
-        public void PublishFeed()
+        public void EditSelected()
         {
             if (tree.SelectedNode == null)
             {
