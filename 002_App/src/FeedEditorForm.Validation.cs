@@ -14,7 +14,7 @@ namespace App
     {
         private void RunValidation(object sender, EventArgs e)
         {
-            string str = null;
+            string infoText = null;
             try
             {
                 // This is cleared before the run, so a message left from an earlier validation is
@@ -25,40 +25,40 @@ namespace App
                     this.errorsListView.Items.Clear();
                     this.warningsListView.Items.Clear();
                     this.resultsBar.Visible = false;
-                    str = string.Empty;
+                    infoText = string.Empty;
                     this.errorsListView.Items.Clear();
                     this.warningsListView.Items.Clear();
                     // Errors go to errorsListView and warnings go to warningsListView. Infos are
                     // only gathered into a string, which is not displayed here.
                     if (this.validator.Errors.Count > 0)
                     {
-                        foreach (ValidationMessage c in this.validator.Errors)
+                        foreach (ValidationMessage error in this.validator.Errors)
                         {
                             ListViewItem item = new ListViewItem();
-                            item.Text = c.Kind.ToString();
-                            item.SubItems.Add(c.Text);
-                            item.SubItems.Add(c.Line.ToString());
-                            item.SubItems.Add(c.Column.ToString());
+                            item.Text = error.Kind.ToString();
+                            item.SubItems.Add(error.Text);
+                            item.SubItems.Add(error.Line.ToString());
+                            item.SubItems.Add(error.Column.ToString());
                             this.errorsListView.Items.Add(item);
                         }
                     }
                     if (this.validator.Warnings.Count > 0)
                     {
-                        foreach (ValidationMessage c2 in this.validator.Warnings)
+                        foreach (ValidationMessage warning in this.validator.Warnings)
                         {
                             ListViewItem item2 = new ListViewItem();
-                            item2.Text = c2.Kind.ToString();
-                            item2.SubItems.Add(c2.Text);
-                            item2.SubItems.Add(c2.Line.ToString());
-                            item2.SubItems.Add(c2.Column.ToString());
+                            item2.Text = warning.Kind.ToString();
+                            item2.SubItems.Add(warning.Text);
+                            item2.SubItems.Add(warning.Line.ToString());
+                            item2.SubItems.Add(warning.Column.ToString());
                             this.warningsListView.Items.Add(item2);
                         }
                     }
                     if (this.validator.Infos.Count > 0)
                     {
-                        foreach (ValidationMessage c3 in this.validator.Infos)
+                        foreach (ValidationMessage info in this.validator.Infos)
                         {
-                            str = str + c3.Kind.ToString() + ResourceStrings.ReadPackedString(307) + c3.Line.ToString() + ResourceStrings.ReadPackedString(16006) + c3.Column.ToString() + ResourceStrings.ReadPackedString(15682) + c3.Text + ResourceStrings.ReadPackedString(16009);
+                            infoText = infoText + info.Kind.ToString() + ResourceStrings.ReadPackedString(307) + info.Line.ToString() + ResourceStrings.ReadPackedString(16006) + info.Column.ToString() + ResourceStrings.ReadPackedString(15682) + info.Text + ResourceStrings.ReadPackedString(16009);
                         }
                     }
                     // The tab captions carry the error and warning counts from this run.
@@ -83,7 +83,7 @@ namespace App
             {
                 // The current state is logged and the exception is rethrown, so it still reaches
                 // the caller.
-                ErrorReporter.LogError(exception, new object[] { this, sender, e, str, null, null, null, null, null, null, 0, 0, null, 0, 0, null, null, null, 0, 0, 0, 0 });
+                ErrorReporter.LogError(exception, new object[] { this, sender, e, infoText, null, null, null, null, null, null, 0, 0, null, 0, 0, null, null, null, 0, 0, 0, 0 });
                 throw;
             }
         }
@@ -95,7 +95,7 @@ namespace App
         /// </summary>
         public void DoValidationWork(object sender, DoWorkEventArgs e)
         {
-            string str = null;
+            string feedText = null;
             Exception exception = null;
             try
             {
@@ -105,8 +105,8 @@ namespace App
                     // only this run's messages.
                     this.validator = new FeedValidator();
                     this.validator.ValidatorUrl = Settings.Default.FeedValidatorUrl;
-                    this.currentFeed.SaveToString(out str);
-                    this.validator.SetFeedContent(str);
+                    this.currentFeed.SaveToString(out feedText);
+                    this.validator.SetFeedContent(feedText);
                     this.validator.Validate();
                 }
                 catch (Exception exception2)
@@ -117,7 +117,7 @@ namespace App
             }
             catch (Exception exception3)
             {
-                ErrorReporter.LogStateError(exception3, this, sender, e, str, exception);
+                ErrorReporter.LogStateError(exception3, this, sender, e, feedText, exception);
                 throw;
             }
         }
@@ -138,21 +138,21 @@ namespace App
 
         private void UpdateStatusBar()
         {
-            int num = 0;
-            int num2 = 0;
+            int selectedCount = 0;
+            int itemCount = 0;
             try
             {
                 // The first label shows the number of selected nodes and the second shows the
                 // tree's Nodes count.
-                num = this.feedItemsView.GetTree().SelectedNodes.Count;
-                this.statusBar.Items[ResourceStrings.ReadPackedString(16019)].Text = AppResources.strSelectedItems + ResourceStrings.ReadPackedString(294) + num.ToString();
-                num2 = this.feedItemsView.GetTree().Nodes.Count;
-                this.statusBar.Items[ResourceStrings.ReadPackedString(16078)].Text = AppResources.strItems + ResourceStrings.ReadPackedString(294) + num2.ToString();
+                selectedCount = this.feedItemsView.GetTree().SelectedNodes.Count;
+                this.statusBar.Items[ResourceStrings.ReadPackedString(16019)].Text = AppResources.strSelectedItems + ResourceStrings.ReadPackedString(294) + selectedCount.ToString();
+                itemCount = this.feedItemsView.GetTree().Nodes.Count;
+                this.statusBar.Items[ResourceStrings.ReadPackedString(16078)].Text = AppResources.strItems + ResourceStrings.ReadPackedString(294) + itemCount.ToString();
                 this.statusBar.Invalidate();
             }
             catch (Exception exception)
             {
-                ErrorReporter.LogEventError(exception, this, num, num2);
+                ErrorReporter.LogEventError(exception, this, selectedCount, itemCount);
                 throw;
             }
         }
@@ -175,7 +175,7 @@ namespace App
 
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
-            int num = 0;
+            int choice = 0;
             try
             {
                 // Only forms whose Tag matches this string are checked for unsaved changes. All
@@ -187,14 +187,14 @@ namespace App
                         branolix.Common.Gui.TaskDialog.ShowTaskDialogBox(this, AppResources.strSaveChanges, string.Format(AppResources.strUnsavedChanges, Path.GetFileName(this.FilePath)), AppResources.strQueryOnClosing, string.Empty, string.Empty, string.Empty, string.Empty, AppResources.strSaveFeedOptions, branolix.Common.Gui.eTaskDialogButtons.None, branolix.Common.Gui.eSysIcons.Warning, branolix.Common.Gui.eSysIcons.Warning);
                         // The chosen command button is read from TaskDialog after the dialog
                         // returns.
-                        num = branolix.Common.Gui.TaskDialog.CommandButtonResult;
+                        choice = branolix.Common.Gui.TaskDialog.CommandButtonResult;
                         // A result of 0 saves before closing and 2 cancels the close. Any other
                         // result closes without saving.
-                        if (num == 0)
+                        if (choice == 0)
                         {
                             this.SaveFeed();
                         }
-                        else if (num == 2)
+                        else if (choice == 2)
                         {
                             e.Cancel = true;
                         }
@@ -211,7 +211,7 @@ namespace App
             }
             catch (Exception exception)
             {
-                ErrorReporter.LogUiError(exception, this, sender, e, num);
+                ErrorReporter.LogUiError(exception, this, sender, e, choice);
                 throw;
             }
         }
@@ -237,9 +237,9 @@ namespace App
         private void BuildRecentFilesMenu(object sender, PopupOpenEventArgs e)
         {
             ButtonItem item = null;
-            int num = 0;
+            int index = 0;
             List<FeedEditorForm> list = null;
-            int num2 = 0;
+            int addedCount = 0;
             FeedEditorForm document = null;
             ButtonItem item2 = null;
             Parser parser = null;
@@ -249,25 +249,25 @@ namespace App
                 item = sender as ButtonItem;
                 // This walks backwards so that removing an entry does not shift entries not yet
                 // checked. It stops at index 1, so the first sub-item is never removed.
-                for (num = item.SubItems.Count - 1; num >= 1; num--)
+                for (index = item.SubItems.Count - 1; index >= 1; index--)
                 {
-                    if (item.SubItems[num].Category == ResourceStrings.ReadPackedString(16152))
+                    if (item.SubItems[index].Category == ResourceStrings.ReadPackedString(16152))
                     {
-                        item.SubItems.Remove(num);
+                        item.SubItems.Remove(index);
                     }
                 }
                 // The list leaves out this form's own document, so items cannot be copied into the
                 // feed they came from.
                 list = MainForm.GetDocumentsExcept(this.FilePath);
-                num2 = 0;
+                addedCount = 0;
                 foreach (FeedEditorForm form in list)
                 {
                     document = form;
-                    // Only persisted documents are offered. num2 counts just these, so the group
+                    // Only persisted documents are offered. addedCount counts just these, so the group
                     // separator goes on the first one actually added.
                     if (document.IsPersisted)
                     {
-                        num2++;
+                        addedCount++;
                         item2 = new ButtonItem();
                         parser = document.CurrentFeed;
                         // Both a null and an empty title fall back to the file name.
@@ -279,7 +279,7 @@ namespace App
                         {
                             item2.Text = parser.FeedInfos.Title;
                         }
-                        if (num2 == 1)
+                        if (addedCount == 1)
                         {
                             item2.BeginGroup = true;
                         }
@@ -295,7 +295,7 @@ namespace App
             }
             catch (Exception exception)
             {
-                ErrorReporter.LogError(exception, new object[] { this, sender, e, item, num, list, num2, document, item2, parser, helpText, null });
+                ErrorReporter.LogError(exception, new object[] { this, sender, e, item, index, list, addedCount, document, item2, parser, helpText, null });
                 throw;
             }
         }
@@ -322,13 +322,13 @@ namespace App
 
         private void ImportFeedItems(FeedEditorForm target)
         {
-            bool flag = false;
+            bool inserted = false;
             List<FeedItem> list = null;
             FeedItem item = null;
             FeedItem item2 = null;
             try
             {
-                flag = false;
+                inserted = false;
                 list = this.feedItemsView.GetSelectedItems();
                 // Reversing first and then inserting each clone at index 0 keeps the selection's
                 // order at the top of the target feed. For example, selection A, B, C is reversed
@@ -341,11 +341,11 @@ namespace App
                     // feed.
                     item2 = item.Clone();
                     target.currentFeed.FeedItems.Insert(0, item2);
-                    flag = true;
+                    inserted = true;
                 }
                 // The target is reloaded and marked modified only if at least one item was
                 // inserted. An empty selection leaves it untouched.
-                if (flag)
+                if (inserted)
                 {
                     target.feedItemsView.LoadFeed(target.currentFeed);
                     target.SetModified(true);
@@ -353,7 +353,7 @@ namespace App
             }
             catch (Exception exception)
             {
-                ErrorReporter.LogActionError(exception, this, target, flag, list, item, item2);
+                ErrorReporter.LogActionError(exception, this, target, inserted, list, item, item2);
                 throw;
             }
         }
@@ -402,8 +402,8 @@ namespace App
 
         private void UploadToServer(object sender, EventArgs e)
         {
-            string str = null;
-            string str2 = null;
+            string remotePath = null;
+            string originalPath = null;
             try
             {
                 if (MainForm.FtpSession.ManageProfiles(true, true))
@@ -416,24 +416,24 @@ namespace App
                     }
                     if (MainForm.FtpSession.Connect(MainForm.FtpSession.Profiles[MainForm.FtpSession.SelectedProfileIndex]))
                     {
-                        str = MainForm.FtpSession.SelectFileDialog(false, true);
-                        if (str != string.Empty)
+                        remotePath = MainForm.FtpSession.SelectFileDialog(false, true);
+                        if (remotePath != string.Empty)
                         {
                             if (this.IsPersisted)
                             {
                                 this.SaveFeed();
-                                bool flag = MainForm.FtpSession.UploadFile(this.FilePath, str);
+                                bool flag = MainForm.FtpSession.UploadFile(this.FilePath, remotePath);
                             }
                             else
                             {
-                                str2 = this.FilePath;
+                                originalPath = this.FilePath;
                                 // An unpersisted feed is saved to a randomly named file in the
                                 // temp folder for the upload, and FilePath is then set back so the
                                 // document keeps its own path.
                                 this.FilePath = Path.GetTempPath() + Path.GetRandomFileName();
                                 this.SaveFeed();
-                                bool flag2 = MainForm.FtpSession.UploadFile(this.FilePath, str);
-                                this.FilePath = str2;
+                                bool flag2 = MainForm.FtpSession.UploadFile(this.FilePath, remotePath);
+                                this.FilePath = originalPath;
                             }
                         }
                         // This runs whenever Connect succeeded, whether or not a remote file was
@@ -444,7 +444,7 @@ namespace App
             }
             catch (Exception exception)
             {
-                ErrorReporter.LogStateError(exception, this, sender, e, str, str2);
+                ErrorReporter.LogStateError(exception, this, sender, e, remotePath, originalPath);
                 throw;
             }
         }
