@@ -62,9 +62,9 @@ namespace App
             mainTabs = new DevComponents.DotNetBar.TabControl();
             errorsTabPanel = new DevComponents.DotNetBar.TabControlPanel();
             contextMenuBar = new DevComponents.DotNetBar.ContextMenuBar();
-            contextOpenButton = new DevComponents.DotNetBar.ButtonItem();
-            contextEditButton = new DevComponents.DotNetBar.ButtonItem();
-            contextDeleteButton = new DevComponents.DotNetBar.ButtonItem();
+            messageMenu = new DevComponents.DotNetBar.ButtonItem();
+            copyMessageButton = new DevComponents.DotNetBar.ButtonItem();
+            goToMessageButton = new DevComponents.DotNetBar.ButtonItem();
             addItemMenu = new DevComponents.DotNetBar.ButtonItem();
             errorsListView = new DevComponents.DotNetBar.Controls.ListViewEx();
             urlColumn = new System.Windows.Forms.ColumnHeader();
@@ -481,29 +481,29 @@ namespace App
             contextMenuBar.DockSide = DevComponents.DotNetBar.eDockSide.Document;
             resources.ApplyResources(contextMenuBar, ResourceStrings.ReadPackedString(18025));
             contextMenuBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                contextOpenButton,
+                messageMenu,
                 addItemMenu});
             contextMenuBar.Name = ResourceStrings.ReadPackedString(18025);
             contextMenuBar.Stretch = true;
             contextMenuBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             contextMenuBar.TabStop = false;
-            contextOpenButton.AutoExpandOnClick = true;
-            contextOpenButton.CanCustomize = false;
-            contextOpenButton.Name = ResourceStrings.ReadPackedString(18056);
-            contextOpenButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-                contextEditButton,
-                contextDeleteButton});
-            resources.ApplyResources(contextOpenButton, ResourceStrings.ReadPackedString(18056));
-            contextOpenButton.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(ValidateSelectionOnPopup);
-            contextEditButton.Image = AppResources.copy1;
-            contextEditButton.Name = ResourceStrings.ReadPackedString(18117);
-            resources.ApplyResources(contextEditButton, ResourceStrings.ReadPackedString(18117));
-            contextEditButton.Click += new System.EventHandler(CopyErrorToClipboard);
-            contextDeleteButton.BeginGroup = true;
-            contextDeleteButton.Image = AppResources.feed_base_small_scroll;
-            contextDeleteButton.Name = ResourceStrings.ReadPackedString(18168);
-            resources.ApplyResources(contextDeleteButton, ResourceStrings.ReadPackedString(18168));
-            contextDeleteButton.Click += new System.EventHandler(OnGoToMessageClick);
+            messageMenu.AutoExpandOnClick = true;
+            messageMenu.CanCustomize = false;
+            messageMenu.Name = ResourceStrings.ReadPackedString(18056);
+            messageMenu.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+                copyMessageButton,
+                goToMessageButton});
+            resources.ApplyResources(messageMenu, ResourceStrings.ReadPackedString(18056));
+            messageMenu.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(ValidateSelectionOnPopup);
+            copyMessageButton.Image = AppResources.copy1;
+            copyMessageButton.Name = ResourceStrings.ReadPackedString(18117);
+            resources.ApplyResources(copyMessageButton, ResourceStrings.ReadPackedString(18117));
+            copyMessageButton.Click += new System.EventHandler(CopyErrorToClipboard);
+            goToMessageButton.BeginGroup = true;
+            goToMessageButton.Image = AppResources.feed_base_small_scroll;
+            goToMessageButton.Name = ResourceStrings.ReadPackedString(18168);
+            resources.ApplyResources(goToMessageButton, ResourceStrings.ReadPackedString(18168));
+            goToMessageButton.Click += new System.EventHandler(OnGoToMessageClick);
             addItemMenu.AutoExpandOnClick = true;
             addItemMenu.Name = ResourceStrings.ReadPackedString(18205);
             resources.ApplyResources(addItemMenu, ResourceStrings.ReadPackedString(18205));
@@ -514,7 +514,7 @@ namespace App
                 titleColumn,
                 dateColumn,
                 statusColumn});
-            contextMenuBar.SetContextMenuEx(errorsListView, contextOpenButton);
+            contextMenuBar.SetContextMenuEx(errorsListView, messageMenu);
             resources.ApplyResources(errorsListView, ResourceStrings.ReadPackedString(18266));
             errorsListView.FullRowSelect = true;
             errorsListView.GridLines = true;
@@ -534,7 +534,7 @@ namespace App
                 sizeColumn,
                 typeColumn,
                 lengthColumn});
-            contextMenuBar.SetContextMenuEx(warningsListView, contextOpenButton);
+            contextMenuBar.SetContextMenuEx(warningsListView, messageMenu);
             resources.ApplyResources(warningsListView, ResourceStrings.ReadPackedString(18349));
             warningsListView.FullRowSelect = true;
             warningsListView.GridLines = true;

@@ -105,9 +105,9 @@ namespace App
         private WarningBox                      feedWarningBox;
         private WarningBox                      sourceWarningBox;
         private ContextMenuBar                  contextMenuBar;
-        private ButtonItem                      contextOpenButton;
-        private ButtonItem                      contextEditButton;
-        private ButtonItem                      contextDeleteButton;
+        private ButtonItem                      messageMenu;
+        private ButtonItem                      copyMessageButton;
+        private ButtonItem                      goToMessageButton;
         private ButtonItem                      duplicateButton;
         private ButtonItem                      feedTypeButton;
         private ButtonItem                      rss20Button;
