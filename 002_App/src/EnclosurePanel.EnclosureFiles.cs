@@ -28,7 +28,7 @@ namespace App {
                 this.FilterState.AddEnclosure(fileName, enclosureUrl);
                 // CreateDirectory does nothing if the folder exists. It runs first so the copy has
                 // a target folder.
-                System.IO.DirectoryInfo projectDirectory = System.IO.Directory.CreateDirectory(this.FilterState.EnclosureFolder);
+                System.IO.Directory.CreateDirectory(this.FilterState.EnclosureFolder);
                 // Skips the copy when the file is already at its target. This is a plain string
                 // comparison, so a path differing only in case or separators is still copied.
                 if (sourcePath != targetPath) {
@@ -72,10 +72,10 @@ namespace App {
                     // Any failure, including a malformed address or an error status, lands here,
                     // and the size and type fields keep their old values.
                     error = ex;
-                    System.Windows.Forms.DialogResult errorResult = DevComponents.DotNetBar.MessageBoxEx.Show(AppResources.strAnErrorOccured + ResourceStrings.ReadPackedString(5069) + error.Message, AppResources.strError);
+                    DevComponents.DotNetBar.MessageBoxEx.Show(AppResources.strAnErrorOccured + ResourceStrings.ReadPackedString(5069) + error.Message, AppResources.strError);
                 }
             } else {
-                System.Windows.Forms.DialogResult missingResult = DevComponents.DotNetBar.MessageBoxEx.Show(AppResources.strEnclosureMissing, AppResources.strWarning);
+                DevComponents.DotNetBar.MessageBoxEx.Show(AppResources.strEnclosureMissing, AppResources.strWarning);
             }
         }
         private void AddEnclosureClick(object sender, System.EventArgs e) {
@@ -85,7 +85,7 @@ namespace App {
             DetailedItem enclosureItem = null;
             // A null FilterState means there is no project to add to.
             if (this.FilterState == null) {
-                System.Windows.Forms.DialogResult notSupportedResult = System.Windows.Forms.MessageBox.Show(this, AppResources.strAddToProjectNotSupported);
+                System.Windows.Forms.MessageBox.Show(this, AppResources.strAddToProjectNotSupported);
                 return;
             }
             convertForm = new ImageConvertForm();
@@ -99,7 +99,7 @@ namespace App {
                     }
                 }
                 if (copyFile) {
-                    System.IO.DirectoryInfo projectDirectory = System.IO.Directory.CreateDirectory(this.FilterState.EnclosureFolder);
+                    System.IO.Directory.CreateDirectory(this.FilterState.EnclosureFolder);
                     // An existing entry with this name is reused and only its image file is
                     // rewritten.
                     if ((!alreadyInProject)) {

@@ -117,7 +117,7 @@ namespace App
 			{
 				if( ((DevComponents.DotNetBar.Controls.TextBoxX)sender).Text != String.Empty )
 				{
-					bool result = branolix.Common.Helper.IsUrlAccessable( ((DevComponents.DotNetBar.Controls.TextBoxX)sender).Text, true );
+					branolix.Common.Helper.IsUrlAccessable( ((DevComponents.DotNetBar.Controls.TextBoxX)sender).Text, true );
 				}
 			}
 			catch( Exception exc )
@@ -133,7 +133,7 @@ namespace App
 			{
 				if( ((DevComponents.DotNetBar.Controls.TextBoxX)sender).Text != String.Empty )
 				{
-					bool result = branolix.Common.Helper.OpenWebPage( ((DevComponents.DotNetBar.Controls.TextBoxX)sender).Text );
+					branolix.Common.Helper.OpenWebPage( ((DevComponents.DotNetBar.Controls.TextBoxX)sender).Text );
 				}
 			}
 			catch( Exception exc )
@@ -466,7 +466,7 @@ namespace App
 				// method returns.
 				if( FilterState == null )
 				{
-					System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show( this, AppResources.strAddToProjectNotSupported );
+					System.Windows.Forms.MessageBox.Show( this, AppResources.strAddToProjectNotSupported );
 					return;
 				}
 
@@ -474,7 +474,7 @@ namespace App
 				strTitle = AppResources.strAddMusicToProjectCaption;
 				strType = "Music";
 
-				bool success = this.ShowMediaOpenDialog( strFilter, strTitle, strType );
+				this.ShowMediaOpenDialog( strFilter, strTitle, strType );
 			}
 			catch( Exception exc )
 			{
@@ -493,7 +493,7 @@ namespace App
 			{
 				if( FilterState == null )
 				{
-					System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show( this, AppResources.strAddToProjectNotSupported );
+					System.Windows.Forms.MessageBox.Show( this, AppResources.strAddToProjectNotSupported );
 					return;
 				}
 
@@ -501,7 +501,7 @@ namespace App
 				strTitle = AppResources.strAddVideoToProjectCaption;
 				strType = "Video";
 
-				bool success = this.ShowMediaOpenDialog( strFilter, strTitle, strType );
+				this.ShowMediaOpenDialog( strFilter, strTitle, strType );
 			}
 			catch( Exception exc )
 			{

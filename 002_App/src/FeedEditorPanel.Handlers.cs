@@ -171,7 +171,7 @@ namespace App
       {
         if (((TextBoxX)sender).Text != string.Empty)
         {
-          bool result = Helper.OpenWebPage(((TextBoxX)sender).Text);
+          Helper.OpenWebPage(((TextBoxX)sender).Text);
         }
       }
       catch (Exception exp)
@@ -191,7 +191,7 @@ namespace App
       {
         if (((TextBoxX)sender).Text != string.Empty)
         {
-          bool result = Helper.IsUrlAccessable(((TextBoxX)sender).Text, true);
+          Helper.IsUrlAccessable(((TextBoxX)sender).Text, true);
         }
       }
       catch (Exception exp)
@@ -388,7 +388,7 @@ namespace App
         // shows the current set and never collects duplicates.
         foreach (TitledItem element in context.Stylesheets)
         {
-          int idxXSLTUrlsAvailable = styleSheetUrlComboBox.Items.Add(element.Name);
+          styleSheetUrlComboBox.Items.Add(element.Name);
         }
       }
       catch (Exception exp)

@@ -97,9 +97,9 @@ namespace App {
                 Parser feedP = Project.FindOrAddFeed(Catalog.ProjectFolder + @"\" + fi.Name);
                               
                 item.Text = fi.Name;
-                ListViewItem.ListViewSubItem subItem = item.SubItems.Add(feedP.FeedInfos.Title);
+                item.SubItems.Add(feedP.FeedInfos.Title);
 
-                ListViewItem lvItem = lstFiles.Items.Add(item);
+                lstFiles.Items.Add(item);
             }
         }
 
@@ -127,7 +127,7 @@ namespace App {
         private void wizardPage1_NextButtonClick(object sender, CancelEventArgs e) {
             bool bInputted = this.Inputted();;
             if (!bInputted) {
-                DialogResult result = MessageBoxEx.Show(AppResources.strPleaseCheckInput, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBoxEx.Show(AppResources.strPleaseCheckInput, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             } else {
                
                     if (this.optFile.Checked) {
@@ -137,7 +137,7 @@ namespace App {
                         FeedParser feedP = new FeedParser();
                         try {
                             FileStream stream = new FileStream(Catalog.ProjectFolder + @"\" + lstFiles.SelectedItems[0].Text, FileMode.Open);
-                            Parser parser = feedP.AddFeed(stream);
+                            feedP.AddFeed(stream);
                             stream.Close();
                             // Setting the title fires txtTitle_TextChanged, which rewrites the
                             // link. The link is therefore assigned afterwards so the file's own
@@ -148,7 +148,7 @@ namespace App {
                             cboLanguage.Text = feedP.Feeds[0].FeedInfos.Language;
                             txtCopyright.Text = feedP.Feeds[0].FeedInfos.Copyright;
                         } catch (Exception ex) {
-                            DialogResult result = MessageBox.Show(ex.Message);
+                            MessageBox.Show(ex.Message);
                             e.Cancel = true;
                         }
                     }
@@ -175,7 +175,7 @@ namespace App {
             if (this.txtTitle.Text != string.Empty) {
                 this.DialogResult = DialogResult.OK;
             } else {
-                DialogResult result = MessageBoxEx.Show(AppResources.strPleaseCheckInput, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBoxEx.Show(AppResources.strPleaseCheckInput, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // None keeps the dialog open so the title can still be entered.
                 this.DialogResult = DialogResult.None;
             }

@@ -85,7 +85,7 @@ namespace App
             try
             {
                 // Get ftp profiles
-                bool Result = mvFtpClient.ManageProfiles(true, false);
+                mvFtpClient.ManageProfiles(true, false);
 
                 // Save to settings
                 branolix.FeedWriter.Properties.Settings.Default.FTPProfiles = mvFtpClient.SaveProfiles();
@@ -107,8 +107,6 @@ namespace App
 
         void tbFTPSite_DoubleClick(object sender, EventArgs e)
         {
-            System.Diagnostics.Process lProcess = null;
-
             try
             {
                 // The designer wires this handler to the project folder, project file and root
@@ -117,7 +115,7 @@ namespace App
                 {
                     // The box text goes to the shell, which opens a folder or opens a file with
                     // its associated program. An empty box makes Process.Start throw.
-                    lProcess = System.Diagnostics.Process.Start(((TextBoxX)sender).Text);
+                    System.Diagnostics.Process.Start(((TextBoxX)sender).Text);
                 }
             }
             catch (Exception err)
@@ -266,8 +264,8 @@ namespace App
                 foreach (FtpProfile lItem_loopVariable in mvFtpClient.Profiles)
                 {
                     lItem = lItem_loopVariable;
-                    int index = this.cbFTPProfiles.Items.Add(lItem.ProfileName);
-                    int index0 = this.cbFTPProfilesTo.Items.Add(lItem.ProfileName);
+                    this.cbFTPProfiles.Items.Add(lItem.ProfileName);
+                    this.cbFTPProfilesTo.Items.Add(lItem.ProfileName);
                 }
 
                 // Items must be filled before Text is set, since Text selects a matching list

@@ -418,8 +418,7 @@ namespace App
           imageQuality = _trackBar.Value;
 
           image = new ImageSaver(SourcePath, filepath, imageEncodingFormat, imageQuality);
-          bool rslt = image.TrySave();
-          if (rslt == false)
+          if (!image.TrySave())
           {
             throw new System.IO.IOException("The image could not be saved to " + filepath);
           }

@@ -53,13 +53,13 @@ namespace App
 			ResetProject ();
 			// The result of Load is discarded. A failed read leaves the lists holding whatever
 			// entries were added before the exception.
-			bool e = Load (fileName);
+			Load (fileName);
 			host = mainForm;
 		}
 		public Project(System.IO.Stream stream, MainForm mainForm)
 		{
 			ResetProject ();
-			bool e = Load (stream);
+			Load (stream);
 			host = mainForm;
 		}
 		#endregion
@@ -179,7 +179,7 @@ namespace App
 					case "last_modified":
 						{
 							// Versuch, den String in ein DateTime zu konvertieren. Bei falschem Format
-							bool res = DateTime.TryParse (current_feed_node.InnerText, out this.lastModified);	
+							DateTime.TryParse (current_feed_node.InnerText, out this.lastModified);	
 						}
 						break;
 					case "web_path":
@@ -363,7 +363,7 @@ namespace App
 			catch (Exception ex)
 			{
 				e = ex;
-				DialogResult r = MessageBox.Show (e.Message);
+				MessageBox.Show (e.Message);
 				ret = false;
 			}
 			return ret;
@@ -391,7 +391,7 @@ namespace App
 
 				// Without a declaration node the saved file would start directly with the root
 				// element.
-				XmlNode root_node = doc.AppendChild (doc.CreateNode (XmlNodeType.XmlDeclaration, "", ""));
+				doc.AppendChild (doc.CreateNode (XmlNodeType.XmlDeclaration, "", ""));
 
 				// Erstes Element ist das Projekt            
 				XmlNode project_node = doc.CreateElement ("branolix_feedwriter_project");
@@ -406,41 +406,41 @@ namespace App
 				// project
 				new_node = doc.CreateNode (XmlNodeType.Element, "project_name", "");
 				new_node.InnerText = this.ProjectName;
-				XmlNode new_feed_file_node_1 = nodes_node.AppendChild (new_node);
+				nodes_node.AppendChild (new_node);
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "script_root", "");
 				// Only the file name is written. Load(string) joins it back onto the project
 				// folder, so EnclosureFolder is stored relative to the project file.
 				new_node.InnerText = Path.GetFileName (this.EnclosureFolder);
-				XmlNode new_feed_file_node_2 = nodes_node.AppendChild (new_node);
+				nodes_node.AppendChild (new_node);
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "fs_path_media", "");
 				new_node.InnerText = this.Copyright;
-				XmlNode new_feed_file_node_3 = nodes_node.AppendChild (new_node);
+				nodes_node.AppendChild (new_node);
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "web_path", "");
 				new_node.InnerText = this.Homepage;
-				XmlNode new_feed_file_node_4 = nodes_node.AppendChild (new_node);
+				nodes_node.AppendChild (new_node);
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "last_modified", "");
 				// Written with the current culture's default format. Load reads it back with
 				// DateTime.TryParse in the culture current at that time.
 				new_node.InnerText = DateTime.Now.ToString ();
-				XmlNode new_feed_file_node_5 = nodes_node.AppendChild (new_node);
+				nodes_node.AppendChild (new_node);
 
 				new_node = doc.CreateNode (XmlNodeType.Element, "def_device", "");
 
 				XmlNode dev_node = doc.CreateNode (XmlNodeType.Element, "feed_files", "");
 				dev_node.InnerText = Lists.Key;
-				XmlNode dev_new_node_1 = new_node.AppendChild (dev_node);
+				new_node.AppendChild (dev_node);
 
 				dev_node = doc.CreateNode (XmlNodeType.Element, "enclosure_files", "");
 				dev_node.InnerText = Lists.Value;
-				XmlNode dev_new_node_2 = new_node.AppendChild (dev_node);
+				new_node.AppendChild (dev_node);
 
-				XmlNode new_feed_file_node_6 = nodes_node.AppendChild (new_node);
+				nodes_node.AppendChild (new_node);
 
-				XmlNode feed_files_node = project_node.AppendChild (nodes_node);
+				project_node.AppendChild (nodes_node);
 
 				// feed_files
 				new_node = doc.CreateNode (XmlNodeType.Element, "feed_files", "");
@@ -452,21 +452,21 @@ namespace App
 					// type
 					attribute_of_project_node = doc.CreateNode (XmlNodeType.Attribute, "type", "");
 					attribute_of_project_node.Value = current_feed_file.Title;
-					XmlNode new_feed_file_attribute_node = dev_node.Attributes.SetNamedItem (attribute_of_project_node);
+					dev_node.Attributes.SetNamedItem (attribute_of_project_node);
 					
 					// device
 					attribute_of_project_node = doc.CreateNode (XmlNodeType.Attribute, "device", "");
 					attribute_of_project_node.Value = current_feed_file.Description;
-					XmlNode new_feed_file_attribute_node2 = dev_node.Attributes.SetNamedItem (attribute_of_project_node);
+					dev_node.Attributes.SetNamedItem (attribute_of_project_node);
 
 					// x3man
 					attribute_of_project_node = doc.CreateNode(XmlNodeType.Attribute, "x3man", "");
 					attribute_of_project_node.Value = current_feed_file.IsActive.ToString();
-					XmlNode x3man_attribute_node = dev_node.Attributes.SetNamedItem(attribute_of_project_node);
+					dev_node.Attributes.SetNamedItem(attribute_of_project_node);
 
-					XmlNode new_feed_ = new_node.AppendChild (dev_node);
+					new_node.AppendChild (dev_node);
 				}
-				XmlNode new_feed_file_node_7 = project_node.AppendChild (new_node);
+				project_node.AppendChild (new_node);
 
 				// enclosure_files
 				new_node = doc.CreateNode (XmlNodeType.Element, "enclosure_files", "");
@@ -478,16 +478,16 @@ namespace App
 					// type
 					attribute_of_project_node = doc.CreateNode (XmlNodeType.Attribute, "type", "");
 					attribute_of_project_node.Value = current_encl_file.Title;
-					XmlNode new_encl_file_attribute_node = dev_node.Attributes.SetNamedItem (attribute_of_project_node);
+					dev_node.Attributes.SetNamedItem (attribute_of_project_node);
 					
 					// device
 					attribute_of_project_node = doc.CreateNode (XmlNodeType.Attribute, "device", "");
 					attribute_of_project_node.Value = current_encl_file.Description;
-					XmlNode new_encl_file_attribute_node2 = dev_node.Attributes.SetNamedItem (attribute_of_project_node);
+					dev_node.Attributes.SetNamedItem (attribute_of_project_node);
 
-					XmlNode new_encl_ = new_node.AppendChild (dev_node);
+					new_node.AppendChild (dev_node);
 				}
-				XmlNode new_encl_file_node_8 = project_node.AppendChild (new_node);
+				project_node.AppendChild (new_node);
 				
 				// aggregator
 				new_node = doc.CreateNode (XmlNodeType.Element, "aggregator_files", "");
@@ -495,9 +495,9 @@ namespace App
 				{
 					dev_node = doc.CreateNode (XmlNodeType.Element, "aggregator_file", "");
 					dev_node.InnerText = current_agg_file.Name;
-					XmlNode new_aggr_node1 = new_node.AppendChild (dev_node);
+					new_node.AppendChild (dev_node);
 				}
-				XmlNode new_aggr_node2 = project_node.AppendChild (new_node);
+				project_node.AppendChild (new_node);
 
 				// stylesheets
 				new_node = doc.CreateNode (XmlNodeType.Element, "style_sheet_files", "");
@@ -509,13 +509,13 @@ namespace App
 					// device
 					attribute_of_project_node = doc.CreateNode (XmlNodeType.Attribute, "device", "");
 					attribute_of_project_node.Value = current_sty_file.Description;
-					XmlNode new_ss_file_attribute_node2 = dev_node.Attributes.SetNamedItem (attribute_of_project_node);
+					dev_node.Attributes.SetNamedItem (attribute_of_project_node);
 
-					XmlNode new_aggr_node = new_node.AppendChild (dev_node);
+					new_node.AppendChild (dev_node);
 				}
-				XmlNode new_ss_node = project_node.AppendChild (new_node);
+				project_node.AppendChild (new_node);
 
-				XmlNode new_xml_node = doc.AppendChild (project_node);
+				doc.AppendChild (project_node);
 
 				// Datei schreiben
 				doc.Save (stream);
@@ -642,7 +642,7 @@ namespace App
 				feedProvider.DisplayTooltip += new EventHandler (OnFeedTooltip);
 				LabeledData feedData = new LabeledData ("control_feed_node", feedProvider);
 				new_control_feed_node.Tag = feedData;
-				int new_feed_node_id = new_treeview_node_with_projects.Nodes.Add (new_control_feed_node);
+				new_treeview_node_with_projects.Nodes.Add (new_control_feed_node);
 			}
 
 			// Folder mit stylesheets
@@ -664,9 +664,9 @@ namespace App
 					stylesheetProvider.DisplayTooltip += new EventHandler (OnStylesheetTooltip);
 					LabeledData stylesheetData = new LabeledData ("control_feed_node", stylesheetProvider);
 					new_control_ss_node.Tag = stylesheetData;
-					int new_ss_node_id = treeview_node_with__style_sheets.Nodes.Add (new_control_ss_node);
+					treeview_node_with__style_sheets.Nodes.Add (new_control_ss_node);
 				}
-				int new_agg_folders_id = new_treeview_node_with_projects.Nodes.Add (treeview_node_with__style_sheets);
+				new_treeview_node_with_projects.Nodes.Add (treeview_node_with__style_sheets);
 			}
 			// Folder mit Aggregationsdateien
 			if (this.Aggregators.Count > 0)
@@ -687,9 +687,9 @@ namespace App
 					aggregatorProvider.DisplayTooltip += new EventHandler (OnAggregatorTooltip);
 					LabeledData aggregatorData = new LabeledData ("control_feed_node", aggregatorProvider);
 					new_control_agg_node.Tag = aggregatorData;
-					int new_agg_node_id = treeview_node_with__aggregators.Nodes.Add (new_control_agg_node);
+					treeview_node_with__aggregators.Nodes.Add (new_control_agg_node);
 				}
-				int new_agg_folders_id = new_treeview_node_with_projects.Nodes.Add (treeview_node_with__aggregators);
+				new_treeview_node_with_projects.Nodes.Add (treeview_node_with__aggregators);
 			}
 
 			// Folder mit Mediendateien
@@ -751,7 +751,7 @@ namespace App
 						break;
 						}
 
-					int new_agg_node_id = treeview_node_with_files.Nodes.Add (new_control_agg_node);
+					treeview_node_with_files.Nodes.Add (new_control_agg_node);
 				}
 				// These counts exist only for the folder tooltip and reflect the last tree build,
 				// not later list changes.
@@ -766,12 +766,12 @@ namespace App
 				treeview_node_with_files.Tag = folderData;
 				folderProvider.DisplayTooltip += new EventHandler (OnEnclosureFolderTooltip);
 
-				int new_agg_folders_id = new_treeview_node_with_projects.Nodes.Add (treeview_node_with_files);
+				new_treeview_node_with_projects.Nodes.Add (treeview_node_with_files);
 			}
 			
 			// projekt expandieren
 			new_treeview_node_with_projects.ExpandAll ();
-			int new_pro_node_id = treeView.Nodes.Add (new_treeview_node_with_projects);
+			treeView.Nodes.Add (new_treeview_node_with_projects);
 			treeView.EndUpdate ();
 		}
 
@@ -1255,7 +1255,7 @@ namespace App
 				{
 					System.IO.FileStream new_stream = new System.IO.FileStream (fileName, System.IO.FileMode.Open);
 					new_stream.Position = 0;
-					long new_pos = new_stream.Seek (0, System.IO.SeekOrigin.Begin);
+					new_stream.Seek (0, System.IO.SeekOrigin.Begin);
 					ret = SharedFeedParser.AddFeed (new_stream);
 					ret.FeedInfos.TimeAsAbsoluteUT = branolix.FeedWriter.Properties.Settings.Default.TimeAsAbsoluteUT;
 					ret.Tag = fileName;

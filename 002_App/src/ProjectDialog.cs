@@ -237,7 +237,7 @@ namespace App
                 // yet in the list can't be redrawn.
                 lvItem.ImageIndex = 2;
                 lvItem.Group = listviewTemplates.Groups[1];
-                ListViewItem item = listviewTemplates.Items.Add(lvItem);
+                listviewTemplates.Items.Add(lvItem);
             }
         }
         private void ButtonBrowsePath_Click(object sender, EventArgs e)
@@ -264,11 +264,11 @@ namespace App
             {
                 // This does nothing if the folder exists. If creation fails, the error is shown
                 // and the dialog stays open.
-                DirectoryInfo dir = Directory.CreateDirectory(LocationPath);
+                Directory.CreateDirectory(LocationPath);
             }
             catch
             {
-                DialogResult ex = MessageBoxEx.Show(AppResources.strUnableToCreateDirectory + "\r\n" + LocationPath, AppResources.strError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBoxEx.Show(AppResources.strUnableToCreateDirectory + "\r\n" + LocationPath, AppResources.strError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.None;
                 return;
             }
@@ -300,7 +300,7 @@ namespace App
                     
                     if (bFeedExists)
                     {
-                        DialogResult d = MessageBoxEx.Show(AppResources.strFeedNameAlreadyExists);
+                        MessageBoxEx.Show(AppResources.strFeedNameAlreadyExists);
                         this.DialogResult = DialogResult.None;
                         return;
                     }

@@ -21,7 +21,7 @@ namespace App
         {
             // Profiles are written back and saved every time, whether or not the manager reports a
             // change.
-            bool bChanged = MainForm.FtpSession.ManageProfiles(true, false);
+            MainForm.FtpSession.ManageProfiles(true, false);
             Settings.Default.FTPProfiles = MainForm.FtpSession.SaveProfiles();
             Settings.Default.Save();
 		}
@@ -76,7 +76,7 @@ namespace App
 				// CreateDirectory does nothing if the folder already exists. Any exception, such
 				// as one from an empty or invalid path, is ignored and the path stays saved as
 				// typed.
-				System.IO.DirectoryInfo dir= System.IO.Directory.CreateDirectory(branolix.FeedWriter.Properties.Settings.Default.DefaultLocationPath);
+				System.IO.Directory.CreateDirectory(branolix.FeedWriter.Properties.Settings.Default.DefaultLocationPath);
 			}
 			catch { }
 			if(urlChanged)
@@ -87,7 +87,7 @@ namespace App
 
 			if(ManualLanguageSelectionChanged)
 			{
-				DialogResult dl = branolix.Common.Gui.TaskDialog.MessageBox(this, ProductName,
+				branolix.Common.Gui.TaskDialog.MessageBox(this, ProductName,
 					ResourceStrings.ReadPackedString(19397), ResourceStrings.ReadPackedString(19480),
 					branolix.Common.Gui.eTaskDialogButtons.Yes | branolix.Common.Gui.eTaskDialogButtons.No,
 					branolix.Common.Gui.eSysIcons.Information);

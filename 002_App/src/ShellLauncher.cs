@@ -34,10 +34,9 @@ namespace App
             info.ShowCommand = 0;
             info.InstanceHandle = IntPtr.Zero;
             info.IdList = IntPtr.Zero;
-            int flag;
             try
             {
-                flag = ShellLauncher.ShellExecuteEx(info);
+                ShellLauncher.ShellExecuteEx(info);
             }
             catch (DllNotFoundException)
             {

@@ -89,7 +89,7 @@ namespace branolix.Common.Ftp
                 // fewer than two reconnect prompts have been shown since.
                 if (lastConnectedProfile.ProfileName != string.Empty && curProfileIndex > -1 && curProfileIndex <= 1)
                 {
-                    bool connectionVerified = this.Reconnect();
+                    this.Reconnect();
                 }
             }
         }
@@ -503,7 +503,7 @@ namespace branolix.Common.Ftp
                     {
                         // With neither file set, the user is only informed. The connection attempt
                         // below still goes ahead with the last authentication mode.
-                        DialogResult res = MessageBox.Show(_ParentWindow, Properties.Resources.branolix_Common_Ftp_Client_log_NotePwOrCert, Properties.Resources.branolix_Common_Ftp_Client_mb_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(_ParentWindow, Properties.Resources.branolix_Common_Ftp_Client_log_NotePwOrCert, Properties.Resources.branolix_Common_Ftp_Client_mb_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -557,7 +557,7 @@ namespace branolix.Common.Ftp
                     // missing folder does not count as a failed connection.
                     _handleDoneEventsForBrowsing = true;
                     ftpDLX.Path = _curDirStartup;
-                    DialogResult res = MessageBox.Show(_ParentWindow, string.Format(Properties.Resources.branolix_Common_Ftp_Client_log_FolderNotFound, profile.StartFolder), Properties.Resources.branolix_Common_Ftp_Client_mb_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(_ParentWindow, string.Format(Properties.Resources.branolix_Common_Ftp_Client_log_FolderNotFound, profile.StartFolder), Properties.Resources.branolix_Common_Ftp_Client_mb_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return (ftpDLX.State == WeOnlyDo.Client.States.Connected);
                 }
                 finally
@@ -1004,7 +1004,7 @@ namespace branolix.Common.Ftp
                 {
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = true;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = true;
-                    DialogResult result = branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
+                    branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = false;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = false;
                 }
@@ -1103,7 +1103,7 @@ namespace branolix.Common.Ftp
                     {
                         // The new local folder becomes the target. If it already exists and no
                         // warning is requested, the download goes into localTargetDir itself.
-                        DirectoryInfo di = System.IO.Directory.CreateDirectory(localFolder);
+                        System.IO.Directory.CreateDirectory(localFolder);
                         dldArgs.localTargetDir = localFolder;
                     }
                     else if (dldArgs.overwriteWarning)
@@ -1168,7 +1168,7 @@ namespace branolix.Common.Ftp
                 {
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = true;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = true;
-                    DialogResult result = branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
+                    branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = false;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = false;
                 }
@@ -1475,7 +1475,7 @@ namespace branolix.Common.Ftp
                 {
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = true;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = true;
-                    DialogResult result = branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
+                    branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = false;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = false;
                 }
@@ -1662,7 +1662,7 @@ namespace branolix.Common.Ftp
                 {
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = true;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = true;
-                    DialogResult result = branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
+                    branolix.Common.Gui.TaskDialog.Show("", Properties.Resources.branolix_Common_Ftp_Client_mb_Error, ftpEx.Message, branolix.Common.Gui.eTaskDialogButtons.OKCancel, branolix.Common.Gui.eSysIcons.Error);
                     branolix.Common.Gui.TaskDialog.ForceEmulationMode = false;
                     branolix.Common.Gui.TaskDialog.ShowTopMost = false;
                 }
@@ -1852,7 +1852,7 @@ namespace branolix.Common.Ftp
                 this._errorMessage = string.Format(Properties.Resources.branolix_Common_Ftp_Client_log_TransferError, errorCode.ToString(), e.Description);
                 if (this.showErrMsg)
                 {
-                    DialogResult res = MessageBox.Show(_ParentWindow, this._errorMessage, Properties.Resources.branolix_Common_Ftp_Client_mb_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(_ParentWindow, this._errorMessage, Properties.Resources.branolix_Common_Ftp_Client_mb_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
