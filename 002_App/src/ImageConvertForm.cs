@@ -364,9 +364,8 @@ namespace App
         // already use index 0.
         _comboBoxEncodingFormat.SelectedIndex = 0;
         _textBoxLocalImage.Text = SourcePath;
-        // Mode 1 is ModeExisting. Forcing the checkbox on here fires its handler and makes
-        // SaveImage always convert.
-        if (_mode == 1)
+        // Forcing the checkbox on here fires its handler and makes SaveImage always convert.
+        if (_mode == ModeExisting)
         {
           _textBoxLocalImage.Enabled = false;
           _checkBoxRename.Checked = true;

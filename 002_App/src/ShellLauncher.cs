@@ -23,9 +23,8 @@ namespace App
             // The shell checks this size against the record it expects, so it must come from the
             // marshalled layout.
             info.Size = Marshal.SizeOf(info);
-            // 1100 is SeeMaskInvokeIdList (12) plus SeeMaskNoCloseProcess (64) plus
-            // SeeMaskFlagNoUi (1024), so the shell shows no error dialogs.
-            info.Mask = 1100;
+            // SeeMaskFlagNoUi keeps the shell from showing error dialogs.
+            info.Mask = SeeMaskInvokeIdList | SeeMaskNoCloseProcess | SeeMaskFlagNoUi;
             info.OwnerWindow = ownerWindow;
             info.Verb = App.About.StringTable.ReadString(22646);
             info.File = fileName;
