@@ -30,12 +30,12 @@ namespace branolix.Common.Ftp
         FtpProfile lastConnectedProfile;
 
         string _curDirStartup;
-        bool isBgOp = false;
-        bool isBgIsOk = false;
-        bool conIsSecure = false;
-        bool pkiConnection = false;
+        bool backgroundRunning = false;
+        bool backgroundSucceeded = false;
+        bool secureFtpDisabled = false;
+        bool pkiAuthenticationDisabled = false;
         bool _progressDlgVisible = true;
-        int curProfileIndex = -1;
+        int reconnectAttempts = -1;
         bool _handleDoneEventsForBrowsing = true;
 
         string _errorMessage = string.Empty;
@@ -81,13 +81,13 @@ namespace branolix.Common.Ftp
         /// <summary>
         /// Method for reconnecting to the last used profile if the connection was lost.
         /// </summary>
-        void createCurHostString()
+        void reconnectIfDisconnected()
         {
             if (ftpDLX.State == WeOnlyDo.Client.States.Disconnected)
             {
                 // An automatic reconnect is offered only when a profile was connected before and
                 // fewer than two reconnect prompts have been shown since.
-                if (lastConnectedProfile.ProfileName != string.Empty && curProfileIndex > -1 && curProfileIndex <= 1)
+                if (lastConnectedProfile.ProfileName != string.Empty && reconnectAttempts > -1 && reconnectAttempts <= 1)
                 {
                     this.Reconnect();
                 }
@@ -187,12 +187,12 @@ namespace branolix.Common.Ftp
         /// <summary>
         /// Get and set whether ftp or ftps will be used. Possible values are: TRUE or FALSE.
         /// </summary>
-        public bool SecureFtp { get => !conIsSecure; set => conIsSecure = !value; }
+        public bool SecureFtp { get => !secureFtpDisabled; set => secureFtpDisabled = !value; }
 
         /// <summary>
         /// Get and set whether authentication will be done with a password or with certificates. Possible values are: TRUE or FALSE.
         /// </summary>
-        public bool PkiAuthentication { get => !pkiConnection; set { pkiConnection = !value; } }
+        public bool PkiAuthentication { get => !pkiAuthenticationDisabled; set { pkiAuthenticationDisabled = !value; } }
 
         /// <summary>
         /// Get and set the visibility of the progress bar. Possible values are: TRUE or FALSE.
@@ -422,12 +422,12 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool Connect(FtpProfile profile)
         {
-            // curProfileIndex is set to 0 so that createCurHostString may offer a reconnect to
-            // this profile. Reconnect raises it by one per prompt, and createCurHostString only
+            // reconnectAttempts is set to 0 so that reconnectIfDisconnected may offer a reconnect to
+            // this profile. Reconnect raises it by one per prompt, and reconnectIfDisconnected only
             // prompts while it is 0 or 1. For example, 0 goes to 1 after the first prompt and to 2
             // after the second, after which no further automatic prompts appear.
             lastConnectedProfile = profile;
-            curProfileIndex = 0;
+            reconnectAttempts = 0;
 
             // get the latest state..
             if (ftpDLX.State != WeOnlyDo.Client.States.Disconnected)
@@ -603,8 +603,8 @@ namespace branolix.Common.Ftp
             if (ftpDLX.State == WeOnlyDo.Client.States.Disconnected)
             {
                 // Each reconnect prompt uses up one of the attempts allowed by
-                // createCurHostString.
-                curProfileIndex++;
+                // reconnectIfDisconnected.
+                reconnectAttempts++;
 
                 // Only Yes reconnects; No and Cancel both return false.
                 if (MessageBox.Show(_ParentWindow, Properties.Resources.branolix_Common_Ftp_Client_Reconnect_Content, Properties.Resources.branolix_Common_Ftp_Client_Reconnect_Title + " " + lastConnectedProfile.ProfileName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -631,9 +631,9 @@ namespace branolix.Common.Ftp
                 if (ftpDLX.State != WeOnlyDo.Client.States.Disconnected)
                 {
                     ftpDLX.Disconnect();
-                    // -1 stops createCurHostString from offering a reconnect after a deliberate
+                    // -1 stops reconnectIfDisconnected from offering a reconnect after a deliberate
                     // disconnect. Errors from the library are swallowed here.
-                    curProfileIndex = -1;
+                    reconnectAttempts = -1;
                 }
             }
             catch { }
@@ -678,7 +678,7 @@ namespace branolix.Common.Ftp
         {
             // A lost connection may be re-established here, after asking the user. If it is still
             // not connected afterwards, the method throws instead of opening the browser.
-            createCurHostString();
+            reconnectIfDisconnected();
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
                 if (startDir != string.Empty)
@@ -742,7 +742,7 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public string SelectFileDialog(string startDir, string defaultFileName, bool mustExist, bool overwritePrompt)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
                 if (startDir != string.Empty)
@@ -796,7 +796,7 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public List<string> SelectFilesDialog(string startDir, bool mustExist)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
                 if (startDir != string.Empty)
@@ -856,7 +856,7 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool UploadFolder(string localDir, string remoteTargetDir, bool createFolder, bool overwriteWarning)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
 
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
@@ -881,7 +881,7 @@ namespace branolix.Common.Ftp
                     else
                     {
                         ftpDLX.Blocking = true;
-                        return isBgIsOk;
+                        return backgroundSucceeded;
                     }
                 }
                 else
@@ -891,7 +891,7 @@ namespace branolix.Common.Ftp
                     DoWorkEventArgs dwe = new DoWorkEventArgs(uploadArgs);
                     UploadFolderWithNotify(null, dwe);
                     ftpDLX.Blocking = true;
-                    return isBgIsOk;
+                    return backgroundSucceeded;
                 }
             }
             else
@@ -907,7 +907,7 @@ namespace branolix.Common.Ftp
         /// <param name="e">System.ComponentModel.DoWorkEventArgs</param>
         private void UploadFolderWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            isBgIsOk = false;
+            backgroundSucceeded = false;
             // A null sender means a direct call, so the transfer blocks. With a BackgroundWorker
             // the transfer runs asynchronously and is polled below.
             ftpDLX.Blocking = (senderObject == null);
@@ -924,10 +924,10 @@ namespace branolix.Common.Ftp
                     {
                         // Blocking is forced only for MakeDir, so the folder exists before Upload
                         // starts. The previous mode is then restored.
-                        bool singleOp = ftpDLX.Blocking;
+                        bool wasBlocking = ftpDLX.Blocking;
                         ftpDLX.Blocking = true;
                         ftpDLX.MakeDir(remoteFolder);
-                        ftpDLX.Blocking = singleOp;
+                        ftpDLX.Blocking = wasBlocking;
                         uploadArgs.remoteTargetDir = remoteFolder;
                     }
                     else if (uploadArgs.overwriteWarning)
@@ -950,15 +950,15 @@ namespace branolix.Common.Ftp
                 }
                 // The flag is set before the call, because in blocking mode the done handler may
                 // clear it while Upload is still on the stack.
-                isBgOp = true;
+                backgroundRunning = true;
                 ftpDLX.Upload(uploadArgs.localDir, uploadArgs.remoteTargetDir, 0);
 
-                // In blocking mode the done handler has already run, so isBgIsOk holds the final
+                // In blocking mode the done handler has already run, so backgroundSucceeded holds the final
                 // result.
                 if (senderObject == null)
                 {
-                    isBgOp = false;
-                    if (isBgIsOk == false)
+                    backgroundRunning = false;
+                    if (backgroundSucceeded == false)
                     {
                         return;
                     }
@@ -966,9 +966,9 @@ namespace branolix.Common.Ftp
 
                 if (senderObject != null)
                 {
-                    // The worker polls every 500 ms until the done handler clears isBgOp or a
+                    // The worker polls every 500 ms until the done handler clears backgroundRunning or a
                     // cancel is requested.
-                    while (isBgOp)
+                    while (backgroundRunning)
                     {
                         System.Threading.Thread.Sleep(500);
 
@@ -976,10 +976,10 @@ namespace branolix.Common.Ftp
                         {
                             e.Cancel = true;
 
-                            // Abort stops the transfer. isBgOp is cleared here directly, because
+                            // Abort stops the transfer. backgroundRunning is cleared here directly, because
                             // Done may not arrive for an aborted transfer.
                             ftpDLX.Abort();
-                            isBgOp = false;
+                            backgroundRunning = false;
 
                             ftpDLX.Blocking = true;
                         }
@@ -998,7 +998,7 @@ namespace branolix.Common.Ftp
                 {
                     _errorMessage = ftpEx.Message;
                 }
-                isBgIsOk = false;
+                backgroundSucceeded = false;
 
                 if (showErrMsg)
                 {
@@ -1044,7 +1044,7 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool DownloadFolder(string localTargetDir, string remoteDir, bool createFolder, bool overwriteWarning)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
 
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
@@ -1064,7 +1064,7 @@ namespace branolix.Common.Ftp
                     else
                     {
                         ftpDLX.Blocking = true;
-                        return isBgIsOk;
+                        return backgroundSucceeded;
                     }
                 }
                 else
@@ -1072,7 +1072,7 @@ namespace branolix.Common.Ftp
                     DoWorkEventArgs dwe = new DoWorkEventArgs(dldArgs);
                     DownloadFolderWithNotify(null, dwe);
                     ftpDLX.Blocking = true;
-                    return isBgIsOk;
+                    return backgroundSucceeded;
                 }
             }
             else
@@ -1088,7 +1088,7 @@ namespace branolix.Common.Ftp
         /// <param name="e"></param>
         private void DownloadFolderWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            isBgIsOk = false;
+            backgroundSucceeded = false;
             ftpDLX.Blocking = (senderObject == null);
 
             try
@@ -1123,12 +1123,12 @@ namespace branolix.Common.Ftp
                     }
                 }
                 // The same blocking and polling contract as UploadFolderWithNotify applies here.
-                isBgOp = true;
+                backgroundRunning = true;
                 ftpDLX.Download(dldArgs.localTargetDir, dldArgs.remoteDir, 0);
                 if (senderObject == null)
                 {
-                    isBgOp = false;
-                    if (isBgIsOk == false)
+                    backgroundRunning = false;
+                    if (backgroundSucceeded == false)
                     {
                         return;
                     }
@@ -1136,7 +1136,7 @@ namespace branolix.Common.Ftp
 
                 if (senderObject != null)
                 {
-                    while (isBgOp)
+                    while (backgroundRunning)
                     {
                         System.Threading.Thread.Sleep(500);
 
@@ -1145,7 +1145,7 @@ namespace branolix.Common.Ftp
                             e.Cancel = true;
 
                             ftpDLX.Abort();
-                            isBgOp = false;
+                            backgroundRunning = false;
 
                             ftpDLX.Blocking = true;
                         }
@@ -1162,7 +1162,7 @@ namespace branolix.Common.Ftp
                 {
                     _errorMessage = ftpEx.Message;
                 }
-                isBgIsOk = false;
+                backgroundSucceeded = false;
 
                 if (showErrMsg)
                 {
@@ -1242,7 +1242,7 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool UploadFiles(List<string> localFiles, string remoteDir, bool overwriteWarning)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
 
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
@@ -1261,7 +1261,7 @@ namespace branolix.Common.Ftp
                     else
                     {
                         ftpDLX.Blocking = true;
-                        return isBgIsOk;
+                        return backgroundSucceeded;
                     }
                 }
                 else
@@ -1269,7 +1269,7 @@ namespace branolix.Common.Ftp
                     DoWorkEventArgs dwe = new DoWorkEventArgs(fileUploadArgs);
                     UploadFilesWithNotify(null, dwe);
                     ftpDLX.Blocking = true;
-                    return isBgIsOk;
+                    return backgroundSucceeded;
                 }
             }
             else
@@ -1285,7 +1285,7 @@ namespace branolix.Common.Ftp
         /// <param name="e">System.ComponentModel.DoWorkEventArgs</param>
         private void UploadFilesWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            isBgIsOk = false;
+            backgroundSucceeded = false;
             ftpDLX.Blocking = (senderObject == null);
 
             try
@@ -1390,7 +1390,7 @@ namespace branolix.Common.Ftp
                                 case 0:
                                     continue;
                                 case 1:
-                                    isBgOp = true;
+                                    backgroundRunning = true;
                                     ftpDLX.Upload(localFileName, remoteFile);
                                     break;
                                 case 2:
@@ -1398,12 +1398,12 @@ namespace branolix.Common.Ftp
                                     continue;
                                 case 3:
                                     noDirectoryName = true;
-                                    isBgOp = true;
+                                    backgroundRunning = true;
                                     ftpDLX.Upload(localFileName, remoteFile);
                                     break;
                                 default:
-                                    isBgOp = false;
-                                    if (isBgIsOk)
+                                    backgroundRunning = false;
+                                    if (backgroundSucceeded)
                                     {
                                         break;
                                     }
@@ -1412,13 +1412,13 @@ namespace branolix.Common.Ftp
                         }
                         else
                         {
-                            isBgOp = true;
+                            backgroundRunning = true;
                             ftpDLX.Upload(localFileName, remoteFile);
                             // In blocking mode a failed file stops the rest of the batch.
                             if (senderObject == null)
                             {
-                                isBgOp = false;
-                                if (isBgIsOk == false)
+                                backgroundRunning = false;
+                                if (backgroundSucceeded == false)
                                 {
                                     return;
                                 }
@@ -1427,12 +1427,12 @@ namespace branolix.Common.Ftp
                     }
                     else
                     {
-                        isBgOp = true;
+                        backgroundRunning = true;
                         ftpDLX.Upload(localFileName, remoteFile);
                         if (senderObject == null)
                         {
-                            isBgOp = false;
-                            if (isBgIsOk == false)
+                            backgroundRunning = false;
+                            if (backgroundSucceeded == false)
                             {
                                 return;
                             }
@@ -1441,7 +1441,7 @@ namespace branolix.Common.Ftp
 
                     if (senderObject != null)
                     {
-                        while (isBgOp)
+                        while (backgroundRunning)
                         {
                             ((BackgroundWorker)senderObject).ReportProgress(percentage);
                             System.Threading.Thread.Sleep(500);
@@ -1451,7 +1451,7 @@ namespace branolix.Common.Ftp
                                 e.Cancel = true;
 
                                 ftpDLX.Abort();
-                                isBgOp = false;
+                                backgroundRunning = false;
 
                                 ftpDLX.Blocking = true;
                             }
@@ -1469,7 +1469,7 @@ namespace branolix.Common.Ftp
                 {
                     _errorMessage = ftpEx.Message;
                 }
-                isBgIsOk = false;
+                backgroundSucceeded = false;
 
                 if (showErrMsg)
                 {
@@ -1515,7 +1515,7 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool DownloadFiles(List<string> remoteFiles, string localDir, bool overwriteWarning)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
 
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
@@ -1534,7 +1534,7 @@ namespace branolix.Common.Ftp
                     else
                     {
                         ftpDLX.Blocking = true;
-                        return isBgIsOk;
+                        return backgroundSucceeded;
                     }
                 }
                 else
@@ -1542,7 +1542,7 @@ namespace branolix.Common.Ftp
                     DoWorkEventArgs dwe = new DoWorkEventArgs(fleDwlArgs);
                     DownloadFilesWithNotify(null, dwe);
                     ftpDLX.Blocking = true;
-                    return isBgIsOk;
+                    return backgroundSucceeded;
                 }
             }
             else
@@ -1558,7 +1558,7 @@ namespace branolix.Common.Ftp
         /// <param name="e">System.ComponentModel.DoWorkEventArgs</param>
         private void DownloadFilesWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            isBgIsOk = false;
+            backgroundSucceeded = false;
             ftpDLX.Blocking = (senderObject == null);
 
             try
@@ -1615,12 +1615,12 @@ namespace branolix.Common.Ftp
                         }
                     }
                     // The same blocking and polling contract as the upload loop applies here.
-                    isBgOp = true;
+                    backgroundRunning = true;
                     ftpDLX.Download(localFile, remoteFile);
                     if (senderObject == null)
                     {
-                        isBgOp = false;
-                        if (isBgIsOk == false)
+                        backgroundRunning = false;
+                        if (backgroundSucceeded == false)
                         {
                             return;
                         }
@@ -1628,7 +1628,7 @@ namespace branolix.Common.Ftp
 
                     if (senderObject != null)
                     {
-                        while (isBgOp)
+                        while (backgroundRunning)
                         {
                             ((BackgroundWorker)senderObject).ReportProgress(percentage);
                             System.Threading.Thread.Sleep(500);
@@ -1638,7 +1638,7 @@ namespace branolix.Common.Ftp
                                 e.Cancel = true;
 
                                 ftpDLX.Abort();
-                                isBgOp = false;
+                                backgroundRunning = false;
 
                                 ftpDLX.Blocking = true;
                             }
@@ -1656,7 +1656,7 @@ namespace branolix.Common.Ftp
                 {
                     _errorMessage = ftpEx.Message;
                 }
-                isBgIsOk = false;
+                backgroundSucceeded = false;
 
                 if (showErrMsg)
                 {
@@ -1676,15 +1676,15 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool DirectoryExists(string remotePath)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
                 string curDir = ftpDLX.Path;
                 // The remote path, blocking mode and progress visibility are saved and then
                 // restored on every exit. This lets the check run in the middle of a transfer
                 // setup without changing caller state.
-                bool singleOp = ftpDLX.Blocking;
-                bool tProgVis = ShowProgressDialog;
+                bool wasBlocking = ftpDLX.Blocking;
+                bool wasShowingProgress = ShowProgressDialog;
                 ftpDLX.Blocking = true;
                 ShowProgressDialog = false;
 
@@ -1701,24 +1701,24 @@ namespace branolix.Common.Ftp
                     if (listItems != null)
                     {
                         ftpDLX.Path = curDir;
-                        ftpDLX.Blocking = singleOp;
-                        ShowProgressDialog = tProgVis;
+                        ftpDLX.Blocking = wasBlocking;
+                        ShowProgressDialog = wasShowingProgress;
                         return true;
                     }
                     else
                     {
                         ftpDLX.Path = curDir;
-                        ftpDLX.Blocking = singleOp;
-                        ShowProgressDialog = tProgVis;
+                        ftpDLX.Blocking = wasBlocking;
+                        ShowProgressDialog = wasShowingProgress;
                         return false;
                     }
                 }
                 catch
                 {
                     ftpDLX.Path = curDir;
-                    ftpDLX.Blocking = singleOp;
+                    ftpDLX.Blocking = wasBlocking;
                     _handleDoneEventsForBrowsing = true;
-                    ShowProgressDialog = tProgVis;
+                    ShowProgressDialog = wasShowingProgress;
                     return false;
                 }
             }
@@ -1735,11 +1735,11 @@ namespace branolix.Common.Ftp
         /// <returns></returns>
         public bool FileExists(string remoteFile)
         {
-            createCurHostString();
+            reconnectIfDisconnected();
             if (ftpDLX.State == WeOnlyDo.Client.States.Connected)
             {
                 string curDir = ftpDLX.Path;
-                bool singleOp = ftpDLX.Blocking;
+                bool wasBlocking = ftpDLX.Blocking;
                 ftpDLX.Blocking = true;
 
                 string remoteFilePath;
@@ -1787,13 +1787,13 @@ namespace branolix.Common.Ftp
                     }
 
                     ftpDLX.Path = curDir;
-                    ftpDLX.Blocking = singleOp;
+                    ftpDLX.Blocking = wasBlocking;
                     return false;
                 }
                 else
                 {
                     ftpDLX.Path = curDir;
-                    ftpDLX.Blocking = singleOp;
+                    ftpDLX.Blocking = wasBlocking;
                     return false;
                 }
             }
@@ -1842,12 +1842,12 @@ namespace branolix.Common.Ftp
 
         void myDoneEventHandler(object sender, WeOnlyDo.Client.FtpDoneArgs e)
         {
-            // isBgIsOk is the only success signal that the public transfer methods return. Any
+            // backgroundSucceeded is the only success signal that the public transfer methods return. Any
             // positive error code marks the whole operation as failed, even if earlier files in a
             // batch succeeded.
             if (e.Error > 0)
             {
-                isBgIsOk = false;
+                backgroundSucceeded = false;
                 int errorCode = e.Error;
                 this._errorMessage = string.Format(Properties.Resources.branolix_Common_Ftp_Client_log_TransferError, errorCode.ToString(), e.Description);
                 if (this.showErrMsg)
@@ -1857,16 +1857,16 @@ namespace branolix.Common.Ftp
             }
             else
             {
-                isBgIsOk = true;
+                backgroundSucceeded = true;
             }
 
-            // isBgOp is the flag that the polling loops in the *WithNotify methods wait on, which may
+            // backgroundRunning is the flag that the polling loops in the *WithNotify methods wait on, which may
             // run on another thread than this event: it is cleared only once the result is set, and
             // clearing it ends their 500 ms sleep cycle. The remote path is then reset to the
             // directory captured before the transfer, so each transfer starts from the same base.
-            if (isBgOp)
+            if (backgroundRunning)
             {
-                isBgOp = false;
+                backgroundRunning = false;
                 if (ftpDLX.State == States.Connected)
                 {
                     ftpDLX.Path = _curDirStartup;
