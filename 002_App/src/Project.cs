@@ -711,11 +711,11 @@ namespace App
 				int count_unknown = 0;
 				foreach (DetailedItem current_encl_file in this.Enclosures)
 				{
-					System.Windows.Forms.TreeNode new_control_agg_node = new System.Windows.Forms.TreeNode ();
-					new_control_agg_node.Text = current_encl_file.Name;
-					TreeNodeTooltipProvider enclosureProvider = new TreeNodeTooltipProvider (new_control_agg_node);
+					System.Windows.Forms.TreeNode new_control_enclosure_node = new System.Windows.Forms.TreeNode ();
+					new_control_enclosure_node.Text = current_encl_file.Name;
+					TreeNodeTooltipProvider enclosureProvider = new TreeNodeTooltipProvider (new_control_enclosure_node);
 					LabeledData enclosureData = new LabeledData ("control_enclosure_node", enclosureProvider);
-					new_control_agg_node.Tag = enclosureData;
+					new_control_enclosure_node.Tag = enclosureData;
 
 					enclosureProvider.DisplayTooltip += new EventHandler (OnEnclosureTooltip);
 					// Type strings must match exactly ("image", "video", "sound"). Anything else
@@ -725,33 +725,33 @@ namespace App
 						case "image":
 					    {
 							   count_imagefiles++;
-							new_control_agg_node.ImageIndex = 3;
-							new_control_agg_node.SelectedImageIndex = 3;
+							new_control_enclosure_node.ImageIndex = 3;
+							new_control_enclosure_node.SelectedImageIndex = 3;
 					    }
 						break;
 						case "video":
 					    {
 							   count_videofiles++;
-							new_control_agg_node.ImageIndex = 4;
-							new_control_agg_node.SelectedImageIndex = 4;
+							new_control_enclosure_node.ImageIndex = 4;
+							new_control_enclosure_node.SelectedImageIndex = 4;
 					    }
 						break;
 						case "sound":
 					    {
 							   count_musicfiles++;
-							new_control_agg_node.ImageIndex = 5;
-							new_control_agg_node.SelectedImageIndex = 5;
+							new_control_enclosure_node.ImageIndex = 5;
+							new_control_enclosure_node.SelectedImageIndex = 5;
 						}
 						break;
 					    default:
 						{
-							new_control_agg_node.ImageIndex = 1;
-							new_control_agg_node.SelectedImageIndex = 1;
+							new_control_enclosure_node.ImageIndex = 1;
+							new_control_enclosure_node.SelectedImageIndex = 1;
 						}
 						break;
 						}
 
-					treeview_node_with_files.Nodes.Add (new_control_agg_node);
+					treeview_node_with_files.Nodes.Add (new_control_enclosure_node);
 				}
 				// These counts exist only for the folder tooltip and reflect the last tree build,
 				// not later list changes.
@@ -786,21 +786,21 @@ namespace App
 			string name = node.Text;
 			// Aggregator files are looked up directly inside the project folder.
 			string file_path = this.ProjectFolder + @"\" + name;
-			DevComponents.DotNetBar.SuperTooltipInfo new_tt2_info = new DevComponents.DotNetBar.SuperTooltipInfo ();
-			new_tt2_info.HeaderText = name;
-			new_tt2_info.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
+			DevComponents.DotNetBar.SuperTooltipInfo tooltipInfo = new DevComponents.DotNetBar.SuperTooltipInfo ();
+			tooltipInfo.HeaderText = name;
+			tooltipInfo.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
 			FileInfo fi = null;
-			new_tt2_info.BodyText = AppResources.strAggregator;
-			new_tt2_info.BodyImage = AppResources.rss_icon;
+			tooltipInfo.BodyText = AppResources.strAggregator;
+			tooltipInfo.BodyImage = AppResources.rss_icon;
 			
 			if (File.Exists (file_path))
 			{
 				fi = new FileInfo (file_path);
-				new_tt2_info.FooterText = AppResources.strLastModified + ": " + fi.LastWriteTime;
+				tooltipInfo.FooterText = AppResources.strLastModified + ": " + fi.LastWriteTime;
 			}
 			else
-				new_tt2_info.BodyText = AppResources.strFileNotFound;
-			tooltip.SetSuperTooltip (ctn, new_tt2_info);
+				tooltipInfo.BodyText = AppResources.strFileNotFound;
+			tooltip.SetSuperTooltip (ctn, tooltipInfo);
 		}
 
         void OnStylesheetTooltip(object sender, EventArgs e)
@@ -810,22 +810,22 @@ namespace App
             if (node == null) { return; }
             string name = node.Text;
             string file_path = this.ProjectFolder + @"\" + name;
-            DevComponents.DotNetBar.SuperTooltipInfo new_tt2_info = new DevComponents.DotNetBar.SuperTooltipInfo();
-            new_tt2_info.HeaderText = name;
-            new_tt2_info.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
+            DevComponents.DotNetBar.SuperTooltipInfo tooltipInfo = new DevComponents.DotNetBar.SuperTooltipInfo();
+            tooltipInfo.HeaderText = name;
+            tooltipInfo.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
             FileInfo fi = null;
-            new_tt2_info.BodyText = AppResources.strStylesheet;
+            tooltipInfo.BodyText = AppResources.strStylesheet;
 
-			new_tt2_info.BodyImage = AppResources.rss_icon;
+			tooltipInfo.BodyImage = AppResources.rss_icon;
 
 			if (File.Exists (file_path))
 			{
 				fi = new FileInfo (file_path);
-				new_tt2_info.FooterText = AppResources.strLastModified + ": " + fi.LastWriteTime;
+				tooltipInfo.FooterText = AppResources.strLastModified + ": " + fi.LastWriteTime;
 			}
 			else
-				new_tt2_info.BodyText = AppResources.strFileNotFound;
-            tooltip.SetSuperTooltip(ctn, new_tt2_info);
+				tooltipInfo.BodyText = AppResources.strFileNotFound;
+            tooltip.SetSuperTooltip(ctn, tooltipInfo);
         }
 
         void OnEnclosureTooltip(object sender, EventArgs e)
@@ -839,14 +839,14 @@ namespace App
 	            string file_path = this.EnclosureFolder + @"\" + name;
 	            // IndexOfEnclosure returns -1 when no entry has this name, and the indexer then
 	            // throws. This relies on the node text still matching an entry in Enclosures.
-	            DetailedItem agg_file = this.Enclosures [this.IndexOfEnclosure (name)];
+	            DetailedItem encl_file = this.Enclosures [this.IndexOfEnclosure (name)];
 				
-	            DevComponents.DotNetBar.SuperTooltipInfo new_tt2_info = new DevComponents.DotNetBar.SuperTooltipInfo ();
-				new_tt2_info.HeaderText = name;
-				new_tt2_info.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
+	            DevComponents.DotNetBar.SuperTooltipInfo tooltipInfo = new DevComponents.DotNetBar.SuperTooltipInfo ();
+				tooltipInfo.HeaderText = name;
+				tooltipInfo.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
 	            FileInfo fi = null;
 
-				string strAssociatedIcon = "";
+				string fileTypeName = "";
 
 				if (File.Exists (file_path))
 				{
@@ -864,8 +864,8 @@ namespace App
 							Microsoft.Win32.RegistryKey new_key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey (strFileExtension);
 							string strExtensionType = new_key.GetValue ("") as string;
 							new_key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey (strExtensionType);
-							strAssociatedIcon = new_key.GetValue ("") as string;
-							new_tt2_info.FooterText = AppResources.strLastModified + ": " + fi.LastWriteTime.ToString ();
+							fileTypeName = new_key.GetValue ("") as string;
+							tooltipInfo.FooterText = AppResources.strLastModified + ": " + fi.LastWriteTime.ToString ();
 						}
 					}
 					catch
@@ -874,9 +874,9 @@ namespace App
 					}
 				}
                 else
-                    new_tt2_info.BodyText = AppResources.strFileNotFound;
+                    tooltipInfo.BodyText = AppResources.strFileNotFound;
 
-	            switch (agg_file.Title)
+	            switch (encl_file.Title)
 	            {
 	            	case "image":
 	            	{
@@ -890,14 +890,14 @@ namespace App
 	            				// which is why the finally block disposes it. The resized bitmap
 	            				// is a separate object and stays valid.
 	            				imgPreview = Image.FromFile (file_path);
-	            				new_tt2_info.BodyImage = (Image)Project.ResizeImage (imgPreview, 128, 128);
-	            				new_tt2_info.BodyText = AppResources.strResolution + ": " + imgPreview.Width.ToString () + "x" + imgPreview.Height.ToString () + "\n"
-	            					+ AppResources.strFileType + ": " + strAssociatedIcon + "\n"
+	            				tooltipInfo.BodyImage = (Image)Project.ResizeImage (imgPreview, 128, 128);
+	            				tooltipInfo.BodyText = AppResources.strResolution + ": " + imgPreview.Width.ToString () + "x" + imgPreview.Height.ToString () + "\n"
+	            					+ AppResources.strFileType + ": " + fileTypeName + "\n"
 	            					+ AppResources.strSize + ": " + (fi.Length / 1024).ToString () + "k";
 	            			}
 	            			catch (Exception)
 	            			{
-	            				new_tt2_info.BodyText = AppResources.strErrorWhileReadingImageInformation;
+	            				tooltipInfo.BodyText = AppResources.strErrorWhileReadingImageInformation;
 	            			}
 	            			finally
 	            			{
@@ -922,15 +922,15 @@ namespace App
 	            				TimeSpan length = new TimeSpan (0, 0, 0, 0, duration);
 	            				string strDuration = string.Format (ResourceStrings.ReadPackedString (40872), length.Hours, length.Minutes, length.Seconds);
 
-	            				new_tt2_info.BodyImage = AppResources.resource_video;
+	            				tooltipInfo.BodyImage = AppResources.resource_video;
 
-	            				new_tt2_info.BodyText = AppResources.strLength + ": " + strDuration + "\n"
-	            					+ AppResources.strFileType + ": " + strAssociatedIcon + "\n"
+	            				tooltipInfo.BodyText = AppResources.strLength + ": " + strDuration + "\n"
+	            					+ AppResources.strFileType + ": " + fileTypeName + "\n"
 	            					+ AppResources.strSize + ": " + (fi.Length / 1024).ToString () + "k";
 	            			}
 	            			catch (Exception)
 	            			{
-	            				new_tt2_info.BodyText = AppResources.strErrorWhileReadingVideoInformation;
+	            				tooltipInfo.BodyText = AppResources.strErrorWhileReadingVideoInformation;
 	            			}
 	            			finally
 	            			{
@@ -954,15 +954,15 @@ namespace App
 	            				TimeSpan length = new TimeSpan (0, 0, 0, 0, duration);
 	            				string strDuration = string.Format (ResourceStrings.ReadPackedString (40872), length.Hours, length.Minutes, length.Seconds);
 
-	            				new_tt2_info.BodyImage = AppResources.resource_music;
+	            				tooltipInfo.BodyImage = AppResources.resource_music;
 
-	            				new_tt2_info.BodyText = AppResources.strLength + ": " + strDuration + "\n"
-	            					+ AppResources.strFileType + ": " + strAssociatedIcon + "\n"
+	            				tooltipInfo.BodyText = AppResources.strLength + ": " + strDuration + "\n"
+	            					+ AppResources.strFileType + ": " + fileTypeName + "\n"
 	            					+ AppResources.strSize + ": " + (fi.Length / 1024).ToString () + "k";
 	            			}
 	            			catch
 	            			{
-	            				new_tt2_info.BodyText = AppResources.strErrorWhileReadingAudioInformation;
+	            				tooltipInfo.BodyText = AppResources.strErrorWhileReadingAudioInformation;
 	            			}
 	            			finally
 	            			{
@@ -974,7 +974,7 @@ namespace App
 	            	break;
 	            }
 
-				tooltip.SetSuperTooltip((TreeNodeTooltipProvider)sender, new_tt2_info);
+				tooltip.SetSuperTooltip((TreeNodeTooltipProvider)sender, tooltipInfo);
             }
         }
 
@@ -982,16 +982,16 @@ namespace App
 		{
 			if (sender != null)
 			{
-				DevComponents.DotNetBar.SuperTooltipInfo new_tt2_info = new DevComponents.DotNetBar.SuperTooltipInfo ();
-				new_tt2_info.HeaderText = AppResources.strEnclosuresPathSegment;
-				new_tt2_info.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
+				DevComponents.DotNetBar.SuperTooltipInfo tooltipInfo = new DevComponents.DotNetBar.SuperTooltipInfo ();
+				tooltipInfo.HeaderText = AppResources.strEnclosuresPathSegment;
+				tooltipInfo.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
 
-				new_tt2_info.BodyText = string.Format(AppResources.strFileFormatString, imageCount.ToString(), videoCount.ToString(), soundCount.ToString(), otherCount.ToString(), unknownCount.ToString());
-				new_tt2_info.BodyImage = AppResources.ResourceFolder;
+				tooltipInfo.BodyText = string.Format(AppResources.strFileFormatString, imageCount.ToString(), videoCount.ToString(), soundCount.ToString(), otherCount.ToString(), unknownCount.ToString());
+				tooltipInfo.BodyImage = AppResources.ResourceFolder;
 				// The footer total is the sum of the per-type counts from the last BuildTree.
 				var all = imageCount + videoCount + soundCount + otherCount + unknownCount;
-				new_tt2_info.FooterText = AppResources.strAllFiles + ": " + all.ToString ();
-				tooltip.SetSuperTooltip (sender as TreeNodeTooltipProvider, new_tt2_info);
+				tooltipInfo.FooterText = AppResources.strAllFiles + ": " + all.ToString ();
+				tooltip.SetSuperTooltip (sender as TreeNodeTooltipProvider, tooltipInfo);
 			}
 		}
 
@@ -1005,9 +1005,9 @@ namespace App
 			}
 			string name = node.Text;
 			string file_path = this.ProjectFolder + @"\" + name;
-			DevComponents.DotNetBar.SuperTooltipInfo new_tt2_info = new DevComponents.DotNetBar.SuperTooltipInfo ();
-			new_tt2_info.HeaderText = name;
-			new_tt2_info.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
+			DevComponents.DotNetBar.SuperTooltipInfo tooltipInfo = new DevComponents.DotNetBar.SuperTooltipInfo ();
+			tooltipInfo.HeaderText = name;
+			tooltipInfo.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
 
 			// Parsers are cached per path in the static SharedFeedParser. The first hover parses
 			// the file and later hovers reuse that result, even if the file has changed on disk
@@ -1022,29 +1022,29 @@ namespace App
 				int countFeeds = feedParser.FeedItems.Count;
 				strFeedLength = countFeeds.ToString ();
 				lastModified = feedParser.FeedInfos.lastBuildDate.DateTime;
-				new_tt2_info.BodyText = AppResources.strType + ": " + feedParser.GetFeedTypeAsString () + "\n" + AppResources.strItems + ": " + strFeedLength;
+				tooltipInfo.BodyText = AppResources.strType + ": " + feedParser.GetFeedTypeAsString () + "\n" + AppResources.strItems + ": " + strFeedLength;
 			}
-			new_tt2_info.BodyImage = AppResources.rss_icon;
-			new_tt2_info.FooterText = AppResources.strLastModified + ": " + lastModified.ToShortDateString () + ": " + lastModified.ToLongTimeString ();
+			tooltipInfo.BodyImage = AppResources.rss_icon;
+			tooltipInfo.FooterText = AppResources.strLastModified + ": " + lastModified.ToShortDateString () + ": " + lastModified.ToLongTimeString ();
 
-			tooltip.SetSuperTooltip (ctn, new_tt2_info);
+			tooltip.SetSuperTooltip (ctn, tooltipInfo);
 		}
 
         void OnProjectTooltip(object sender, EventArgs e)
         {
-            DevComponents.DotNetBar.SuperTooltipInfo new_tt2_info = new DevComponents.DotNetBar.SuperTooltipInfo();
-            new_tt2_info.HeaderText = ProjectName;
+            DevComponents.DotNetBar.SuperTooltipInfo tooltipInfo = new DevComponents.DotNetBar.SuperTooltipInfo();
+            tooltipInfo.HeaderText = ProjectName;
             // A fixed size keeps the four path lines readable.
-            new_tt2_info.CustomSize = new System.Drawing.Size(300, 200);
-            new_tt2_info.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
-            new_tt2_info.BodyText = string.Format(AppResources.strProjectRootTooltip,
+            tooltipInfo.CustomSize = new System.Drawing.Size(300, 200);
+            tooltipInfo.Color = DevComponents.DotNetBar.eTooltipColor.Yellow;
+            tooltipInfo.BodyText = string.Format(AppResources.strProjectRootTooltip,
                 rootFolder,
                 ProjectFolder,
                 EnclosureFolder,
                 FilePath);
-            new_tt2_info.BodyImage = AppResources.project_new;
-            new_tt2_info.FooterText = AppResources.strLastModified + ": " + lastModified;
-            tooltip.SetSuperTooltip((TreeNodeTooltipProvider)sender, new_tt2_info);
+            tooltipInfo.BodyImage = AppResources.project_new;
+            tooltipInfo.FooterText = AppResources.strLastModified + ": " + lastModified;
+            tooltip.SetSuperTooltip((TreeNodeTooltipProvider)sender, tooltipInfo);
         }
 		#endregion
 		#region method: resize image, ingroup Helper
@@ -1093,9 +1093,9 @@ namespace App
 		public bool ContainsStylesheet(string fileName)
 		{
 			bool ret = false;
-			foreach (TitledItem current_cable_file in this.Stylesheets)
+			foreach (TitledItem current_stylesheet in this.Stylesheets)
 			{
-				if (current_cable_file.Name == fileName)
+				if (current_stylesheet.Name == fileName)
 				{
 					ret = true;
 					break;
@@ -1151,11 +1151,11 @@ namespace App
 		public int IndexOfStylesheet(string name)
 		{
 			int ret = -1;
-			foreach (TitledItem current_cable_file in this.Stylesheets)
+			foreach (TitledItem current_stylesheet in this.Stylesheets)
 			{
-				if (current_cable_file.Name == name)
+				if (current_stylesheet.Name == name)
 				{
-					ret = this.Stylesheets.IndexOf (current_cable_file);
+					ret = this.Stylesheets.IndexOf (current_stylesheet);
 					break;
 				}
 			}
@@ -1198,9 +1198,9 @@ namespace App
 		/// </summary>
 		public void AddStylesheet(string name)
 		{
-			TitledItem new_cable_file = new TitledItem ();
-			new_cable_file.Name = name;
-			this.Stylesheets.Add (new_cable_file);
+			TitledItem new_stylesheet = new TitledItem ();
+			new_stylesheet.Name = name;
+			this.Stylesheets.Add (new_stylesheet);
 		}
 		#endregion
 		#region method: adds aggregator, ingroup Features.Feed-Items
