@@ -65,7 +65,7 @@ namespace App
 
 				// Set the cursor to the exact Position
 				sourcePanel.SourceEditor.Caret.Offset += intCol;
-                bool bln = sourcePanel.SourceEditor.Focus();
+                sourcePanel.SourceEditor.Focus();
 			}
 			catch(Exception ex)
 			{
@@ -138,7 +138,7 @@ namespace App
 				// Build the dialog box
 				if(dataSource.CurrentProject!=null)
 				{
-					DialogResult result=TaskDialog.ShowTaskDialogBox(this,
+					TaskDialog.ShowTaskDialogBox(this,
 						AppResources.strCreateANewFeed,
 						AppResources.strSelectTypeOfFeed,
 						string.Empty,
@@ -431,7 +431,7 @@ namespace App
 					// written.
 					if(currentFeed.FeedInfos.StyleSheet.URL == string.Empty || currentFeed.FeedInfos.StyleSheet.URL == null)
 					{
-						DialogResult result=MessageBoxEx.Show(AppResources.strNeedStyleSheet);
+						MessageBoxEx.Show(AppResources.strNeedStyleSheet);
 						return;
 					}
 					// Each preview gets a fresh random folder under the temp path, so the file at
@@ -580,7 +580,7 @@ namespace App
 				
 				if(IsDirty)
 				{	// Feed has been modified ask user if it should be saved first
-					DialogResult result=TaskDialog.ShowTaskDialogBox(this,
+					TaskDialog.ShowTaskDialogBox(this,
 						AppResources.strSaveFeed,
 						AppResources.strFeedSaveBeforeRename,
 						AppResources.strChooseAnOption,
@@ -639,12 +639,12 @@ namespace App
 					// so the list never holds both formats of the same file. The new parser is
 					// saved, this window closes, and the file is reopened from disk in the new
 					// format.
-					bool blnResult=Project.SharedFeedParser.Feeds.Remove(currentFeed);
+					Project.SharedFeedParser.Feeds.Remove(currentFeed);
 					currentFeed=parser;
 					SaveFeed();
 					Close();
 
-					FeedEditorForm newFeedTab=dataSource.OpenDocument(FilePath, false, false, EditorMode.Normal);
+					dataSource.OpenDocument(FilePath, false, false, EditorMode.Normal);
 				}
 			}
 			catch(Exception ex)
@@ -691,7 +691,7 @@ namespace App
 					if(!IsPersisted)
 					{	// Re-open the Feed
 						Close();
-						FeedEditorForm newFeedTab=dataSource.OpenDocument(FilePath, false, false, EditorMode.Normal);
+						dataSource.OpenDocument(FilePath, false, false, EditorMode.Normal);
 					}
 
 					dataSource.RecentFiles.AddFile(FilePath);
@@ -705,7 +705,7 @@ namespace App
 
 					if(!Settings.Default.FeedTemplates.Contains(FilePath))
 					{
-						int intTmp=Settings.Default.FeedTemplates.Add(FilePath);
+						Settings.Default.FeedTemplates.Add(FilePath);
 					}
 
 					// The recent-file and template changes are stored in one save at the end.

@@ -187,7 +187,7 @@ namespace App {
 				tempParser = this.currentFeed;
 				// The current feed is taken out of the shared parser's list before it is looked up
 				// again. On failure only currentFeed gets the previous parser back.
-				bool result = Project.SharedFeedParser.Feeds.Remove(this.currentFeed);
+				Project.SharedFeedParser.Feeds.Remove(this.currentFeed);
 
 				if (this.IsPersisted) {
 					this.currentFeed = Project.FindOrAddFeed(this.FilePath);
@@ -357,7 +357,7 @@ namespace App {
 				} catch (Exception ex) {
 					saveException = ex;
 					this.SetModified(true);
-					DialogResult result = MessageBox.Show(this, saveException.Message, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(this, saveException.Message, AppResources.strWarning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			} catch (Exception ex) {
 				ErrorReporter.LogEventError(ex, this, newParser, saveException);

@@ -384,7 +384,7 @@ namespace App
                     if (!this.IsPersisted)
                     {
                         base.Close();
-                        FeedEditorForm document = this.dataSource.OpenDocument(this.FilePath, false, false, FeedEditorForm.EditorMode.Items);
+                        this.dataSource.OpenDocument(this.FilePath, false, false, FeedEditorForm.EditorMode.Items);
                     }
                     // The new path goes into the recent-files list, and the list is written to
                     // settings at once, so it survives even if the application ends abnormally.
@@ -422,7 +422,7 @@ namespace App
                             if (this.IsPersisted)
                             {
                                 this.SaveFeed();
-                                bool flag = MainForm.FtpSession.UploadFile(this.FilePath, remotePath);
+                                MainForm.FtpSession.UploadFile(this.FilePath, remotePath);
                             }
                             else
                             {
@@ -432,7 +432,7 @@ namespace App
                                 // document keeps its own path.
                                 this.FilePath = Path.GetTempPath() + Path.GetRandomFileName();
                                 this.SaveFeed();
-                                bool flag2 = MainForm.FtpSession.UploadFile(this.FilePath, remotePath);
+                                MainForm.FtpSession.UploadFile(this.FilePath, remotePath);
                                 this.FilePath = originalPath;
                             }
                         }

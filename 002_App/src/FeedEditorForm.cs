@@ -249,13 +249,13 @@ namespace App
 
                 item.UseSmallImage = true;
 
-                int AddedItemIndex = addItemMenu.SubItems.Add(item);
+                addItemMenu.SubItems.Add(item);
 
                 item = deleteItemsButton.Copy() as ButtonItem;
 
                 item.BeginGroup = true;
 
-                AddedItemIndex = addItemMenu.SubItems.Add(item);
+                addItemMenu.SubItems.Add(item);
 
                 item = copyToFeedButton.Copy() as ButtonItem;
 
@@ -263,21 +263,21 @@ namespace App
                 // gets its own handler.
                 item.PopupOpen += new DotNetBarManager.PopupOpenEventHandler(BuildRecentFilesMenu);
 
-                AddedItemIndex = addItemMenu.SubItems.Add(item);
+                addItemMenu.SubItems.Add(item);
 
                 item = duplicateButton.Copy() as ButtonItem;
 
-                AddedItemIndex = addItemMenu.SubItems.Add(item);
+                addItemMenu.SubItems.Add(item);
 
                 item = moveUpButton.Copy() as ButtonItem;
 
                 item.BeginGroup = true;
 
-                AddedItemIndex = addItemMenu.SubItems.Add(item);
+                addItemMenu.SubItems.Add(item);
 
                 item = moveDownButton.Copy() as ButtonItem;
 
-                AddedItemIndex = addItemMenu.SubItems.Add(item);
+                addItemMenu.SubItems.Add(item);
             }
             catch (Exception ex)
             {

@@ -32,7 +32,7 @@ namespace App
 						return;
 					
 					// Open the file
-					FeedEditorForm Result = OpenDocument(strFile, true, false, FeedEditorForm.EditorMode.File);
+					OpenDocument(strFile, true, false, FeedEditorForm.EditorMode.File);
 					
 					// Add file to MRU list
 					RecentFiles.AddFile(strFile);
@@ -54,7 +54,7 @@ namespace App
 		{
 			try
 			{
-				bool CloseResult = CanClose();
+				CanClose();
 			}
 			catch (Exception ex)
 			{
@@ -67,7 +67,7 @@ namespace App
 		{
 			try
 			{
-				FeedEditorForm NewDocument = CreateDocument();
+				CreateDocument();
 			}
 			catch (Exception ex)
 			{
@@ -126,7 +126,7 @@ namespace App
 			{
 				// The sender must be a ButtonItem whose Tag is the address string.
 				strUrl = (string)(sender as ButtonItem).Tag;
-				bool Result = Helper.OpenWebPage(strUrl);
+				Helper.OpenWebPage(strUrl);
 			}
 			catch (Exception ex)
 			{
@@ -287,7 +287,7 @@ namespace App
 					if (SelectFeedTab(strFullFileName, FeedEditorForm.EditorMode.File))
 						return;
 
-					FeedEditorForm Result = OpenDocument(strFullFileName, true, false, FeedEditorForm.EditorMode.File);
+					OpenDocument(strFullFileName, true, false, FeedEditorForm.EditorMode.File);
 					RecentFiles.AddFile(strFullFileName);
 					branolix.FeedWriter.Properties.Settings.Default.MRUList = RecentFiles.SaveFileListToString();
 					branolix.FeedWriter.Properties.Settings.Default.Save();

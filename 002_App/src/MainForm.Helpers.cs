@@ -426,19 +426,19 @@ namespace App
 			// follows the order in which it is added.
 			comboBox.Items.Clear();
 
-			int cbix1 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27725));
-			int cbix2 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27736));
-			int cbix3 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27747));
-			int cbix4 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27758));
-			int cbix5 = comboBox.Items.Add(ResourceStrings.ReadPackedString(19387));
-			int cbix6 = comboBox.Items.Add(ResourceStrings.ReadPackedString(19392));
-			int cbix7 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27769));
-			int cbix8 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27780));
-			int cbix9 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27791));
-			int cbix10 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27802));
-			int cbix11 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27813));
-			int cbix12 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27824));
-			int cbix13 = comboBox.Items.Add(ResourceStrings.ReadPackedString(27835));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27725));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27736));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27747));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27758));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(19387));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(19392));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27769));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27780));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27791));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27802));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27813));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27824));
+			comboBox.Items.Add(ResourceStrings.ReadPackedString(27835));
 
 			comboBox.ResumeLayout();
 		} // PopulateComboBox

@@ -123,7 +123,7 @@ namespace App
 
                     // The folder is created before the copy so the destination exists. An existing
                     // folder is not an error.
-                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.EnclosureFolder);
+                    Directory.CreateDirectory(CurrentProject.EnclosureFolder);
                     if (fileNameFull != destinationFile)
                     {
                         CopyFile(fileNameFull, destinationFile);
@@ -158,7 +158,7 @@ namespace App
             {
                 if (ProjectTree.SelectedNode != null)
                 {
-                    result = (int)TaskDialog.ShowTaskDialogBox(
+                    TaskDialog.ShowTaskDialogBox(
                         this,
                         AppResources.strRemoveFile,
                         AppResources.strRemoveSelectedFile,
@@ -355,7 +355,7 @@ namespace App
                         }
                     }
                 }
-                bool saved = CurrentProject.SaveFile(CurrentProject.FilePath);
+                CurrentProject.SaveFile(CurrentProject.FilePath);
                 CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
                 if (saveFeeds == true)
                 {
@@ -409,7 +409,7 @@ namespace App
 
             try
             {
-                result = (int)TaskDialog.ShowTaskDialogBox(
+                TaskDialog.ShowTaskDialogBox(
                     this,
                     AppResources.strConvertImage,
                     AppResources.strConvertImageQuery,
@@ -458,7 +458,7 @@ namespace App
 
                     if (frmImagePreview1.ShowDialog() == DialogResult.OK)
                     {
-                        bool dummyVariable = ConfirmImageOptions(ref frmImagePreview1);
+                        ConfirmImageOptions(ref frmImagePreview1);
                     }
                 }
             }
@@ -496,7 +496,7 @@ namespace App
                 {
                     // CreateDirectory does nothing when the folder exists. It makes sure SaveImage
                     // has a folder to write into.
-                    DirectoryInfo di = Directory.CreateDirectory(CurrentProject.EnclosureFolder);
+                    Directory.CreateDirectory(CurrentProject.EnclosureFolder);
                     // An entry is added only when the name is not listed yet, so overwriting a
                     // listed enclosure keeps one entry. A file found only on disk gets a new entry
                     // titled with packed string 4977.
@@ -548,7 +548,7 @@ namespace App
                     return;
                 }
 
-                FeedEditorForm filePane = OpenDocument(currentFileName, false, true, editorMode);
+                OpenDocument(currentFileName, false, true, editorMode);
             }
             catch (Exception ex)
             {

@@ -340,7 +340,7 @@ namespace App
                         }
                         else
                         {
-                            FeedEditorForm editor = OpenDocument(FileName, false, true, FeedEditorForm.EditorMode.Feed);
+                            OpenDocument(FileName, false, true, FeedEditorForm.EditorMode.Feed);
                             return;
                         }
                     }
@@ -365,7 +365,7 @@ namespace App
                         }
                         catch
                         {
-                            DialogResult dlgRes = TaskDialog.ShowTaskDialogBox(this, AppResources.strErrorWhileOpeningEnclosure,
+                            TaskDialog.ShowTaskDialogBox(this, AppResources.strErrorWhileOpeningEnclosure,
                             AppResources.strEnclosureNotFound, AppResources.strChooseAnOption,
                             "", "", "", "", AppResources.strRemoveEnclosureOptions,
                             eTaskDialogButtons.Cancel, eSysIcons.Error, eSysIcons.Error);
@@ -391,7 +391,7 @@ namespace App
                         }
                         catch
                         {
-                            DialogResult dlgRes = TaskDialog.ShowTaskDialogBox(this, AppResources.strErrorWhileOpeningStylesheet,
+                            TaskDialog.ShowTaskDialogBox(this, AppResources.strErrorWhileOpeningStylesheet,
                             AppResources.strStylesheetNotFound, AppResources.strChooseAnOption,
                             "", "", "", "", AppResources.strRemoveStylesheetOptions,
                             eTaskDialogButtons.Cancel, eSysIcons.Error, eSysIcons.Error);

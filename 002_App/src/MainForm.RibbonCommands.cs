@@ -131,7 +131,7 @@ namespace App
                     node.Image = AppResources.rss_icon;
                     // The node text holds the title and the Tag holds the address.
                     node.Tag = addfeed.Url;
-                    int i =  this.bookmarksTree.Nodes.Add(node);
+                    this.bookmarksTree.Nodes.Add(node);
                     // The bookmarks are saved after every add, not only on exit.
                     SaveBookmarks();
                 }
@@ -175,7 +175,7 @@ namespace App
             try
             {
                 about = new AboutForm(this);
-                DialogResult result = about.ShowDialog();
+                about.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -205,7 +205,7 @@ namespace App
         {
             try
             {
-                bool b = Helper.OpenWebPage(AppResources.urlFaqPage);
+                Helper.OpenWebPage(AppResources.urlFaqPage);
             }
             catch (Exception ex)
             {
@@ -220,7 +220,7 @@ namespace App
 		{
             try
             {
-                bool b = Helper.OpenWebPage(AppResources.urlProductPage);
+                Helper.OpenWebPage(AppResources.urlProductPage);
             }
             catch (Exception ex)
             {
@@ -314,7 +314,7 @@ namespace App
                 // is launched.
                 if (!File.Exists(Path.Combine(strPath, ResourceStrings.ReadPackedString(28018))))
                 {
-                    bool b = Helper.OpenWebPage(AppResources.urlOnlineHelp);
+                    Helper.OpenWebPage(AppResources.urlOnlineHelp);
                     return;
                 }
                 startInfo = new ProcessStartInfo();
@@ -322,7 +322,7 @@ namespace App
                 // Shell execute opens the file with the program registered for its type rather
                 // than running it directly.
                 startInfo.UseShellExecute = true;
-                Process process = Process.Start(startInfo);
+                Process.Start(startInfo);
             }
             catch (Exception ex)
             {
@@ -433,7 +433,7 @@ namespace App
                     {
                         return;
                     }
-                    FeedEditorForm tabform = OpenDocument(importDialog.FileName, false, false, FeedEditorForm.EditorMode.Edit);
+                    OpenDocument(importDialog.FileName, false, false, FeedEditorForm.EditorMode.Edit);
                     RecentFiles.AddFile(importDialog.FileName);
                     // The recent-file list is written to settings and saved right away, not only
                     // on exit.
@@ -497,7 +497,7 @@ namespace App
                                         }
                                     }
                                 }
-                                bool removed = CurrentProject.Pages.Remove(page);
+                                CurrentProject.Pages.Remove(page);
                                 // Leaving the loop straight after Remove keeps the enumerator from
                                 // moving on over a collection that has just changed.
                                 break;
@@ -515,12 +515,12 @@ namespace App
                         CurrentProject.IsDirty = true;
                         // The tree is rebuilt so it reflects the changed page list.
                         CurrentProject.BuildTree(ref ProjectTree, ref tooltip);
-                        FeedEditorForm form = OpenDocument(CurrentProject.ProjectFolder + "\\" + record.Name, false, true, FeedEditorForm.EditorMode.Edit);
+                        OpenDocument(CurrentProject.ProjectFolder + "\\" + record.Name, false, true, FeedEditorForm.EditorMode.Edit);
                     }
                     catch (Exception ex1)
                     {
                         exSave = ex1;
-                        DialogResult result0 = MessageBox.Show(this, exSave.Message,
+                        MessageBox.Show(this, exSave.Message,
                             AppResources.strError, MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
@@ -586,7 +586,7 @@ namespace App
             {
                 dlgServerSettings = new SettingsForm();
 
-                DialogResult result = dlgServerSettings.ShowDialog();
+                dlgServerSettings.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -627,13 +627,13 @@ namespace App
                         // apart. The trailing separator is needed because the file name is
                         // appended by plain concatenation.
                         strPath = Path.GetTempPath() + Path.GetRandomFileName() + Path.DirectorySeparatorChar;
-                        DirectoryInfo info = Directory.CreateDirectory(strPath);
-                        bool b = FtpSession.DownloadFile(strFilename, strPath);
+                        Directory.CreateDirectory(strPath);
+                        FtpSession.DownloadFile(strFilename, strPath);
                         // The local path is the temp folder plus the last part of the remote name.
                         // For example, "feeds/news.xml" becomes the temp folder followed by
                         // "news.xml".
                         strPath = strPath + Path.GetFileName(strFilename);
-                        FeedEditorForm form = OpenDocument(strPath, false, false, FeedEditorForm.EditorMode.Edit);
+                        OpenDocument(strPath, false, false, FeedEditorForm.EditorMode.Edit);
 
                     }
                     // This runs whether or not a file was chosen, but it is skipped if an

@@ -377,7 +377,7 @@ namespace App
 					// page name joined with "/".
 					if (page.IsActive)
 					{
-						FeedEditorForm document = OpenDocument(project.ProjectFolder + "/" + page.Name, false, true, FeedEditorForm.EditorMode.Normal);
+						OpenDocument(project.ProjectFolder + "/" + page.Name, false, true, FeedEditorForm.EditorMode.Normal);
 					}
 				}
 				ribbon.Refresh();
