@@ -20,7 +20,7 @@ namespace App
             // fails, and the target path otherwise.
             string filePath = string.Empty;
             ProjectDialog dialog = new ProjectDialog();
-            dialog.ApplyMode(1);
+            dialog.ApplyMode(ProjectDialog.ViewFeedMode);
             dialog.Project = CurrentProject;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -89,7 +89,7 @@ namespace App
         {
             FeedEditorForm editor = null;
             ProjectDialog dialog = new ProjectDialog();
-            dialog.ApplyMode(2);
+            dialog.ApplyMode(ProjectDialog.NewFeedMode);
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // An editor already showing this path is closed before the file is overwritten.

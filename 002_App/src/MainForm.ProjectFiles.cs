@@ -429,7 +429,7 @@ namespace App
                 // converts and keeps the source.
                 if (result == 0)
                 {
-                    frmImagePreview = new ImageConvertForm(1, fileNameFull);
+                    frmImagePreview = new ImageConvertForm(ImageConvertForm.ModeExisting, fileNameFull);
 
                     if (frmImagePreview.ShowDialog() == DialogResult.OK)
                     {
@@ -454,7 +454,7 @@ namespace App
                 }
                 else if (result == 1)
                 {
-                    frmImagePreview1 = new ImageConvertForm(1, fileNameFull);
+                    frmImagePreview1 = new ImageConvertForm(ImageConvertForm.ModeExisting, fileNameFull);
 
                     if (frmImagePreview1.ShowDialog() == DialogResult.OK)
                     {

@@ -296,7 +296,7 @@ namespace App
             dlgProject = new ProjectDialog();
             BarUtilities.SetDockContainerVisible(projectDock, true);
             projectDock.Selected = true;
-            dlgProject.ApplyMode(0);
+            dlgProject.ApplyMode(ProjectDialog.NewProjectMode);
             if (dlgProject.ShowDialog() == DialogResult.OK)
             {
                 try
