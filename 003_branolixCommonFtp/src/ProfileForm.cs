@@ -141,7 +141,6 @@ namespace branolix.Common.Ftp
 					errorProvider1.SetError(txtLogin, string.Empty);
 					errorProvider1.SetError(txtStartFolder, string.Empty);
 					txtHost.Text = profile.Host;
-					inputPort.Value = profile.Port;
 					txtLogin.Text = profile.Login;
 					txtPassword.Text = profile.Password.ToString();
 					ckbSavePassword.Checked = profile.SavePassword;
@@ -149,7 +148,6 @@ namespace branolix.Common.Ftp
 					ckbRequiresLogin.Checked = !profile.Anonymous;
 					txtStartFolder.Text = profile.StartFolder;
 					inputConnectionTimeout.Value = profile.ConnectionTimeout;
-					ckbUsePassiveMode.Checked = profile.Passive;
 					ckbUseListAllParameter.Checked = profile.UseListAlParam;
 					// Setting SelectedItem raises cbProtocol_SelectedIndexChanged, which sets the
 					// port and passive mode and marks the data as changed. Both values and the
