@@ -67,8 +67,34 @@ namespace Tests
         /// <summary>Types a path into an open file dialog and presses its Save/Open button.</summary>
         public static void Accept(FileDialog dialog, string path)
         {
+            StopThumbnails(dialog);
             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
             typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Mono's file dialog draws the folder's image thumbnails from a thread that holds a lock
+        /// while it waits for this thread, and its Save/Open button takes that lock: the thumbnails
+        /// are stopped here, between two of them, so the button does not wait on it.
+        /// </summary>
+        static void StopThumbnails(FileDialog dialog)
+        {
+            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            object view = typeof(FileDialog).GetField("mwfFileView", any).GetValue(dialog);
+            FieldInfo creatorField = view.GetType().GetField("thumbCreator", any);
+            object creator = creatorField.GetValue(view);
+            if (creator == null)
+            {
+                return;
+            }
+            object gate = creator.GetType().GetField("lockobject", any).GetValue(creator);
+            while (!System.Threading.Monitor.TryEnter(gate))
+            {
+                Application.DoEvents();
+            }
+            creator.GetType().GetField("stopped", any).SetValue(creator, true);
+            System.Threading.Monitor.Exit(gate);
+            creatorField.SetValue(view, null);
         }
 
         /// <summary>Runs one of the object's own event handlers or methods.</summary>

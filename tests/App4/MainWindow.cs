@@ -103,11 +103,7 @@ namespace Tests.App4
         public MainWindow Then(DialogResult result) => Then(f => f.DialogResult = result);
 
         /// <summary>Picks a file in the next file dialog, typed into its name box as a user would.</summary>
-        public MainWindow ThenFile(FileDialog dialog, string path) => Then(f =>
-        {
-            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-            Press(dialog, "openSaveButton");
-        });
+        public MainWindow ThenFile(FileDialog dialog, string path) => Then(f => Dialogs.Accept(dialog, path));
 
         /// <summary>Clicks the command button of a task dialog that shows this text.</summary>
         public MainWindow ThenCommand(int index) => Then(f =>
