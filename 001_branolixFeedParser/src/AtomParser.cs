@@ -51,11 +51,13 @@ namespace branolix.FeedParser
 
 			// Get type and version of xml feed
 			FirstXMLNode = XMLDoc.FirstChild;
-			// This cast only succeeds when the document starts with an XML declaration; otherwise
-			// it throws before any content is read.
-			XMLVersion = (XmlDeclaration)FirstXMLNode;
-			FeedInfos.XMLType.Version = XMLVersion.Version;
-			FeedInfos.XMLType.Encoding = XMLVersion.Encoding;
+			// A document without an XML declaration keeps version and encoding unset.
+			XMLVersion = FirstXMLNode as XmlDeclaration;
+			if ( XMLVersion != null )
+			{
+				FeedInfos.XMLType.Version = XMLVersion.Version;
+				FeedInfos.XMLType.Encoding = XMLVersion.Encoding;
+			}
 
 
 			// Get feed and items
@@ -78,9 +80,11 @@ namespace branolix.FeedParser
 						FeedInfos.ID = XMLNode.InnerText;
 						break;
 					case "link":
-						// As for entries, only a link without rel is the feed's link.
+						// As for entries, only a link without rel or with rel="alternate" is the
+						// feed's link.
 						tmpchildnode = XMLNode.Attributes.GetNamedItem("href");
-						if ( tmpchildnode != null && XMLNode.Attributes.GetNamedItem("rel") == null )
+						tmpchildnode2 = XMLNode.Attributes.GetNamedItem("rel");
+						if ( tmpchildnode != null && ( tmpchildnode2 == null || tmpchildnode2.Value == "alternate" ) )
 							FeedInfos.Link = tmpchildnode.Value;
 						break;
 					case "author":
@@ -103,11 +107,11 @@ namespace branolix.FeedParser
 									break;
 								case "link":
 									// A link with rel="enclosure" fills the enclosure; a link
-									// without rel sets Link. Any other rel value, such as
-									// "alternate", is skipped, and with several plain links the
-									// last one wins.
+									// without rel or with rel="alternate" sets Link. Any other rel
+									// value is skipped, and with several such links the last one
+									// wins.
 									tmpchildnode = XMLChildChildNode.Attributes.GetNamedItem("rel");
-									if ( tmpchildnode != null )
+									if ( tmpchildnode != null && tmpchildnode.Value != "alternate" )
 									{
 										if (( tmpchildnode.Value == "enclosure" ))
 										{

@@ -17,8 +17,7 @@ namespace branolix.FeedParser
 		}
 
 		/// <summary>
-		/// For xtRDF and xtUnknown no parser is created, so tmpParser stays null and setting its
-		/// type throws NullReferenceException.
+		/// For xtRDF and xtUnknown no parser is created, and NotSupportedException is thrown.
 		/// </summary>
 		public void CreateFeed(FeedType Type)
 		{
@@ -49,6 +48,8 @@ namespace branolix.FeedParser
 					tmpParser = new RSS20Parser();
 					break;
 			}
+			if ( tmpParser == null )
+				throw new NotSupportedException();
 			tmpParser.FeedInfos.Type = Type;
 			Feeds.Add(tmpParser);
 		}

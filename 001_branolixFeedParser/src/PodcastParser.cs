@@ -42,14 +42,17 @@ protected override void LoadFeedContent()
 
 			FeedInfos.StyleSheet.URL = style.URL;
 			FeedInfos.StyleSheet.Type = style.Type;
-			// The document's first child is taken to be the XML declaration. The cast throws if
-			// the document starts with anything else, such as a comment or the stylesheet
-			// instruction.
+			// The document's first child is taken to be the XML declaration. A document that
+			// starts with anything else, such as a comment or the stylesheet instruction, keeps
+			// version and encoding unset.
 			node = XMLDoc.SelectSingleNode("/");
 			node = node.FirstChild;
-			var declaration = (XmlDeclaration)node;
-			FeedInfos.XMLType.Version = declaration.Version;
-			FeedInfos.XMLType.Encoding = declaration.Encoding;
+			var declaration = node as XmlDeclaration;
+			if (declaration != null)
+			{
+				FeedInfos.XMLType.Version = declaration.Version;
+				FeedInfos.XMLType.Encoding = declaration.Encoding;
+			}
 
 			// Each child of channel is looked up by name in nodesLoadFeed to get a case number.
 			// Names with no entry are skipped. Where two case labels share a body, two element
@@ -371,14 +374,14 @@ protected override void LoadFeedContent()
 								}
 							}
 							break;
-						// isPermaLink is true only for the exact value "yes". If the attribute is
-						// missing, IsPermaLink keeps its default.
+						// isPermaLink is true for "true", and for "yes" as earlier saves wrote it.
+						// If the attribute is missing, IsPermaLink keeps its default.
 						case "guid":
 							feeditem.GUID.guid = node2.InnerText;
 							XmlNode permaLinkNode = node2.Attributes.GetNamedItem("isPermaLink");
 
 							if (permaLinkNode != null) {
-								feeditem.GUID.IsPermaLink= (permaLinkNode.Value == "yes" ? true : false);
+								feeditem.GUID.IsPermaLink= (permaLinkNode.Value == "true" || permaLinkNode.Value == "yes");
 							}
 							break;
 						case "source":
@@ -709,7 +712,7 @@ string styleSheet;
 					System.Threading.Thread.CurrentThread.CurrentCulture=new System.Globalization.CultureInfo(oldCulture);
 				}
 				// An item guid with non-empty text always gets an explicit isPermaLink attribute
-				// of "yes" or "no".
+				// of "true" or "false".
 				if (feeditem.GUID.guid != string.Empty)
 				{
 					if (feeditem.GUID.guid != ""&&feeditem.GUID.guid!=null)
@@ -717,11 +720,11 @@ string styleSheet;
 						XmlNode xmlItemGUID = AddNode("guid", Feed.Trim(feeditem.GUID.guid), item);
 						if (feeditem.GUID.IsPermaLink)
 						{
-							AddAttribute("isPermaLink", "yes", xmlItemGUID);
+							AddAttribute("isPermaLink", "true", xmlItemGUID);
 						}
 						else
 						{
-							AddAttribute("isPermaLink", "no", xmlItemGUID);
+							AddAttribute("isPermaLink", "false", xmlItemGUID);
 						}
 					}
 				}

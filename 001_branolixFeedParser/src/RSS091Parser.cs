@@ -46,9 +46,12 @@ namespace branolix.FeedParser
 
 			//Xml version & encoding
             XmlNode node = XMLDoc.FirstChild;
-            XmlDeclaration ver = (XmlDeclaration)node;
-            FeedInfos.XMLType.Version = ver.Version;
-            FeedInfos.XMLType.Encoding = ver.Encoding;
+            XmlDeclaration ver = node as XmlDeclaration;
+            if (ver != null)
+            {
+                FeedInfos.XMLType.Version = ver.Version;
+                FeedInfos.XMLType.Encoding = ver.Encoding;
+            }
             
             //Channel element
             XmlNodeList nodes = XMLDoc.SelectNodes("/rss/channel/*");

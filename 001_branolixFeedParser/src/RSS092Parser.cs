@@ -33,9 +33,12 @@ namespace branolix.FeedParser
             FeedInfos.StyleSheet.Type = StyleSheet.Type;
 
             //XML type
-            XmlDeclaration XMLType = (XmlDeclaration)XMLDoc.FirstChild;
-            FeedInfos.XMLType.Version = XMLType.Version;
-            FeedInfos.XMLType.Encoding = XMLType.Encoding;
+            XmlDeclaration XMLType = XMLDoc.FirstChild as XmlDeclaration;
+            if (XMLType != null)
+            {
+                FeedInfos.XMLType.Version = XMLType.Version;
+                FeedInfos.XMLType.Encoding = XMLType.Encoding;
+            }
 
             // node() also returns text, comment and item nodes. Names such as "#text" or "item"
             // match no case below and are ignored here; items get their own pass.

@@ -40,11 +40,13 @@ namespace branolix.FeedParser {
             FeedInfos.StyleSheet.Type = styleSheet.Type;
 
             // Reads the XML version and encoding from the document's first child, the XML
-            // declaration. A document that starts with anything else makes the cast throw.
+            // declaration. A document without one keeps them unset.
             item = XMLDoc.FirstChild;
-            XmlDeclaration xd = (XmlDeclaration)item;
-            FeedInfos.XMLType.Version = xd.Version;
-            FeedInfos.XMLType.Encoding = xd.Encoding;
+            XmlDeclaration xd = item as XmlDeclaration;
+            if (xd != null) {
+                FeedInfos.XMLType.Version = xd.Version;
+                FeedInfos.XMLType.Encoding = xd.Encoding;
+            }
 
             // Only the direct children of the channel are examined. An
             // element with a name not in the switch is ignored, and a repeated element overwrites

@@ -103,6 +103,7 @@ namespace Tests.FeedParser
                 case FeedType.xtPodcast:
                     Assert.Equal("Host|Technology|http://example.com/cover.jpg|True", string.Join("|", p.FeedInfos.Podcast.Author, p.FeedInfos.Podcast.Category, p.FeedInfos.Podcast.Image, p.FeedInfos.Podcast.Explicit));
                     Assert.Equal("10:00|Sub 1", p.FeedItems[0].Podcast.Duration + "|" + p.FeedItems[0].Podcast.Subtitle);
+                    Assert.True(p.FeedItems[0].GUID.IsPermaLink);
                     Assert.Equal("Guest|True", p.FeedItems[1].Podcast.Author + "|" + p.FeedItems[1].Podcast.Block);
                     break;
                 case FeedType.xtAtom:
@@ -112,12 +113,11 @@ namespace Tests.FeedParser
             }
         }
 
+        public static IEnumerable<object[]> SampleFiles =>
+            new[] { "rss091.xml", "rss092.xml", "rss20.xml", "podcast.xml", "atom.xml" }.Select(file => new object[] { file });
+
         [Theory]
-        [InlineData("rss091.xml")]
-        [InlineData("rss092.xml")]
-        [InlineData("rss20.xml")]
-        [InlineData("podcast.xml")]
-        [InlineData("atom.xml")]
+        [MemberData(nameof(SampleFiles))]
         public void Save_WritesFeedThatLoadsWithSameValues(string file)
         {
             Parser loaded = new branolix.FeedParser.FeedParser().AddFeed(Sample(file));
@@ -131,11 +131,34 @@ namespace Tests.FeedParser
                     reloaded = new branolix.FeedParser.FeedParser().AddFeed(fs);
                 }
                 Assert.Equal(Snapshot(loaded), Snapshot(reloaded));
+                if (file == "podcast.xml")
+                {
+                    Assert.Contains("isPermaLink=\"true\"", File.ReadAllText(path));
+                }
             }
             finally
             {
                 File.Delete(path);
             }
+        }
+
+        [Theory]
+        [MemberData(nameof(SampleFiles))]
+        public void AddFeed_ReadsAFeedWithoutXmlDeclaration(string file)
+        {
+            string xml = new StreamReader(Sample(file)).ReadToEnd();
+            // The document then starts with its stylesheet instruction.
+            xml = xml.Substring(xml.IndexOf("?>") + 2).TrimStart();
+            Parser p = new branolix.FeedParser.FeedParser().AddFeed(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)));
+
+            Assert.Equal("Sample", p.FeedInfos.Title);
+            Assert.Equal(3, p.FeedItems.Count);
+        }
+
+        [Fact]
+        public void CreateFeed_RefusesATypeWithoutAParser()
+        {
+            Assert.Throws<NotSupportedException>(() => new branolix.FeedParser.FeedParser().CreateFeed(FeedType.xtRDF));
         }
 
         [Fact]
