@@ -315,9 +315,12 @@ namespace App {
             bool success = true;
             try {
                 success = FtpSession.UploadFiles(files);
-                // The stored checksums are refreshed and the project file saved here, so the next
-                // upload compares against these values.
-                UpdateChecksums(files);
+                // After a successful upload the stored checksums are refreshed and the project file
+                // saved here, so the next upload compares against these values; after a failed one
+                // the files count as changed and are sent again.
+                if (success) {
+                    UpdateChecksums(files);
+                }
             } catch {
                 return false;
             }

@@ -1049,8 +1049,9 @@ namespace App
 		#endregion
 		#region method: resize image, ingroup Helper
 		/// <summary>
-		/// Draws the source onto a new bitmap using high-quality bicubic resampling. The caller
-		/// keeps ownership of the source image.
+		/// Draws the source onto a new bitmap that fits in width x height with the source's aspect
+		/// ratio, using high-quality bicubic resampling. The caller keeps ownership of the source
+		/// image.
 		/// </summary>
 		public static System.Drawing.Bitmap ResizeImage(System.Drawing.Image image, int width, int height)
 		{
@@ -1059,8 +1060,8 @@ namespace App
 	        var originalRatio = (float)originalWidth / (float)originalHeight;
 
 	        var scaledBmp = new System.Drawing.Bitmap(image, 
-	                                                  new System.Drawing.Size((int)Math.Round(width * originalRatio, 0), 
-	                                                           			  (int)Math.Round(width / originalRatio,0)));
+	                                                  new System.Drawing.Size((int)Math.Round(Math.Min(width, height * originalRatio), 0), 
+	                                                           			  (int)Math.Round(Math.Min(height, width / originalRatio),0)));
 	        using (var g = System.Drawing.Graphics.FromImage(scaledBmp))
 	        {
 		        g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;

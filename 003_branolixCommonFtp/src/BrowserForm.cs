@@ -606,6 +606,8 @@ namespace branolix.Common.Ftp
         private void btnOK_Click(object sender, EventArgs e)
         {
             m_buttonActionProcessed = true;
+            // Paths added by an earlier OK whose close was cancelled are dropped.
+            m_selectedFiles.Clear();
 
             // Folder mode builds one path from the label and the name box, forced to end in "/".
             // When FileMustExist is set, the path is added only if the folder exists.

@@ -32,6 +32,7 @@ namespace branolix.Common.Ftp
         string _curDirStartup;
         bool backgroundRunning = false;
         bool backgroundSucceeded = false;
+        bool backgroundFailed = false;
         bool secureFtpDisabled = false;
         bool pkiAuthenticationDisabled = false;
         bool _progressDlgVisible = true;
@@ -907,7 +908,7 @@ namespace branolix.Common.Ftp
         /// <param name="e">System.ComponentModel.DoWorkEventArgs</param>
         private void UploadFolderWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            backgroundSucceeded = false;
+            backgroundSucceeded = backgroundFailed = false;
             // A null sender means a direct call, so the transfer blocks. With a BackgroundWorker
             // the transfer runs asynchronously and is polled below.
             ftpDLX.Blocking = (senderObject == null);
@@ -1088,7 +1089,7 @@ namespace branolix.Common.Ftp
         /// <param name="e"></param>
         private void DownloadFolderWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            backgroundSucceeded = false;
+            backgroundSucceeded = backgroundFailed = false;
             ftpDLX.Blocking = (senderObject == null);
 
             try
@@ -1285,7 +1286,7 @@ namespace branolix.Common.Ftp
         /// <param name="e">System.ComponentModel.DoWorkEventArgs</param>
         private void UploadFilesWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            backgroundSucceeded = false;
+            backgroundSucceeded = backgroundFailed = false;
             ftpDLX.Blocking = (senderObject == null);
 
             try
@@ -1558,7 +1559,7 @@ namespace branolix.Common.Ftp
         /// <param name="e">System.ComponentModel.DoWorkEventArgs</param>
         private void DownloadFilesWithNotify(object senderObject, DoWorkEventArgs e)
         {
-            backgroundSucceeded = false;
+            backgroundSucceeded = backgroundFailed = false;
             ftpDLX.Blocking = (senderObject == null);
 
             try
@@ -1848,6 +1849,7 @@ namespace branolix.Common.Ftp
             if (e.Error > 0)
             {
                 backgroundSucceeded = false;
+                backgroundFailed = true;
                 int errorCode = e.Error;
                 this._errorMessage = string.Format(Properties.Resources.branolix_Common_Ftp_Client_log_TransferError, errorCode.ToString(), e.Description);
                 if (this.showErrMsg)
@@ -1857,7 +1859,7 @@ namespace branolix.Common.Ftp
             }
             else
             {
-                backgroundSucceeded = true;
+                backgroundSucceeded = !backgroundFailed;
             }
 
             // backgroundRunning is the flag that the polling loops in the *WithNotify methods wait on, which may

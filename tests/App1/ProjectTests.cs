@@ -143,5 +143,17 @@ namespace Tests.App1
             project.Copyright = string.Empty;
             Assert.Null(project.GetEnclosureUrls());
         }
+
+        /// <summary>An image enclosure's tooltip preview keeps its shape inside the 128-pixel box.</summary>
+        [Fact]
+        public void PreviewImageKeepsItsAspectRatioInsideTheBox()
+        {
+            using (System.Drawing.Bitmap wide = new System.Drawing.Bitmap(300, 150))
+            using (System.Drawing.Bitmap tall = new System.Drawing.Bitmap(50, 100))
+            {
+                Assert.Equal(new System.Drawing.Size(128, 64), Project.ResizeImage(wide, 128, 128).Size);
+                Assert.Equal(new System.Drawing.Size(64, 128), Project.ResizeImage(tall, 128, 128).Size);
+            }
+        }
     }
 }

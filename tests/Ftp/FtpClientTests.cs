@@ -159,6 +159,9 @@ namespace Tests.Ftp
             Assert.False(client.DownloadFile("/errors/missing.xml", target));
             Assert.StartsWith("Transfer error", client.ErrorMessage);
             Assert.False(File.Exists(server.ServerPath("errors/missing.xml")));
+            // A later file that goes up does not hide the failed one before it.
+            Assert.False(client.UploadFiles(new List<string> { Path.Combine(target, "missing.xml"), WriteFile(target, "ok.xml", "ok") }));
+            Assert.True(File.Exists(server.ServerPath("errors/ok.xml")));
             client.Disconnect();
         }
 

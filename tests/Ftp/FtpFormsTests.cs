@@ -102,7 +102,7 @@ namespace Tests.Ftp
         }
 
         [Fact]
-        public void FolderPickerReturnsOnlyAnExistingFolder()
+        public void PickersReturnOnlyAnExistingFolderAndTheFileNamedLast()
         {
             Directory.CreateDirectory(server.ServerPath("pick/sub"));
             FtpProfile profile = server.Profile("pick");
@@ -116,6 +116,10 @@ namespace Tests.Ftp
                 answer.Then(DialogResult.OK, "none").Then(DialogResult.OK).Then(DialogResult.OK, "sub");
                 Assert.Equal("/pick/sub/", client.SelectFolderDialog(true));
                 Assert.Contains(branolix.Common.Gui.Strings.LblFolderNotFound, answer.Seen[1]);
+                // An OK with an empty name box keeps the file picker open; the name typed then is
+                // the one returned.
+                answer.Then(DialogResult.OK, "").Then(DialogResult.OK).Then(DialogResult.OK, "new.xml");
+                Assert.Equal("/pick/new.xml", client.SelectFileDialog(false, false));
                 Assert.Equal(0, answer.Unexpected);
             }
             // After the picker, the transfer behind the progress dialog runs on other threads.
